@@ -1,0 +1,108 @@
+using System;
+using System.Windows.Forms;
+using Microsoft.Office.Interop.Excel;
+
+namespace SELVAZO
+{
+    public partial class FrmCustomer : Form
+    {
+              private void BSforFYXLS(Worksheet workSheet)
+        {
+            // Despite its name, this variable holds the row index, because Cells takes the row
+            // first and the column second.
+            int col = 1;
+
+            // The title is merged across columns A to F, which is the full width of both sides of
+            // the sheet.
+            workSheet.Range[workSheet.Cells[col, 1], workSheet.Cells[col, 6]].Merge();
+            workSheet.Cells[col, 1].Value = "BALANCE SHEET";
+            col++;
+
+            // The asset side uses A:B for labels and C for amounts.
+            workSheet.Range[workSheet.Cells[col, 1], workSheet.Cells[col, 2]].Merge();
+            workSheet.Cells[col, 1].Value = "Asset";
+            workSheet.Cells[col, 3] = "Amount";
+
+            col = 3;
+            workSheet.Cells[col, 1] = "Cash";
+            workSheet.Cells[col, 3] = _BalanceSheet.Cash;
+            col++;
+           
+            
+            workSheet.Cells[col, 1] = "Cash in Bank";
+            workSheet.Cells[col, 3] = _BalanceSheet.BankBalance;
+            col++;
+            workSheet.Cells[col, 1] = "CHQ Amount";
+            workSheet.Cells[col, 3] = _BalanceSheet.CHQAmount;
+
+            col++;
+            workSheet.Cells[col, 1] = "Fixed Assets";
+            workSheet.Cells[col, 3] = _BalanceSheet.FixedAsset;
+
+            workSheet.Cells[col, 1] = "Current Assets";
+            workSheet.Cells[col, 3] = _BalanceSheet.CurrentAsset;
+
+            workSheet.Cells[col, 1] = "Receivable(Including Sundary Debtor)";
+            workSheet.Cells[col, 3] = _BalanceSheet.Receivables;
+
+            workSheet.Cells[col, 1] = "Income from commision";
+            workSheet.Cells[col, 9] = _BalanceSheet.IncomeFromComm;
+
+            // Resetting to row 2 lines the liabilities header up with the asset header, so both
+            // sides share rows.
+            col = 2;
+
+            // The liabilities side uses D:E for labels and F for amounts, mirroring the asset
+            // layout.
+            workSheet.Range[workSheet.Cells[col, 4], workSheet.Cells[col, 5]].Merge();
+            workSheet.Cells[col, 4].Value = "Liabilities";
+            workSheet.Cells[col, 6] = "Amount";
+
+
+            col = 3;
+            workSheet.Cells[col, 4] = "General Libalities";
+            workSheet.Cells[col, 6] = _BalanceSheet.Libalities;
+            col++;
+
+            workSheet.Cells[col, 4] = "General expenses";
+            workSheet.Cells[col, 6] = _BalanceSheet.Expenses;
+            col++;
+
+
+            workSheet.Cells[col, 4] = "Tax Liabilities(Purchase)";
+            workSheet.Cells[col, 6] = _BalanceSheet.TLP;
+            
+            col++;
+            workSheet.Cells[col, 4] = "Tax Liabilities(Sale)";
+            workSheet.Cells[col, 6] = _BalanceSheet.TLS;
+
+            col++;
+            workSheet.Cells[col, 4] = "Tax Liabilities(Reverse charges)";
+            workSheet.Cells[col, 6] = _BalanceSheet.TLRS;
+
+            col++;
+            workSheet.Cells[col, 4] = "Sale expenses";
+            workSheet.Cells[col, 6] = _BalanceSheet.SaleExpenses;
+
+            // The totals sit on fixed row 15, independent of how many rows were written above.
+            workSheet.Range[workSheet.Cells[15, 1], workSheet.Cells[15, 2]].Merge();
+            workSheet.Cells[15, 1].Value="Total";
+            workSheet.Cells[15, 3].Formula = "=SUM(C4:C9)";
+
+            workSheet.Range[workSheet.Cells[14, 1], workSheet.Cells[14, 2]].Merge();
+            workSheet.Cells[14, 1].Value = "Suspense A/c";
+            workSheet.Cells[15, 3].Formula = "=SUM(C15:C9)";
+
+            workSheet.Range[workSheet.Cells[15, 4], workSheet.Cells[15, 5]].Merge();
+            workSheet.Cells[15, 4].Value = "Total";
+            // SUM(F4:F9) adds the six cells F4, F5, F6, F7, F8 and F9.
+            workSheet.Cells[15, 6].Formula = "=SUM(F4:F9)";
+
+
+            // The format range ends at F15, so it covers both halves and the totals row.
+            workSheet.Range["A1", "F15"].AutoFormat(XlRangeAutoFormat.xlRangeAutoFormatClassic1);
+
+          
+        }
+    }
+}

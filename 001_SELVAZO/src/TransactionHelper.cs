@@ -1,0 +1,1562 @@
+namespace SELVAZO
+{
+    using SELVAZO.CORE;
+    using SELVAZO.SERVICES;
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using System.Net;
+    using System.Net.Mail;
+    using System.Threading;
+    using System.Windows.Forms;
+
+    public class TransactionHelper
+    {
+        /// <summary>
+        /// Updates the GSTR1 summaries for a transaction. It is skipped while payment is pending,
+        /// unless bTransactionStatus is false. Late fee, settlement and previous pending amounts
+        /// are spread over each rate group in proportion to its taxable share.
+        /// </summary>
+        public static void UpdateGstr(ref Gstr1Services _gstrService, ref Transaction Trn, ref GlobalSettings _gs, bool bTransactionStatus, decimal latefee = 0M, decimal settlement = 0M, decimal PreviousPending = 0M)
+        {
+            if (!Trn.PaymentPending || !bTransactionStatus)
+            {
+                bool cancel = Trn.Cancel;
+                int financialYear = GeneralHelper.GetFinancialYear(_gs.FinancialYearStartMMDD, _gs.FinancialYearEndMMDD);
+                // The period key is the financial year followed by the current month with no
+                // padding, so year + "1" and year + "11" are different keys only by length.
+                string s = financialYear.ToString() + DateTime.Now.Month.ToString();
+                if (Trn.eBusinessType == eBusinessType.ECommerce)
+                {
+                    Dictionary<string, GSTR1> dictionary = new Dictionary<string, GSTR1>();
+                    foreach (OrderItems items in Trn.OrderItems)
+                    {
+                        // Lines are grouped by rate, place of supply, sale type and, when a GSTN
+                        // is present, the e-commerce GSTIN. The rate uses "F" format, so 18 and
+                        // 18.00 group together.
+                        string str2 = ((Trn.GSTN != null) && (Trn.GSTN != "")) ? ("-" + Trn.eComGSTN) : "";
+                        string key = items.Tax.ToString("F") + "-" + Trn.POS + Trn.SaleType + str2;
+                        if (dictionary.ContainsKey(key))
+                        {
+                            GSTR1 gstr3 = dictionary[key];
+                            gstr3.Cess += items.GSTCess;
+                            gstr3.TaxableValue = GeneralHelper.Round(gstr3.TaxableValue + items.TTV);
+                            gstr3.InvoiceValue = GeneralHelper.Round(gstr3.InvoiceValue + items.TP);
+                        }
+                        else
+                        {
+                            GSTR1 item = new GSTR1(items, Trn);
+                            dictionary.Add(key, item);
+                        }
+                    }
+                    IList<GSTR1> source = _gstrService.GetGSTRS(s, Trn.eBusinessType, false);
+                    foreach (KeyValuePair<string, GSTR1> pair in dictionary)
+                    {
+                        bool flag2 = false;
+                        foreach (GSTR1 gstr4 in source)
+                        {
+                            // An existing summary row matches on approximate rate, sale type,
+                            // e-commerce GSTIN and POS. Extra charges are applied only to the
+                            // first matching row (flag2).
+                            if ((GeneralHelper.IsApproxEqual(pair.Value.Tax, gstr4.Tax) && (pair.Value.SaleType == gstr4.SaleType)) && ((pair.Value.eGSTIN == gstr4.eGSTIN) && (pair.Value.POS == gstr4.POS)))
+                            {
+                                decimal num2 = (PreviousPending + latefee) + settlement;
+                                decimal num3 = 0M;
+                                if (pair.Value.InvoiceValue > 0M)
+                                {
+                                    // Example: taxable 100, invoice 118, extras 11.8 gives 10
+                                    // extra taxable value. Cess is then scaled by cess/taxable on
+                                    // that 10.
+                                    num3 = (pair.Value.TaxableValue / pair.Value.InvoiceValue) * num2;
+                                }
+                                num3 = GeneralHelper.Round(num3);
+                                decimal num4 = 0M;
+                                if (pair.Value.TaxableValue > 0M)
+                                {
+                                    num4 = (pair.Value.Cess / pair.Value.TaxableValue) * num3;
+                                }
+                                num4 = GeneralHelper.Round(num4);
+                                if (cancel)
+                                {
+                                    // Cancelling takes the group and its share of extras off the
+                                    // stored row. If no row exists, nothing is changed.
+                                    gstr4.TaxableValue = GeneralHelper.Round((gstr4.TaxableValue - pair.Value.TaxableValue) - (!flag2 ? num3 : 0M));
+                                    gstr4.Cess = GeneralHelper.Round((gstr4.Cess - pair.Value.Cess) - (!flag2 ? num4 : 0M));
+                                    _gstrService.Insert(gstr4, financialYear.ToString(), false);
+                                    flag2 = true;
+                                }
+                                else
+                                {
+                                    gstr4.TaxableValue = GeneralHelper.Round((gstr4.TaxableValue + pair.Value.TaxableValue) + (!flag2 ? num3 : 0M));
+                                    gstr4.Cess = GeneralHelper.Round((gstr4.Cess + pair.Value.Cess) + (!flag2 ? num4 : 0M));
+                                    _gstrService.Insert(gstr4, financialYear.ToString(), false);
+                                    flag2 = true;
+                                }
+                            }
+                        }
+                        // A new group with no matching row is inserted without the extras share,
+                        // unlike the non-e-commerce path below.
+                        if (!(cancel || flag2))
+                        {
+                            _gstrService.Insert(pair.Value, financialYear.ToString(), false);
+                        }
+                    }
+                }
+                else if (cancel)
+                {
+                    IList<GSTR1> list2 = null;
+                    // Transport and KisanBazar invoices are keyed by DC invoice number; other
+                    // types use the invoice number. Cancelling deletes all of their rows.
+                    if ((Trn.eBusinessType == eBusinessType.Transport) || (Trn.eBusinessType == eBusinessType.KisanBazar))
+                    {
+                        list2 = _gstrService.GetGSTRInvoiceDC(Trn.DCInvoiceNo, false);
+                    }
+                    else
+                    {
+                        list2 = _gstrService.GetGSTRInvoice(Trn.InvoiceNo, false);
+                    }
+                    foreach (GSTR1 gstr5 in list2)
+                    {
+                        _gstrService.Delete(gstr5);
+                    }
+                }
+                else
+                {
+                    Dictionary<string, GSTR1> dictionary2 = new Dictionary<string, GSTR1>();
+                    foreach (OrderItems items2 in Trn.OrderItems)
+                    {
+                        string str3 = ((Trn.GSTN != null) && (Trn.GSTN != "")) ? ("-" + Trn.eComGSTN) : "";
+                        string str4 = items2.Tax.ToString("F") + "-" + Trn.POS + Trn.SaleType + str3;
+                        if (dictionary2.ContainsKey(str4))
+                        {
+                            GSTR1 local2 = dictionary2[str4];
+                            local2.Cess += items2.GSTCess;
+                            local2.TaxableValue = GeneralHelper.Round(local2.TaxableValue + items2.TTV);
+                            local2.InvoiceValue = GeneralHelper.Round(local2.InvoiceValue + items2.TP);
+                        }
+                        else
+                        {
+                            GSTR1 gstr7 = new GSTR1(items2, Trn);
+                            // Only the first line of each group gets the extras share, based on
+                            // that line's own taxable/invoice ratio. Lines added later do not
+                            // change it.
+                            decimal num5 = (PreviousPending + latefee) + settlement;
+                            decimal num6 = 0M;
+                            if (gstr7.InvoiceValue > 0M)
+                            {
+                                num6 = (gstr7.TaxableValue / gstr7.InvoiceValue) * num5;
+                            }
+                            num6 = GeneralHelper.Round(num6);
+                            decimal num7 = 0M;
+                            if (gstr7.TaxableValue > 0M)
+                            {
+                                num7 = (gstr7.Cess / gstr7.TaxableValue) * num6;
+                            }
+                            num7 = GeneralHelper.Round(num7);
+                            gstr7.Cess += num7;
+                            gstr7.TaxableValue = GeneralHelper.Round(gstr7.TaxableValue + num6);
+                            gstr7.InvoiceValue = GeneralHelper.Round(gstr7.InvoiceValue + num5);
+                            dictionary2.Add(str4, gstr7);
+                        }
+                    }
+                    foreach (KeyValuePair<string, GSTR1> pair2 in dictionary2)
+                    {
+                        _gstrService.Insert(pair2.Value, financialYear.ToString(), false);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Lists tracked items whose ordered quantity is more than the store stock and returns true
+        /// when none are short. Tax-type variants are never counted as short. A null variant
+        /// throws.
+        /// </summary>
+        public static bool IsStockAvailable(ServiceVarientServices _varientServices, Transaction _transaction, Guid StoreGuid, bool _Superceded, ref List<string> ItemOutOfStock)
+        {
+            ItemOutOfStock = new List<string>();
+            foreach (OrderItems items in _transaction.OrderItems)
+            {
+                if (items.TrackInventory)
+                {
+                    ServiceVarient varient = _varientServices.GetServicesVarient(items.ServiceVarientGuid.ToString(), StoreGuid, _Superceded);
+                    if ((varient.eServiceId != eServiceType.Tax) && (items.Quantity > varient.Quantity))
+                    {
+                        ItemOutOfStock.Add(items.ServiceVarientGuid.ToString());
+                    }
+                }
+            }
+            return (ItemOutOfStock.Count <= 0);
+        }
+
+        public static void SendMail(ref QueuedEmailService _QueuedEmailService, ref GlobalSettingsServices _globalSettingsServices, Guid storeGuid)
+        {
+            IList<QueuedEmail> queuedEmails = _QueuedEmailService.GetQueuedEmails(storeGuid);
+            // Count is never negative, so this test is always true.
+            if (queuedEmails.Count >= 0)
+            {
+                foreach (QueuedEmail email in queuedEmails)
+                {
+                    // Mail that has failed six times is deleted before the send pass. The queue is
+                    // then read again so deleted items are not sent.
+                    if (email.SentTries == 6)
+                    {
+                        _QueuedEmailService.Delete(email);
+                    }
+                }
+                queuedEmails = _QueuedEmailService.GetQueuedEmails(storeGuid);
+                GlobalSettings settings = _globalSettingsServices.GetSettings(storeGuid);
+                string str = "";
+                string str2 = "";
+                string str3 = "";
+                string str4 = "";
+                string str5 = "";
+                string str6 = "";
+                string str7 = null;
+                string str8 = null;
+                string str9 = null;
+                string str10 = null;
+                bool useDefaultCredentials = false;
+                string smtp_Port = settings.Smtp_Port;
+                bool enableSsl = true;
+                string smtp_UserID = settings.Smtp_UserID;
+                string smtp_Password = settings.Smtp_Password;
+                string smtp_Client = settings.Smtp_Client;
+                // Sending needs port, user, password and host all set, and a numeric port.
+                // Otherwise nothing is sent and no retry counters change.
+                if (!(string.IsNullOrEmpty(smtp_Port) || (string.IsNullOrEmpty(smtp_UserID) || (string.IsNullOrEmpty(smtp_Password) || string.IsNullOrEmpty(smtp_Client)))))
+                {
+                    int result = 0;
+                    if (int.TryParse(settings.Smtp_Port, out result))
+                    {
+                        foreach (QueuedEmail email2 in queuedEmails)
+                        {
+                            try
+                            {
+                                int num3 = 0;
+                                // Waits up to about 24 seconds (12 checks, 2 s apart) for a
+                                // connection. If there is none, the whole run ends and the
+                                // remaining mail stays queued.
+                                for (bool flag3 = InternetConnection.IsConnectedToInternet(); !flag3; flag3 = InternetConnection.IsConnectedToInternet())
+                                {
+                                    if (num3 > 10)
+                                    {
+                                        return;
+                                    }
+                                    Thread.Sleep(0x7d0);
+                                    num3++;
+                                }
+                                str = email2.Subject;
+                                if (string.IsNullOrEmpty(str))
+                                {
+                                    str = settings.Mail_Subject;
+                                }
+                                str2 = email2.Body;
+                                str3 = email2.From;
+                                str4 = email2.FromName;
+                                if (string.IsNullOrEmpty(str4))
+                                {
+                                    str4 = settings.Display_Name;
+                                }
+                                str5 = email2.To;
+                                str6 = email2.ToName;
+                                str7 = email2.ReplyTo;
+                                str8 = email2.ReplyToName;
+                                str9 = email2.AttachmentFilePath;
+                                str10 = email2.AttachmentFileName;
+                                MailMessage message = new MailMessage();
+                                message.From = new MailAddress(str3, str4);
+                                message.To.Add(new MailAddress(str5, str6));
+                                if (!string.IsNullOrEmpty(str7))
+                                {
+                                    message.ReplyToList.Add(new MailAddress(str7, str8));
+                                }
+                                message.Subject = str;
+                                message.Body = str2;
+                                message.IsBodyHtml = true;
+                                // Mail with no attachment file on disk is skipped without counting
+                                // a try, so it stays in the queue.
+                                if (!string.IsNullOrEmpty(str9) && File.Exists(str9))
+                                {
+                                    Attachment attachment = new Attachment(str9);
+                                    attachment.ContentDisposition.CreationDate = File.GetCreationTime(str9);
+                                    attachment.ContentDisposition.ModificationDate = File.GetLastWriteTime(str9);
+                                    attachment.ContentDisposition.ReadDate = File.GetLastAccessTime(str9);
+                                    if (!string.IsNullOrEmpty(str10))
+                                    {
+                                        attachment.Name = str10;
+                                    }
+                                    message.Attachments.Add(attachment);
+                                }
+                                else
+                                {
+                                    continue;
+                                }
+                                using (SmtpClient client = new SmtpClient())
+                                {
+                                    client.UseDefaultCredentials = useDefaultCredentials;
+                                    client.Host = smtp_Client;
+                                    client.Port = result;
+                                    client.EnableSsl = enableSsl;
+                                    if (useDefaultCredentials)
+                                    {
+                                        client.Credentials = CredentialCache.DefaultNetworkCredentials;
+                                    }
+                                    else
+                                    {
+                                        client.Credentials = new NetworkCredential(smtp_UserID, smtp_Password);
+                                    }
+                                    client.Send(message);
+                                    // On success the retry count is reset and the item is saved
+                                    // again, not removed. On any exception the try count goes up.
+                                    email2.SendSuccesfull = true;
+                                    email2.SentTries = 0;
+                                    _QueuedEmailService.Insert(email2);
+                                }
+                            }
+                            catch (Exception)
+                            {
+                                email2.SendSuccesfull = false;
+                                email2.SentTries++;
+                                _QueuedEmailService.Insert(email2);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Posts one transaction to the balance sheet. binsert books a new entry; otherwise a
+        /// Cancel reverses it or a payment update moves pending amounts. Ends by adjusting stock,
+        /// updating GSTR and recomputing assets and the check figure.
+        /// </summary>
+        public static void UpdateBalanceSheet(ref Customer _Store_PowerCustomer, ref Transaction _trasaction, ref Balancesheet _BalanceSheet, ref AdminServices offeringservice, ref ServiceVarientServices _varientServices, Gstr1Services _gstrService, GlobalSettings _gs, bool binsert, Guid StoreGuid, bool _Superceded, bool TransactionUpdateStatus, decimal PartialAmount)
+        {
+            BankDeatail item = null;
+            bool flag = false;
+            // num is the full amount settled including extras. num2 is the extras alone, spread
+            // later in proportion.
+            decimal num = ((_trasaction.Amount + _trasaction.PreviousPending) + _trasaction.Latefee) + _trasaction.Settlement;
+            decimal num2 = (_trasaction.PreviousPending + _trasaction.Latefee) + _trasaction.Settlement;
+            // Payment methods 1 and 2 are treated as non-cash. They use the bank record when one
+            // is found and the cheque amount when not.
+            if ((_trasaction.PaymentMethod == 1) || (_trasaction.PaymentMethod == 2))
+            {
+                flag = true;
+                item = GeneralHelper.GetBankDetail(ref _Store_PowerCustomer);
+            }
+            bool flag2 = false;
+            if (_trasaction.eNoteType== eNoteType.Credit || _trasaction.eNoteType== eNoteType.CreditP)
+            {
+                flag2 = true;
+            }
+            bool flag3 = false;
+            if (_trasaction.eNoteType == eNoteType.Debit || _trasaction.eNoteType == eNoteType.DebitP)
+            {
+                flag3 = true;
+            }
+            decimal num3 = 0M;
+            decimal num4 = 0M;
+            decimal num5 = 0M;
+            decimal num6 = 0M;
+            // Purchase service lines add up to expense. For plain debit and credit notes the
+            // transaction amount is taken once in place of line totals.
+            if (_trasaction.IsSales != true)
+            {
+                foreach (OrderItems items in _trasaction.OrderItems)
+                {
+                    if (((items.StoreGuid == StoreGuid) && (items.Superseded == _Superceded)) && (items.eServiceCategoryId == eServiceCategory.Service))
+                    {
+                        if ((_trasaction.eNoteType == eNoteType.Debit) || (_trasaction.eNoteType == eNoteType.Credit))
+                        {
+                            num6 += _trasaction.Amount;
+                            break;
+                        }
+                        num6 += items.TP;
+                    }
+                }
+            }
+            decimal num8 = 0M;
+            if (_trasaction.Amount > 0M)
+            {
+                // Share of extras for expenses: an expense of 500 on an amount of 1000 with 20 of
+                // extras gives 10. PE, when positive, takes the place of the line total.
+                num8 = GeneralHelper.Round((((_trasaction.PE > 0M) ? _trasaction.PE : num6) / _trasaction.Amount) * num2);
+            }
+            foreach (OrderItems items2 in _trasaction.OrderItems)
+            {
+                num4 += items2.TE;
+                num3 += items2.TISC;
+                num5 += items2.TTTP;
+            }
+            // Cancel branch: reverses what an insert posted, with the signs flipped. Credit and
+            // debit notes add back what they had taken off.
+            if (!binsert)
+            {
+                if (_trasaction.Cancel)
+                {
+                    decimal num9 = 0M;
+                    if (_trasaction.Amount > 0M)
+                    {
+                        num9 = GeneralHelper.Round((((_trasaction.PTL > 0M) ? _trasaction.PTL : num5) / _trasaction.Amount) * num2);
+                    }
+                    decimal num10 = 0M;
+                    if (_trasaction.Amount > 0M)
+                    {
+                        num10 = GeneralHelper.Round((((_trasaction.PSE > 0M) ? _trasaction.PSE : num4) / _trasaction.Amount) * num2);
+                    }
+                    _BalanceSheet.Settlement -= _trasaction.Settlement;
+                    _BalanceSheet.LateFee -= _trasaction.Latefee;
+                    if (_trasaction.IsSales)
+                    {
+                        if (flag2)
+                        {
+                            if (_trasaction.ReverseCharges)
+                            {
+                                _BalanceSheet.TLRS += num5 + num9;
+                                _BalanceSheet.SaleExpenses += num4 + num10;
+                                _BalanceSheet.IncomeFromComm += num3;
+                            }
+                            else if (_trasaction.IsSales)
+                            {
+                                _BalanceSheet.TLS += num5 + num9;
+                                _BalanceSheet.SaleExpenses += num4 + num10;
+                                _BalanceSheet.IncomeFromComm += num3;
+                            }
+                            else
+                            {
+                                _BalanceSheet.TLP += num5 + num9;
+                                _BalanceSheet.SaleExpenses += num4 + num10;
+                                _BalanceSheet.IncomeFromComm += num3;
+                            }
+                        }
+                        else if (_trasaction.ReverseCharges)
+                        {
+                            _BalanceSheet.TLRS -= num5 + num9;
+                            _BalanceSheet.SaleExpenses -= num4 + num10;
+                            _BalanceSheet.IncomeFromComm -= num3;
+                        }
+                        else if (_trasaction.IsSales)
+                        {
+                            _BalanceSheet.TLS -= num5 + num9;
+                            _BalanceSheet.SaleExpenses -= num4 + num10;
+                            _BalanceSheet.IncomeFromComm -= num3;
+                        }
+                        else
+                        {
+                            _BalanceSheet.TLP -= num5 + num9;
+                            _BalanceSheet.SaleExpenses -= num4 + num10;
+                            _BalanceSheet.IncomeFromComm -= num3;
+                        }
+                    }
+                    else if (flag3)
+                    {
+                        if (_trasaction.ReverseCharges)
+                        {
+                            _BalanceSheet.TLRS += num5 + num9;
+                            _BalanceSheet.SaleExpenses += num4 + num10;
+                            _BalanceSheet.IncomeFromComm += num3;
+                        }
+                        else if (_trasaction.IsSales)
+                        {
+                            _BalanceSheet.TLS += num5 + num9;
+                            _BalanceSheet.SaleExpenses += num4 + num10;
+                            _BalanceSheet.IncomeFromComm += num3;
+                        }
+                        else
+                        {
+                            _BalanceSheet.TLP += num5 + num9;
+                            _BalanceSheet.SaleExpenses += num4 + num10;
+                            _BalanceSheet.IncomeFromComm += num3;
+                        }
+                    }
+                    else if (_trasaction.ReverseCharges)
+                    {
+                        _BalanceSheet.TLRS -= num5 + num9;
+                        _BalanceSheet.SaleExpenses -= num4 + num10;
+                        _BalanceSheet.IncomeFromComm -= num3;
+                    }
+                    else if (_trasaction.IsSales)
+                    {
+                        _BalanceSheet.TLS -= num5 + num9;
+                        _BalanceSheet.SaleExpenses -= num4 + num10;
+                        _BalanceSheet.IncomeFromComm -= num3;
+                    }
+                    else
+                    {
+                        _BalanceSheet.TLP -= num5 + num9;
+                        _BalanceSheet.SaleExpenses -= num4 + num10;
+                        _BalanceSheet.IncomeFromComm -= num3;
+                    }
+                }
+                if (_trasaction.IsSales)
+                {
+                    if (_trasaction.Cancel)
+                    {
+                        if (_trasaction.PaymentPending)
+                        {
+                            if (flag2)
+                            {
+                                _BalanceSheet.Libalities -= _trasaction.PendingAmount;
+                            }
+                            else
+                            {
+                                _BalanceSheet.Receivables -= _trasaction.PendingAmount;
+                            }
+                            if (item == null)
+                            {
+                                if (flag)
+                                {
+                                    _BalanceSheet.CHQAmount -= num - _trasaction.PendingAmount;
+                                }
+                                else
+                                {
+                                    _BalanceSheet.Cash -= num - _trasaction.PendingAmount;
+                                }
+                            }
+                            else
+                            {
+                                item.BankBalance -= num - _trasaction.PendingAmount;
+                                _BalanceSheet.BankBalance = item.BankBalance;
+                            }
+                        }
+                        else
+                        {
+                            // A credit note reverses the direction of the cash flow.
+                            int num11 = 1;
+                            if (flag2)
+                            {
+                                num11 = -1;
+                            }
+                            if (item == null)
+                            {
+                                if (flag)
+                                {
+                                    _BalanceSheet.CHQAmount -= num * num11;
+                                }
+                                else
+                                {
+                                    _BalanceSheet.Cash -= num * num11;
+                                }
+                            }
+                            else
+                            {
+                                // Only the bank leg leaves out PartialAmount.
+                                item.BankBalance -= (num - PartialAmount) * num11;
+                                _BalanceSheet.BankBalance = item.BankBalance;
+                            }
+                        }
+                    }
+                    else
+                    {
+                        int num12 = 1;
+                        int num13 = 1;
+                        decimal num14 = num;
+                        // A pending payment moves the paid part between receivables or liabilities
+                        // and cash. PartialAmount, when set, replaces the full amount.
+                        if (_trasaction.PaymentPending)
+                        {
+                            if (PartialAmount > 0M)
+                            {
+                                num14 = -PartialAmount;
+                            }
+                            if (flag2)
+                            {
+                                _BalanceSheet.Libalities += num14;
+                                num12 = num13;
+                            }
+                            else
+                            {
+                                _BalanceSheet.Receivables += num14;
+                                num12 = -1 * num13;
+                            }
+                        }
+                        else
+                        {
+                            if (PartialAmount > 0M)
+                            {
+                                num14 = PartialAmount;
+                            }
+                            if (flag2)
+                            {
+                                _BalanceSheet.Libalities -= num14;
+                                num12 = -1 * num13;
+                            }
+                            else
+                            {
+                                _BalanceSheet.Receivables -= num14;
+                                num12 = num13;
+                            }
+                        }
+                        if (item == null)
+                        {
+                            if (flag)
+                            {
+                                _BalanceSheet.CHQAmount += num14 * num12;
+                            }
+                            else
+                            {
+                                _BalanceSheet.Cash += num14 * num12;
+                            }
+                        }
+                        else
+                        {
+                            item.BankBalance += num14 * num12;
+                            _BalanceSheet.BankBalance = item.BankBalance;
+                        }
+                    }
+                }
+                else if (_trasaction.Cancel)
+                {
+                    // This divides by Amount with no zero check, unlike the earlier share
+                    // calculation.
+                    num8 = GeneralHelper.Round((num6 / _trasaction.Amount) * num2);
+                    if (flag3)
+                    {
+                        _BalanceSheet.Expenses += num6 + num8;
+                    }
+                    else
+                    {
+                        _BalanceSheet.Expenses -= num6 + num8;
+                    }
+                    if (_trasaction.PaymentPending)
+                    {
+                        if (flag3)
+                        {
+                            _BalanceSheet.Receivables -= _trasaction.PendingAmount;
+                        }
+                        else
+                        {
+                            _BalanceSheet.Libalities -= _trasaction.PendingAmount;
+                        }
+                        if (item == null)
+                        {
+                            if (flag)
+                            {
+                                _BalanceSheet.CHQAmount += num - _trasaction.PendingAmount;
+                            }
+                            else
+                            {
+                                _BalanceSheet.Cash += num - _trasaction.PendingAmount;
+                            }
+                        }
+                        else
+                        {
+                            item.BankBalance += num - _trasaction.PendingAmount;
+                            _BalanceSheet.BankBalance = item.BankBalance;
+                        }
+                    }
+                    else
+                    {
+                        int num15 = 1;
+                        if (flag3)
+                        {
+                            num15 = -1;
+                        }
+                        if (item == null)
+                        {
+                            if (flag)
+                            {
+                                _BalanceSheet.CHQAmount += num * num15;
+                            }
+                            else
+                            {
+                                _BalanceSheet.Cash += num * num15;
+                            }
+                        }
+                        else
+                        {
+                            item.BankBalance += num * num15;
+                            _BalanceSheet.BankBalance = item.BankBalance;
+                        }
+                    }
+                }
+                else
+                {
+                    int num16 = 1;
+                    int num17 = 1;
+                    decimal num18 = num;
+                    if (_trasaction.PaymentPending)
+                    {
+                        if (PartialAmount > 0M)
+                        {
+                            num18 = -PartialAmount;
+                        }
+                        if (flag3)
+                        {
+                            _BalanceSheet.Receivables += num18;
+                            num16 = -1 * num17;
+                        }
+                        else
+                        {
+                            _BalanceSheet.Libalities += num18;
+                            num16 = num17;
+                        }
+                    }
+                    else
+                    {
+                        if (PartialAmount > 0M)
+                        {
+                            num18 = PartialAmount;
+                        }
+                        if (flag3)
+                        {
+                            _BalanceSheet.Receivables -= num18;
+                            num16 = num17;
+                        }
+                        else
+                        {
+                            _BalanceSheet.Libalities -= num18;
+                            num16 = -1 * num17;
+                        }
+                    }
+                    if (item == null)
+                    {
+                        if (flag)
+                        {
+                            _BalanceSheet.CHQAmount += num18 * num16;
+                        }
+                        else
+                        {
+                            _BalanceSheet.Cash += num18 * num16;
+                        }
+                    }
+                    else
+                    {
+                        item.BankBalance += num18 * num16;
+                        _BalanceSheet.BankBalance = item.BankBalance;
+                    }
+                }
+            }
+            else
+            {
+                decimal num19 = 0M;
+                if (_trasaction.Amount > 0M)
+                {
+                    num19 = GeneralHelper.Round((((_trasaction.PTL > 0M) ? _trasaction.PTL : num5) / _trasaction.Amount) * num2);
+                }
+                decimal num20 = 0M;
+                if (_trasaction.Amount > 0M)
+                {
+                    num20 = GeneralHelper.Round((((_trasaction.PSE > 0M) ? _trasaction.PSE : num4) / _trasaction.Amount) * num2);
+                }
+                // Insert branch: sales go to the TLS/TLRS totals, or the reverse of them for
+                // credit notes. Purchases go to expenses and the TLP totals.
+                _BalanceSheet.Settlement += _trasaction.Settlement;
+                _BalanceSheet.LateFee += _trasaction.Latefee;
+                if (_trasaction.IsSales)
+                {
+                    if (flag2)
+                    {
+                        if (_trasaction.ReverseCharges)
+                        {
+                            _BalanceSheet.TLRS -= num5 + num19;
+                            _BalanceSheet.SaleExpenses -= num4 + num20;
+                            _BalanceSheet.IncomeFromComm -= num3;
+                        }
+                        else if (_trasaction.IsSales)
+                        {
+                            _BalanceSheet.TLS -= num5 + num19;
+                            _BalanceSheet.SaleExpenses -= num4 + num20;
+                            _BalanceSheet.IncomeFromComm -= num3;
+                        }
+                        else
+                        {
+                            _BalanceSheet.TLP -= num5 + num19;
+                            _BalanceSheet.SaleExpenses -= num4 + num20;
+                            _BalanceSheet.IncomeFromComm -= num3;
+                        }
+                    }
+                    else if (_trasaction.ReverseCharges)
+                    {
+                        _BalanceSheet.TLRS += num5 + num19;
+                        // For plain sales, the sale-expense share of extras is subtracted here,
+                        // while every other branch adds it.
+                        _BalanceSheet.SaleExpenses += num4 - num20;
+                        _BalanceSheet.IncomeFromComm += num3;
+                    }
+                    else if (_trasaction.IsSales)
+                    {
+                        _BalanceSheet.TLS += num5 + num19;
+                        _BalanceSheet.SaleExpenses += num4 - num20;
+                        _BalanceSheet.IncomeFromComm += num3;
+                    }
+                    else
+                    {
+                        _BalanceSheet.TLP += num5 + num19;
+                        _BalanceSheet.SaleExpenses += num4 - num20;
+                        _BalanceSheet.IncomeFromComm += num3;
+                    }
+                    // Unpaid sales are booked to receivables (liabilities for credit notes) less
+                    // any partial payment. They do not touch cash.
+                    if (_trasaction.PaymentPending)
+                    {
+                        if (flag2)
+                        {
+                            _BalanceSheet.Libalities += num - PartialAmount;
+                        }
+                        else
+                        {
+                            _BalanceSheet.Receivables += num - PartialAmount;
+                        }
+                    }
+                    else if (item == null)
+                    {
+                        if (flag2)
+                        {
+                            if (flag)
+                            {
+                                _BalanceSheet.CHQAmount -= num;
+                            }
+                            else
+                            {
+                                _BalanceSheet.Cash -= num;
+                            }
+                        }
+                        else if (flag)
+                        {
+                            _BalanceSheet.CHQAmount += num;
+                        }
+                        else
+                        {
+                            _BalanceSheet.Cash += num;
+                        }
+                    }
+                    else if (flag2)
+                    {
+                        item.BankBalance -= num;
+                        _BalanceSheet.BankBalance = item.BankBalance;
+                    }
+                    else
+                    {
+                        item.BankBalance += num;
+                        _BalanceSheet.BankBalance = item.BankBalance;
+                    }
+                }
+                else
+                {
+                    if (flag3)
+                    {
+                        _BalanceSheet.Expenses -= num6 + num8;
+                        if (_trasaction.ReverseCharges)
+                        {
+                            _BalanceSheet.TLRS -= num5 + num19;
+                            _BalanceSheet.SaleExpenses -= num4 + num20;
+                            _BalanceSheet.IncomeFromComm -= num3;
+                        }
+                        else if (_trasaction.IsSales)
+                        {
+                            _BalanceSheet.TLS -= num5 + num19;
+                            _BalanceSheet.SaleExpenses -= num4 + num20;
+                            _BalanceSheet.IncomeFromComm -= num3;
+                        }
+                        else
+                        {
+                            _BalanceSheet.TLP -= num5 + num19;
+                            _BalanceSheet.SaleExpenses -= num4 + num20;
+                            _BalanceSheet.IncomeFromComm -= num3;
+                        }
+                    }
+                    else
+                    {
+                        _BalanceSheet.Expenses += num6 + num8;
+                        if (_trasaction.ReverseCharges)
+                        {
+                            _BalanceSheet.TLRS += num5 + num19;
+                            _BalanceSheet.SaleExpenses += num4 + num20;
+                            _BalanceSheet.IncomeFromComm += num3;
+                        }
+                        else if (_trasaction.IsSales)
+                        {
+                            _BalanceSheet.TLS += num5 + num19;
+                            _BalanceSheet.SaleExpenses += num4 + num20;
+                            _BalanceSheet.IncomeFromComm += num3;
+                        }
+                        else
+                        {
+                            _BalanceSheet.TLP += num5 + num19;
+                            _BalanceSheet.SaleExpenses += num4 + num20;
+                            _BalanceSheet.IncomeFromComm += num3;
+                        }
+                    }
+                    if (_trasaction.PaymentPending)
+                    {
+                        if (flag3)
+                        {
+                            _BalanceSheet.Receivables += num - PartialAmount;
+                        }
+                        else
+                        {
+                            _BalanceSheet.Libalities += num - PartialAmount;
+                        }
+                        // On a pending purchase a partial payment still moves cash at once: in for
+                        // debit notes, out otherwise.
+                        if (PartialAmount > 0M)
+                        {
+                            if (flag3)
+                            {
+                                if (item == null)
+                                {
+                                    if (flag)
+                                    {
+                                        _BalanceSheet.CHQAmount += PartialAmount;
+                                    }
+                                    else
+                                    {
+                                        _BalanceSheet.Cash += PartialAmount;
+                                    }
+                                }
+                                else
+                                {
+                                    item.BankBalance += PartialAmount;
+                                    _BalanceSheet.BankBalance = item.BankBalance;
+                                }
+                            }
+                            else if (item == null)
+                            {
+                                if (flag)
+                                {
+                                    _BalanceSheet.CHQAmount += -PartialAmount;
+                                }
+                                else
+                                {
+                                    _BalanceSheet.Cash += -PartialAmount;
+                                }
+                            }
+                            else
+                            {
+                                item.BankBalance += -PartialAmount;
+                                _BalanceSheet.BankBalance = item.BankBalance;
+                            }
+                        }
+                    }
+                    else if (flag3)
+                    {
+                        if (item == null)
+                        {
+                            if (flag)
+                            {
+                                _BalanceSheet.CHQAmount += num;
+                            }
+                            else
+                            {
+                                _BalanceSheet.Cash += num;
+                            }
+                        }
+                        else
+                        {
+                            item.BankBalance += num;
+                            _BalanceSheet.BankBalance = item.BankBalance;
+                        }
+                    }
+                    else if (item == null)
+                    {
+                        if (flag)
+                        {
+                            _BalanceSheet.CHQAmount -= num;
+                        }
+                        else
+                        {
+                            _BalanceSheet.Cash -= num;
+                        }
+                    }
+                    else
+                    {
+                        item.BankBalance -= num;
+                        _BalanceSheet.BankBalance = item.BankBalance;
+                    }
+                }
+            }
+            // Only the first line's TrackInventory flag decides stock adjustment for the whole
+            // transaction.
+            bool flag5 = false;
+            foreach (OrderItems items3 in _trasaction.OrderItems)
+            {
+                flag5 = items3.TrackInventory;
+                break;
+            }
+            // Hawker transactions never change stock or GSTR.
+            if (_trasaction.eBusinessType != eBusinessType.Hawkers)
+            {
+                if (flag5 && (binsert || _trasaction.Cancel))
+                {
+                    AdjustStock(ref _trasaction, ref offeringservice, ref _varientServices, StoreGuid, _Superceded);
+                }
+                if (_trasaction.PushInGSTR)
+                {
+                    UpdateGstr(ref _gstrService, ref _trasaction, ref _gs, TransactionUpdateStatus, _trasaction.Latefee, _trasaction.Settlement, _trasaction.PreviousPending);
+                }
+            }
+            decimal num21 = 0M;
+            decimal num22 = 0M;
+            // Assets are rebuilt from all store variants: products at Quantity × MPP, and fixed
+            // assets at Quantity × the largest of MPP, AP and DP.
+            foreach (ServiceVarient varient in _varientServices.GetServicesVarients(StoreGuid, _Superceded))
+            {
+                if (varient.eServiceCategoryId == eServiceCategory.Product)
+                {
+                    num21 += varient.Quantity * varient.MPP;
+                }
+                if (varient.eServiceCategoryId == eServiceCategory.FixedAsset)
+                {
+                    num22 += varient.Quantity * Math.Max(varient.MPP, Math.Max(varient.AP, varient.DP));
+                }
+            }
+            _BalanceSheet.FixedAsset = num22;
+            _BalanceSheet.CurrentAsset = num21;
+            decimal result = 0M;
+            // Var2 holds an extra amount taken off the check figure. If it does not parse, it
+            // counts as 0.
+            decimal.TryParse(_BalanceSheet.Var2, out result);
+            // Var1 stores assets plus cash and receivables, minus liabilities, the TLP/TLRS/TLS
+            // totals, sale expenses, equity and Var2, as text.
+            decimal num24 = ((((((((_BalanceSheet.FixedAsset + _BalanceSheet.CurrentAsset) + _BalanceSheet.BankBalance) + _BalanceSheet.Cash) + _BalanceSheet.CHQAmount) + _BalanceSheet.Receivables) - _BalanceSheet.Libalities) - _BalanceSheet.TLP) - _BalanceSheet.TLRS - _BalanceSheet.TLS - _BalanceSheet.SaleExpenses - _BalanceSheet.CustomerEquity - result);
+            _BalanceSheet.Var1 = num24.ToString();
+        }
+
+        /// <summary>
+        /// Moves stock for each line. Sales lower it and purchases raise it. CreditP and DebitP
+        /// reverse the direction, and cancelling reverses it again. Each variant is saved after its
+        /// change, and lines with no variant are skipped.
+        /// </summary>
+        public static void AdjustStock(ref Transaction _trasaction, ref AdminServices _OfferingService, ref ServiceVarientServices _varientServices, Guid StoreGUID, bool _Superceded)
+        {
+            foreach (OrderItems items in _trasaction.OrderItems)
+            {
+                ServiceVarient varient = _varientServices.GetServicesVarient(items.ServiceVarientGuid.ToString(), StoreGUID, _Superceded);
+                if (varient != null)
+                {
+                    if (_trasaction.IsSales)
+                    {
+                        if (_trasaction.Cancel)
+                        {
+                            if (_trasaction.eNoteType == eNoteType.CreditP)
+                            {
+                                varient.Quantity -= items.Quantity;
+                            }
+                            else
+                            {
+                                varient.Quantity += items.Quantity;
+                            }
+                        }
+                        else if (_trasaction.eNoteType == eNoteType.CreditP)
+                        {
+                            varient.Quantity += items.Quantity;
+                        }
+                        else
+                        {
+                            varient.Quantity -= items.Quantity;
+                        }
+                    }
+                    else if (_trasaction.Cancel)
+                    {
+                        if (_trasaction.eNoteType == eNoteType.DebitP)
+                        {
+                            varient.Quantity += items.Quantity;
+                        }
+                        else
+                        {
+                            varient.Quantity -= items.Quantity;
+                        }
+                    }
+                    else if (_trasaction.eNoteType == eNoteType.DebitP)
+                    {
+                        varient.Quantity -= items.Quantity;
+                    }
+                    else
+                    {
+                        varient.Quantity += items.Quantity;
+                    }
+                    _varientServices.Insert(varient, false);
+                }
+            }
+        }
+
+        public static void TaxOnOrderItem(bool IsIGSTApplicable, ref List<HSNTax> _ListHSN, ref Transaction _trasaction, ref ServiceVarient sv, ref OrderItems oitem, ref TaxServices _taxService)
+        {
+            decimal num = 0M;
+            decimal iGST = 0M;
+            decimal sGST = 0M;
+            decimal cGST = 0M;
+            decimal taxOnCess = 0M;
+            decimal num9 = 0M;
+            decimal cessPercent = 0M;
+            // On sales the quantity is cut down to the paid units under the buy-N-get-N offer.
+            // Purchases always use the full quantity.
+            decimal num10 = _trasaction.IsSales ? GeneralHelper.QuantityBuyNGetN(oitem.Quantity, oitem.BuyN, oitem.GetN) : oitem.Quantity;
+            decimal num11 = num10;
+            oitem.TaxableQuantity = num11;
+            if (_trasaction.IsSales)
+            {
+                // When tax is levied on free units, tax is counted on the full quantity while the
+                // price is still counted on the paid units only. num10 is the priced count and
+                // num11 the taxed count.
+                if (oitem.LewyTaxOnByNGetN)
+                {
+                    num11 = oitem.Quantity;
+                }
+                if (num10 != oitem.Quantity)
+                {
+                    oitem.BuyNGetNOfferApplied = true;
+                }
+                oitem.TaxableQuantity = num11;
+            }
+            bool flag2 = false;
+            bool flag5 = false;
+            // An item with a real HSN code takes its rates from the HSN list, and the store tax
+            // slots are ignored. The text "none" in any case counts as having no HSN.
+            if (!string.IsNullOrEmpty(oitem.HSN) && (oitem.HSN.ToString().ToLower() != "none"))
+            {
+                GeneralHelper.FindHSNTax(_ListHSN, oitem.HSN, ref sGST, ref iGST, ref cGST, ref num9);
+                flag2 = true;
+                // flag2 is always true at this point, so this block runs for every HSN item.
+                if (flag2)
+                {
+                    if (oitem.QuantityDesc.ToLower() == "pcs")
+                    {
+                        if (oitem.HSN.Equals("24021010"))
+                        {
+                            // Per-unit cess is quantity × rate / 1000, so 2,000 pieces at 4170
+                            // give 8,340. flag5 marks the codes where this is later compared with
+                            // the percentage cess.
+                            taxOnCess = num11 * 4170 / 1000.0M;
+                            flag5 = true;
+                        }
+                        if (oitem.HSN.Equals("24021020"))
+                        {
+                            taxOnCess = num11 * 4170 / 1000.0M;
+                            flag5 = true;
+                        }
+                        if (oitem.HSN.Equals("24022010"))
+                        {
+                            taxOnCess = num11 * 1591 / 1000.0M;
+                        }
+                        if (oitem.HSN.Equals("24022020"))
+                        {
+                            taxOnCess = num11 * 2876 / 1000.0M;
+                        }
+                        if (oitem.HSN.Equals("24022030"))
+                        {
+                            taxOnCess = num11 * 1591 / 1000.0M;
+                        }
+                        if (oitem.HSN.Equals("24022040"))
+                        {
+                            taxOnCess = num11 * 2126 / 1000.0M;
+                        }
+                        if (oitem.HSN.Equals("24022050"))
+                        {
+                            taxOnCess = num11 * 2876 / 1000.0M;
+                        }
+                        // These two codes get a per-unit cess only when the HSN table also gives a
+                        // percentage cess.
+                        if (oitem.HSN.Equals("24022090") && (num9 > 0M))
+                        {
+                            taxOnCess = num11 * 4170 / 1000.0M;
+                        }
+                        if (oitem.HSN.Equals("24029010") && (num9 > 0M))
+                        {
+                            taxOnCess = num11 * 4006 / 1000.0M;
+                        }
+                        if (oitem.HSN.Equals("24029020"))
+                        {
+                            taxOnCess = num11 * 4006 / 1000.0M;
+                            flag5 = true;
+                        }
+                        if (oitem.HSN.Equals("24029090"))
+                        {
+                            taxOnCess = num11 * 4006 / 1000.0M;
+                            flag5 = true;
+                        }
+                    }
+                    if (oitem.QuantityDesc.ToLower() == "ton")
+                    {
+                        if (oitem.HSN.Equals("2701"))
+                        {
+                            // For these codes the per-unit cess is charged per ton: 3 tons give
+                            // 1,200.
+                            taxOnCess = num11 * 400;
+                        }
+                        if (oitem.HSN.Equals("2702"))
+                        {
+                            taxOnCess = num11 * 400;
+                        }
+                        if (oitem.HSN.Equals("2703"))
+                        {
+                            taxOnCess = num11 * 400;
+                        }
+                    }
+                }
+                // Inter-state supply puts IGST in slot 1 and cess in slot 2. Intra-state puts SGST
+                // in slot 1, CGST in slot 2 and cess in slot 3. The cess percent is not added to
+                // num, so it stays out of the base rate.
+                if (IsIGSTApplicable)
+                {
+                    if (iGST > 0)
+                    {
+                        oitem.Tax1Name = "IGST";
+                        oitem.Tax1TypeName = "IGST";
+                        oitem.Percent1 = iGST;
+                        oitem.Tax1Cess1 = 0;
+                        oitem.Tax1Cess2 = 0;
+                        oitem.Tax1Cess1Name = "";
+                        oitem.Tax1Cess2Name = "";
+                        num += oitem.Percent1;
+                    }
+                    if (num9 > 0)
+                    {
+                        oitem.Tax2Name = "Cess";
+                        oitem.Tax2TypeName = "Cess";
+                        oitem.Percent2 = num9;
+                        oitem.Tax2Cess1 = 0;
+                        oitem.Tax2Cess2 = 0;
+                        oitem.Tax2Cess1Name = "";
+                        oitem.Tax2Cess2Name = "";
+                    }
+                }
+                else
+                {
+                    if (sGST > 0)
+                    {
+                        oitem.Tax1Name = "SGST";
+                        oitem.Tax1TypeName = "SGST";
+                        oitem.Percent1 = sGST;
+                        oitem.Tax1Cess1 = 0;
+                        oitem.Tax1Cess2 = 0;
+                        oitem.Tax1Cess1Name = "";
+                        oitem.Tax1Cess2Name = "";
+                        num += oitem.Percent1;
+                    }
+                    if (cGST > 0)
+                    {
+                        oitem.Tax2Name = "CGST";
+                        oitem.Tax2TypeName = "CGST";
+                        oitem.Percent2 = cGST;
+                        oitem.Tax2Cess1 = 0;
+                        oitem.Tax2Cess2 = 0;
+                        oitem.Tax2Cess1Name = "";
+                        oitem.Tax2Cess2Name = "";
+                        num += oitem.Percent2;
+                    }
+                    if (num9 > 0)
+                    {
+                        oitem.Tax3Name = "Cess";
+                        oitem.Tax3TypeName = "Cess";
+                        oitem.Percent3 = num9;
+                        oitem.Tax3Cess1 = 0;
+                        oitem.Tax3Cess2 = 0;
+                        oitem.Tax3Cess1Name = "";
+                        oitem.Tax3Cess2Name = "";
+                    }
+                }
+            }
+            else
+            {
+                // The P slots run after slots 1–4 and overwrite them. A tax is used only when its
+                // OnSale flag matches the transaction direction, so sale taxes never apply to
+                // purchases, and the other way round.
+                if (sv.Tax1 != Guid.Empty)
+                {
+                    Tax tax = _taxService.GetTax(sv.Tax1.ToString());
+                    if (_trasaction.IsSales == tax.OnSale)
+                    {
+                        oitem.Tax1Name = tax.Name;
+                        oitem.Tax1TypeName = tax.TypeName;
+                        oitem.Percent1 = tax.Percent;
+                        oitem.Tax1Cess1 = tax.Cess1Percent;
+                        oitem.Tax1Cess2 = tax.Cess2percent;
+                        oitem.Tax1Cess1Name = tax.Cess1;
+                        oitem.Tax1Cess2Name = tax.Cess2;
+                        num += (tax.Percent + tax.Cess1Percent) + tax.Cess2percent;
+                    }
+                }
+                if (sv.Tax2 != Guid.Empty)
+                {
+                    Tax tax2 = _taxService.GetTax(sv.Tax2.ToString());
+                    if (_trasaction.IsSales == tax2.OnSale)
+                    {
+                        oitem.Tax2Name = tax2.Name;
+                        oitem.Tax2TypeName = tax2.TypeName;
+                        oitem.Percent2 = tax2.Percent;
+                        oitem.Tax2Cess1 = tax2.Cess1Percent;
+                        oitem.Tax2Cess2 = tax2.Cess2percent;
+                        oitem.Tax2Cess1Name = tax2.Cess1;
+                        oitem.Tax2Cess2Name = tax2.Cess2;
+                        num += (tax2.Percent + tax2.Cess1Percent) + tax2.Cess2percent;
+                    }
+                }
+                if (sv.Tax3 != Guid.Empty)
+                {
+                    Tax tax3 = _taxService.GetTax(sv.Tax3.ToString());
+                    if (_trasaction.IsSales == tax3.OnSale)
+                    {
+                        oitem.Tax3Name = tax3.Name;
+                        oitem.Tax3TypeName = tax3.TypeName;
+                        oitem.Percent3 = tax3.Percent;
+                        oitem.Tax3Cess1 = tax3.Cess1Percent;
+                        oitem.Tax3Cess2 = tax3.Cess2percent;
+                        oitem.Tax3Cess1Name = tax3.Cess1;
+                        oitem.Tax3Cess2Name = tax3.Cess2;
+                        num += (tax3.Percent + tax3.Cess1Percent) + tax3.Cess2percent;
+                    }
+                }
+                if (sv.Tax4 != Guid.Empty)
+                {
+                    Tax tax4 = _taxService.GetTax(sv.Tax4.ToString());
+                    if (_trasaction.IsSales == tax4.OnSale)
+                    {
+                        oitem.Tax4Name = tax4.Name;
+                        oitem.Tax4TypeName = tax4.TypeName;
+                        oitem.Percent4 = tax4.Percent;
+                        oitem.Tax4Cess1 = tax4.Cess1Percent;
+                        oitem.Tax4Cess2 = tax4.Cess2percent;
+                        oitem.Tax4Cess1Name = tax4.Cess1;
+                        oitem.Tax4Cess2Name = tax4.Cess2;
+                        num += (tax4.Percent + tax4.Cess1Percent) + tax4.Cess2percent;
+                    }
+                }
+                if (sv.Tax1P != Guid.Empty)
+                {
+                    Tax tax5 = _taxService.GetTax(sv.Tax1P.ToString());
+                    if (_trasaction.IsSales == tax5.OnSale)
+                    {
+                        oitem.Tax1Name = tax5.Name;
+                        oitem.Tax1TypeName = tax5.TypeName;
+                        oitem.Percent1 = tax5.Percent;
+                        oitem.Tax1Cess1 = tax5.Cess1Percent;
+                        oitem.Tax1Cess2 = tax5.Cess2percent;
+                        oitem.Tax1Cess1Name = tax5.Cess1;
+                        oitem.Tax1Cess2Name = tax5.Cess2;
+                        num += (tax5.Percent + tax5.Cess1Percent) + tax5.Cess2percent;
+                    }
+                }
+                if (sv.Tax2P != Guid.Empty)
+                {
+                    Tax tax6 = _taxService.GetTax(sv.Tax2P.ToString());
+                    if (_trasaction.IsSales == tax6.OnSale)
+                    {
+                        oitem.Tax2Name = tax6.Name;
+                        oitem.Tax2TypeName = tax6.TypeName;
+                        oitem.Percent2 = tax6.Percent;
+                        oitem.Tax2Cess1 = tax6.Cess1Percent;
+                        oitem.Tax2Cess2 = tax6.Cess2percent;
+                        oitem.Tax2Cess1Name = tax6.Cess1;
+                        oitem.Tax2Cess2Name = tax6.Cess2;
+                        num += (tax6.Percent + tax6.Cess1Percent) + tax6.Cess2percent;
+                    }
+                }
+                if (sv.Tax3P != Guid.Empty)
+                {
+                    Tax tax7 = _taxService.GetTax(sv.Tax3P.ToString());
+                    if (_trasaction.IsSales == tax7.OnSale)
+                    {
+                        oitem.Tax3Name = tax7.Name;
+                        oitem.Tax3TypeName = tax7.TypeName;
+                        oitem.Percent3 = tax7.Percent;
+                        oitem.Tax3Cess1 = tax7.Cess1Percent;
+                        oitem.Tax3Cess2 = tax7.Cess2percent;
+                        oitem.Tax3Cess1Name = tax7.Cess1;
+                        oitem.Tax3Cess2Name = tax7.Cess2;
+                        num += (tax7.Percent + tax7.Cess1Percent) + tax7.Cess2percent;
+                    }
+                }
+                if (sv.Tax4P != Guid.Empty)
+                {
+                    Tax tax8 = _taxService.GetTax(sv.Tax4P.ToString());
+                    if (_trasaction.IsSales == tax8.OnSale)
+                    {
+                        oitem.Tax4Name = tax8.Name;
+                        oitem.Tax4TypeName = tax8.TypeName;
+                        oitem.Percent4 = tax8.Percent;
+                        oitem.Tax4Cess1 = tax8.Cess1Percent;
+                        oitem.Tax4Cess2 = tax8.Cess2percent;
+                        oitem.Tax4Cess1Name = tax8.Cess1;
+                        oitem.Tax4Cess2Name = tax8.Cess2;
+                        num += (tax8.Percent + tax8.Cess1Percent) + tax8.Cess2percent;
+                    }
+                }
+            }
+            // oitem.Tax holds the rate before any cess from the search. num may still grow below,
+            // so unit-price back-calculation can use a larger rate than oitem.Tax.
+            oitem.Tax = num;
+            if ((taxOnCess > 0M) && flag2)
+            {
+                decimal num22 = (oitem.SP > 0M) ? oitem.SP : oitem.MRP;
+                decimal num23 = (num22 * num10) / 4M;
+                decimal num24 = 0M;
+                if (_trasaction.bTaxInclusive)
+                {
+                    // Tax-inclusive cess is found by search: start at a quarter of the gross price
+                    // and step up by 5 until the rebuilt gross (net + GST + cess) lands within 5
+                    // of SP × taxable count, stopping after 1,000,000 steps at most. With SP 0
+                    // (MRP pricing) the target is 0, so the loop runs all its steps.
+                    for (int i = 0; i < 0xf4240; i++)
+                    {
+                        num24 = num23 - ((num23 * oitem.Discount) / 100M);
+                        // When flag5 is set, cess is the larger of the percentage cess and the
+                        // per-unit amount; otherwise it is the per-unit amount plus 5% of the net.
+                        decimal num25 = flag5 ? Math.Max((num24 * num9) / 100, taxOnCess) : (taxOnCess + (((num24 * 5) / 100)));
+                        decimal num26 = (num24 + ((num24 * num) / 100M)) + num25;
+                        num23 += 5M;
+                        if (Math.Abs((decimal)(num26 - (oitem.SP * num10))) <= 5M)
+                        {
+                            break;
+                        }
+                    }
+                    // The cess percent is taken from whatever net the search ended on: (gross −
+                    // GST − net) × 100 / net. A net of 0 here throws a divide-by-zero.
+                    cessPercent = GeneralHelper.Round(((((num22 * num10) - ((num24 * num) / 100M)) - num24) * 100M) / num24);
+                    // A result above the total tax rate or below zero is replaced by the HSN table
+                    // cess rate num9.
+                    if ((cessPercent > oitem.Tax) || (cessPercent < 0M))
+                    {
+                        cessPercent = num9;
+                    }
+                    // Under IGST the cess sits in slot 2; otherwise it goes in slot 3, after SGST
+                    // and CGST.
+                    if ((iGST > 0M) && IsIGSTApplicable)
+                    {
+                        oitem.Percent2 = cessPercent;
+                        num += oitem.Percent2;
+                    }
+                    else
+                    {
+                        oitem.Percent3 = cessPercent;
+                        num += oitem.Percent3;
+                    }
+                }
+            }
+            if (_trasaction.IsSales)
+            {
+                if (oitem.DiscountByseller)
+                {
+                    if (oitem.SP > 0M)
+                    {
+                        // Tax-inclusive: unit price = discounted gross × 100 / (100 + rate). For
+                        // example, SP 118, no discount, 18% gives 100.
+                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * (oitem.SP - ((oitem.SP * oitem.Discount) / 100M))) / (100M + num))) : oitem.SP;
+                        oitem.UD = GeneralHelper.Round((decimal)((oitem.SP * oitem.Discount) / 100M));
+                    }
+                    else
+                    {
+                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * (oitem.MRP - ((oitem.MRP * oitem.Discount) / 100M))) / (100M + num))) : oitem.MRP;
+                        oitem.UD = GeneralHelper.Round((decimal)((oitem.MRP * oitem.Discount) / 100M));
+                    }
+                }
+                else if (oitem.SP > 0M)
+                {
+                    // Without seller discount the unit price is taken from the undiscounted gross;
+                    // the discount is carried only in UD.
+                    oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * oitem.SP) / (100M + num))) : oitem.SP;
+                    oitem.UD = GeneralHelper.Round((decimal)((oitem.SP * oitem.Discount) / 100M));
+                }
+                else
+                {
+                    oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * oitem.MRP) / (100M + num))) : oitem.MRP;
+                    oitem.UD = GeneralHelper.Round((decimal)((oitem.MRP * oitem.Discount) / 100M));
+                }
+            }
+            else
+            {
+                // Purchases price on MPP and ignore SP and MRP.
+                oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * oitem.MPP) / (100M + num))) : oitem.MPP;
+                oitem.UD = GeneralHelper.Round((decimal)((oitem.MPP * oitem.Discount) / 100M));
+            }
+            if (oitem.Percent1 > 0M)
+            {
+                oitem.UTA_Tax1Name = oitem.Tax1Name;
+                // Each slot's tax and its two cesses are worked out on the unit price and rounded
+                // separately. UTA is their total.
+                oitem.UTA_Tax1 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Percent1) / 100M));
+                oitem.UTA_Tax1Cess1 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax1Cess1) / 100M));
+                oitem.UTA_Tax1Cess2 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax1Cess2) / 100M));
+            }
+            if (oitem.Percent2 > 0M)
+            {
+                oitem.UTA_Tax2Name = oitem.Tax2Name;
+                oitem.UTA_Tax2 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Percent2) / 100M));
+                oitem.UTA_Tax2Cess1 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax2Cess1) / 100M));
+                oitem.UTA_Tax2Cess2 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax2Cess2) / 100M));
+            }
+            if (oitem.Percent3 > 0M)
+            {
+                oitem.UTA_Tax3Name = oitem.Tax3Name;
+                oitem.UTA_Tax3 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Percent3) / 100M));
+                oitem.UTA_Tax3Cess1 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax3Cess1) / 100M));
+                oitem.UTA_Tax3Cess2 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax3Cess2) / 100M));
+            }
+            if (oitem.Percent4 > 0M)
+            {
+                oitem.UTA_Tax4Name = oitem.Tax4Name;
+                oitem.UTA_Tax4 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Percent4) / 100M));
+                oitem.UTA_Tax4Cess1 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax4Cess1) / 100M));
+                oitem.UTA_Tax4Cess2 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax4Cess2) / 100M));
+            }
+            oitem.UTA = GeneralHelper.Round((decimal)(((((((((((((oitem.UTA_Tax1 + oitem.UTA_Tax2) + oitem.UTA_Tax3) + oitem.UTA_Tax4) + oitem.UTA_Tax1Cess1) + oitem.UTA_Tax2Cess1) + oitem.UTA_Tax3Cess1) + oitem.UTA_Tax4Cess1) + oitem.UTA_Tax1Cess2) + oitem.UTA_Tax2Cess2) + oitem.UTA_Tax3Cess2) + oitem.UTA_Tax4Cess2))));
+            decimal num27 = (oitem.SP > 0M) ? oitem.SP : oitem.MRP;
+            num27 = _trasaction.IsSales ? num27 : oitem.MPP;
+            // Tax-inclusive prices reset UP to gross minus rounded tax (and discount), so that UP
+            // + UTA (+ UD) adds up exactly to the gross again.
+            if (_trasaction.bTaxInclusive)
+            {
+                if (oitem.DiscountByseller)
+                {
+                    oitem.UP = (num27 - oitem.UD) - oitem.UTA;
+                }
+                else
+                {
+                    oitem.UP = num27 - oitem.UTA;
+                }
+            }
+            if (_trasaction.IsSales)
+            {
+                string str5 = GeneralHelper.QuantityBuyNGetNMessage(oitem.Quantity, oitem.BuyN, oitem.GetN);
+                if (!string.IsNullOrEmpty(str5))
+                {
+                    // This shows a modal warning box during the calculation, so the method must
+                    // run on the UI thread.
+                    MessageBox.Show(str5, "Warning");
+                }
+                // The total discount counts the unit discount on every unit, the price of free
+                // units, and the tax of untaxed free units.
+                oitem.TD = (GeneralHelper.Round(oitem.UD * oitem.Quantity) + ((oitem.Quantity - num10) * oitem.UP)) + ((oitem.Quantity - num11) * oitem.UTA);
+                oitem.TTA = GeneralHelper.Round((decimal)(oitem.UTA * num11));
+                if (oitem.DiscountByseller)
+                {
+                    // Seller-discount totals exclude UD because UP already has the discount taken
+                    // out.
+                    oitem.TP = GeneralHelper.Round((decimal)(((oitem.UP + oitem.UTA) * oitem.Quantity) - (((oitem.Quantity - num10) * oitem.UP) + ((oitem.Quantity - num11) * oitem.UTA))));
+                }
+                else
+                {
+                    oitem.TP = GeneralHelper.Round((decimal)(((oitem.UP + oitem.UTA) * oitem.Quantity) - oitem.TD));
+                }
+            }
+            else
+            {
+                oitem.TD = (GeneralHelper.Round(oitem.UD * num10) + ((oitem.Quantity - num10) * oitem.UP)) + ((oitem.Quantity - num11) * oitem.UTA);
+                oitem.TTA = GeneralHelper.Round((decimal)(oitem.UTA * num10));
+                oitem.TP = GeneralHelper.Round((decimal)(((oitem.UP + oitem.UTA) * oitem.Quantity) - oitem.TD));
+            }
+            // GST cess is worked out on the taxed quantity with the final cess percent. It stays 0
+            // unless the tax-inclusive search ran.
+            oitem.GSTCess = GeneralHelper.Round((decimal)(((oitem.UP * num11) * cessPercent) / 100M));
+            if (oitem.SaleCommisionIsIncome)
+            {
+                // Commission on the line total is booked either as income (TISC) or as expense
+                // (TE), never both.
+                oitem.TISC = (oitem.TP * oitem.SaleCommision) / 100M;
+            }
+            else
+            {
+                oitem.TE = (oitem.TP * oitem.SaleCommision) / 100M;
+            }
+            decimal num29 = (oitem.TE * num) / 100M;
+            // The taxable value leaves out the commission expense, and the tax on that expense is
+            // taken out of total tax.
+            oitem.TTV = (oitem.UP * num11) - oitem.TE;
+            oitem.TTTP = oitem.TTA - num29;
+        }
+    }
+}
