@@ -806,7 +806,19 @@ namespace SELVAZO.CORE {
         B2CL = 3,
         CNDR = 4,
         CNDUR = 5,
-        SALA = 6 //BASE SALARY TRANSACTION
+        SALA = 6, //BASE SALARY TRANSACTION
+        B2B_Regular = B2B,
+        B2C_Small = B2CS,
+        B2C_Large = B2CL,
+        CDResidual = CNDR,
+        Salary = SALA,
+        Payroll = SALA,
+        Employee = SALA,
+        ECommerce = 7,
+        Interstate = 8,
+        Hawkers = 9,
+        KisanBazar = 10,
+        Transport = 11
     }
 
     /// <summary>
@@ -818,7 +830,13 @@ namespace SELVAZO.CORE {
         CreditNote = 1,
         DebitNote = 2,
         SalesReturn = 3,
-        PurchaseReturn = 4
+        PurchaseReturn = 4,
+        Credit = CreditNote,
+        Debit = DebitNote,
+        IssueRefund = SalesReturn,
+        ReceiveRefund = PurchaseReturn,
+        CreditP = 5,
+        DebitP = 6
     }
 
     public enum ePaymentCycle : int {
@@ -833,7 +851,9 @@ namespace SELVAZO.CORE {
     public enum ePaymentMethod : int {
         Cash = 0,
         electronic = 1,
-        CHQ = 2
+        CHQ = 2,
+        Electronic = electronic,
+        Cheque = CHQ
     }
 
     /// <summary>
@@ -845,7 +865,25 @@ namespace SELVAZO.CORE {
         Current_Asset,
         Fixed_Asset,
         Expenses,
-        Income
+        Income,
+        ASSETS_CURRENT = Current_Asset,
+        StockInTrade = Current_Asset,
+        Good = Current_Asset,
+        Product = Current_Asset,
+        ASSETS_FIXED = Fixed_Asset,
+        FixedAsset = Fixed_Asset,
+        NonStockableAsset = Fixed_Asset,
+        NonGood = Fixed_Asset,
+        EXPENSES = Expenses,
+        Expense = Expenses,
+        Service = Expenses,
+        INCOME = Income,
+        Incomes = Income,
+        None = 4,
+        Card = 5,
+        Open = 6,
+        Tax = 7,
+        Salaried = 8
     }
 
     /// <summary>
@@ -854,6 +892,13 @@ namespace SELVAZO.CORE {
     /// </summary>
     public enum eServiceType : int {
         Product,
-        Services
+        Services,
+        PRODUCT = Product,
+        SERVICE = Services,
+        Service = Services,
+        None = 2,
+        Prescription = 3,
+        clinic = 4,
+        Tax = 5
     }
 }

@@ -277,7 +277,7 @@ namespace SELVAZO.SERVICES
         {
             //getting the list of service on the basis of name
             return _AdminServicesRepository.Table.Where(c =>c.Superseded == bSuperseded && c.StoreGuid == StorGuid
-                                                       && c.ServiceName.IndexOf(name,StringComparison.InvariantCultureIgnoreCase) >= 0).ToList();
+                                                       && c.ServiceName.ToLower().Contains(name.ToLower())).ToList();
            
         }
 
@@ -288,7 +288,7 @@ namespace SELVAZO.SERVICES
         {
             //getting the dictionary of servie on the basis of the name
             return _AdminServicesRepository.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid
-                                                       && c.ServiceName.IndexOf(name, StringComparison.InvariantCultureIgnoreCase) >= 0).ToList().ToDictionary(c => c.ServiceGuid, c => c.ServiceName);
+                                                       && c.ServiceName.ToLower().Contains(name.ToLower())).ToList().ToDictionary(c => c.ServiceGuid, c => c.ServiceName);
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace SELVAZO.SERVICES
         {
             // Finding the product service on the basis of the name
             return _AdminServicesRepository.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && (int)c.eServiceId==0
-                                                       && c.ServiceName.IndexOf(name, StringComparison.InvariantCultureIgnoreCase) >= 0).Include(x => x.ServiceVarients).FirstOrDefault();
+                                                       && c.ServiceName.ToLower().Contains(name.ToLower())).Include(x => x.ServiceVarients).FirstOrDefault();
 
         }
 
@@ -319,7 +319,7 @@ namespace SELVAZO.SERVICES
                     return null;
                 }
                 var dt = _AdminServicesRepository.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid
-                                                           && c.ServiceName.IndexOf(name, StringComparison.InvariantCultureIgnoreCase) >= 0 && c.DepartmentGuid == _gd).ToList().ToDictionary(c => c.ServiceGuid, c => c.ServiceName);
+                                                           && c.ServiceName.ToLower().Contains(name.ToLower()) && c.DepartmentGuid == _gd).ToList().ToDictionary(c => c.ServiceGuid, c => c.ServiceName);
 
                 if (dt == null)
                 {
@@ -348,7 +348,7 @@ namespace SELVAZO.SERVICES
                 }
                
                 var list = _AdminServicesRepository.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && (int)c.eServiceId == (int)eServiceType.clinic
-                        && c.ServiceName.IndexOf(name, StringComparison.InvariantCultureIgnoreCase) >= 0 && c.DepartmentGuid == _gd).ToList().ToDictionary(c => c.Id, c => c.ServiceName);
+                        && c.ServiceName.ToLower().Contains(name.ToLower()) && c.DepartmentGuid == _gd).ToList().ToDictionary(c => c.Id, c => c.ServiceName);
                 return list;
             }
             return new Dictionary<int, string>();
@@ -369,7 +369,7 @@ namespace SELVAZO.SERVICES
                     return null;
                 }
                 var list = _AdminServicesRepository.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid
-                                && c.ServiceName.IndexOf(name, StringComparison.InvariantCultureIgnoreCase) >= 0 && c.DepartmentGuid == _gd).ToList().ToDictionary(c => c.Id, c => c.ServiceName);
+                                && c.ServiceName.ToLower().Contains(name.ToLower()) && c.DepartmentGuid == _gd).ToList().ToDictionary(c => c.Id, c => c.ServiceName);
                 return list;
             }
             return new Dictionary<int, string>();

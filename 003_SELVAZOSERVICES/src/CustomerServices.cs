@@ -305,13 +305,13 @@ namespace SELVAZO.SERVICES
                 //check if this item is Email id?
                 if (bShuduledTxn == false)
                 {
-                    Cust = Cust.Where(c => c.Email.ToString().ToLower() == Id.ToString().ToLower())
+                    Cust = Cust.Where(c => c.Email.ToLower() == Id.ToString().ToLower())
                        .Include(x => x.Adresses)
                        .Include(x => x.BankDeatails).Include(x => x.SheduledTransaction);
                 }
                 else
                 {
-                    Cust = Cust.Where(c => c.Email.ToString().ToLower() == Id.ToString().ToLower())
+                    Cust = Cust.Where(c => c.Email.ToLower() == Id.ToString().ToLower())
                     .Include(x => x.Adresses)
                     .Include(x => x.BankDeatails)
                     .Include(x => x.DocumentRef)
@@ -325,13 +325,13 @@ namespace SELVAZO.SERVICES
                     Cust = _customerReositery.Table;
                     if (bShuduledTxn == false)
                     {
-                        Cust = Cust.Where(c => c.PAN.ToString().ToLower() == Id.ToString().ToLower())
+                        Cust = Cust.Where(c => c.PAN.ToLower() == Id.ToString().ToLower())
                       .Include(x => x.Adresses)
                       .Include(x => x.BankDeatails).Include(x => x.SheduledTransaction);
                     }
                     else
                     {
-                        Cust = Cust.Where(c => c.PAN.ToString().ToLower() == Id.ToString().ToLower())
+                        Cust = Cust.Where(c => c.PAN.ToLower() == Id.ToString().ToLower())
                       .Include(x => x.Adresses)
                       .Include(x => x.BankDeatails)
                       .Include(x => x.DocumentRef)
@@ -345,13 +345,13 @@ namespace SELVAZO.SERVICES
                     //Check if id is adhar card ?
                     if (bShuduledTxn == false)
                     {
-                        Cust = Cust.Where(c => c.Aadhar.ToString().ToLower() == Id.ToString().ToLower())
+                        Cust = Cust.Where(c => c.Aadhar.ToLower() == Id.ToString().ToLower())
                      .Include(x => x.Adresses)
                      .Include(x => x.BankDeatails).Include(x => x.SheduledTransaction);
                     }
                     else
                     {
-                        Cust = Cust.Where(c => c.Aadhar.ToString().ToLower() == Id.ToString().ToLower())
+                        Cust = Cust.Where(c => c.Aadhar.ToLower() == Id.ToString().ToLower())
                      .Include(x => x.Adresses)
                      .Include(x => x.BankDeatails)
                      .Include(x => x.DocumentRef)
@@ -425,11 +425,11 @@ namespace SELVAZO.SERVICES
                 //check if this item is Email id?
                 if (bShuduledTxn == false)
                 {
-                    Cust = Cust.Where(c => c.Email.ToString().ToLower() == Id.ToString().ToLower());
+                    Cust = Cust.Where(c => c.Email.ToLower() == Id.ToString().ToLower());
                 }
                 else
                 {
-                    Cust = Cust.Where(c => c.Email.ToString().ToLower() == Id.ToString().ToLower());
+                    Cust = Cust.Where(c => c.Email.ToLower() == Id.ToString().ToLower());
                 }
                 retCust = Cust.ToList();
 
@@ -439,11 +439,11 @@ namespace SELVAZO.SERVICES
                     Cust = _customerReositery.Table;
                     if (bShuduledTxn == false)
                     {
-                        Cust = Cust.Where(c => c.PAN.ToString().ToLower() == Id.ToString().ToLower());
+                        Cust = Cust.Where(c => c.PAN.ToLower() == Id.ToString().ToLower());
                     }
                     else
                     {
-                        Cust = Cust.Where(c => c.PAN.ToString().ToLower() == Id.ToString().ToLower());
+                        Cust = Cust.Where(c => c.PAN.ToLower() == Id.ToString().ToLower());
                     }
                     retCust = Cust.ToList();
                 }
@@ -453,11 +453,11 @@ namespace SELVAZO.SERVICES
                     //Check if id is adhar card ?
                     if (bShuduledTxn == false)
                     {
-                        Cust = Cust.Where(c => c.Aadhar.ToString().ToLower() == Id.ToString().ToLower());
+                        Cust = Cust.Where(c => c.Aadhar.ToLower() == Id.ToString().ToLower());
                     }
                     else
                     {
-                        Cust = Cust.Where(c => c.Aadhar.ToString().ToLower() == Id.ToString().ToLower());
+                        Cust = Cust.Where(c => c.Aadhar.ToLower() == Id.ToString().ToLower());
                     }
                     retCust = Cust.ToList();
                 }
@@ -467,11 +467,11 @@ namespace SELVAZO.SERVICES
                     //Check if mobile
                     if (bShuduledTxn == false)
                     {
-                        Cust = Cust.Where(c => c.Mobile.ToString().ToLower() == Id.ToString().ToLower());
+                        Cust = Cust.Where(c => c.Mobile.ToLower() == Id.ToString().ToLower());
                     }
                     else
                     {
-                        Cust = Cust.Where(c => c.Mobile.ToString().ToLower() == Id.ToString().ToLower());
+                        Cust = Cust.Where(c => c.Mobile.ToLower() == Id.ToString().ToLower());
                     }
                     retCust = Cust.ToList();
                 }
@@ -550,13 +550,13 @@ namespace SELVAZO.SERVICES
                 //check if this item is Email id?
                 if (bShuduledTxn == false)
                 {
-                    Cust = Cust.Where(c => c.Email.ToString().ToLower() == Id.ToString().ToLower())
+                    Cust = Cust.Where(c => c.Email.ToLower() == Id.ToString().ToLower())
                      .Include(x => x.Adresses)
                      .Include(x => x.BankDeatails);
                 }
                 else
                 {
-                    Cust = Cust.Where(c => c.Email.ToString().ToLower() == Id.ToString().ToLower())
+                    Cust = Cust.Where(c => c.Email.ToLower() == Id.ToString().ToLower())
                      .Include(x => x.Adresses)
                      .Include(x => x.BankDeatails);
                 }
@@ -568,13 +568,13 @@ namespace SELVAZO.SERVICES
                     Cust = _customerReositery.Table;
                     if (bShuduledTxn == false)
                     {
-                        Cust = Cust.Where(c => c.PAN.ToString().ToLower() == Id.ToString().ToLower())
+                        Cust = Cust.Where(c => c.PAN.ToLower() == Id.ToString().ToLower())
                      .Include(x => x.Adresses)
                      .Include(x => x.BankDeatails);
                     }
                     else
                     {
-                        Cust = Cust.Where(c => c.PAN.ToString().ToLower() == Id.ToString().ToLower())
+                        Cust = Cust.Where(c => c.PAN.ToLower() == Id.ToString().ToLower())
                      .Include(x => x.Adresses)
                      .Include(x => x.BankDeatails);
                     }
@@ -586,13 +586,13 @@ namespace SELVAZO.SERVICES
                     //Check if id is adhar card ?
                     if (bShuduledTxn == false)
                     {
-                        Cust = Cust.Where(c => c.Aadhar.ToString().ToLower() == Id.ToString().ToLower())
+                        Cust = Cust.Where(c => c.Aadhar.ToLower() == Id.ToString().ToLower())
                      .Include(x => x.Adresses)
                      .Include(x => x.BankDeatails);
                     }
                     else
                     {
-                        Cust = Cust.Where(c => c.Aadhar.ToString().ToLower() == Id.ToString().ToLower())
+                        Cust = Cust.Where(c => c.Aadhar.ToLower() == Id.ToString().ToLower())
                        .Include(x => x.Adresses)
                        .Include(x => x.BankDeatails);
                     }
@@ -604,13 +604,13 @@ namespace SELVAZO.SERVICES
                     //Check if mobile
                     if (bShuduledTxn == false)
                     {
-                        Cust = Cust.Where(c => c.Mobile.ToString().ToLower() == Id.ToString().ToLower())
+                        Cust = Cust.Where(c => c.Mobile.ToLower() == Id.ToString().ToLower())
                      .Include(x => x.Adresses)
                      .Include(x => x.BankDeatails);
                     }
                     else
                     {
-                        Cust = Cust.Where(c => c.Mobile.ToString().ToLower() == Id.ToString().ToLower())
+                        Cust = Cust.Where(c => c.Mobile.ToLower() == Id.ToString().ToLower())
                      .Include(x => x.Adresses)
                      .Include(x => x.BankDeatails);
                     }
@@ -670,7 +670,7 @@ namespace SELVAZO.SERVICES
             }
             return _customerReositery
                          .Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.IsDoctor == true && (c.DepartmentGuid1 == DeptGuid || c.DepartmentGuid2 == DeptGuid || c.DepartmentGuid3 == DeptGuid) &&
-                         (c.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0))
+                         (c.Name.ToLower().Contains(name.ToLower())))
                          .Select(p => new { p.CustomerGuid, p.Name }).ToDictionary(c => c.CustomerGuid, c => c.Name);
         }
         public Dictionary<Guid, string> GetDoctor(Guid StorGuid, string initial, string name, bool bSuperseded)
@@ -690,20 +690,20 @@ namespace SELVAZO.SERVICES
             }
             return _customerReositery
                          .Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.IsDoctor == true &&
-                         (c.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0))
+                         (c.Name.ToLower().Contains(name.ToLower())))
                          .Select(p => new { p.CustomerGuid, p.Name }).ToDictionary(c => c.CustomerGuid, c => c.Name);
         }
 
         public IList<Customer> GetCustomerByName(Guid StorGuid, bool bSuperseded, string name)
         {
             return _customerReositery
-                .Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && (c.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0))
+                .Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && (c.Name.ToLower().Contains(name.ToLower())))
                 .ToList();
         }
         public IList<Customer> GetCustomerByName_All(bool bSuperseded, string name)
         {
             return _customerReositery
-                .Table.Where(c => c.Superseded == bSuperseded && (c.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0))
+                .Table.Where(c => c.Superseded == bSuperseded && (c.Name.ToLower().Contains(name.ToLower())))
                 .ToList();
         }
         public IList<Customer> GetStaff_All(bool bSuperseded, string initial, string name, string GIDExclude = "")
@@ -765,7 +765,7 @@ namespace SELVAZO.SERVICES
                          (c.Email.ToLower().Trim() == name.ToLower().Trim() || c.PAN.ToLower().Trim() == name.ToLower().Trim() ||
                          c.Mobile.ToLower().Trim() == name.ToLower().Trim() || c.Aadhar.ToLower().Trim() == name.ToLower().Trim() ||
                          c.CustomerGuid.ToString().ToLower().Trim() == name.ToLower().Trim() ||
-                         (c.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0)) && (c.IsStaff == true || c.IsAdministrator == true || c.IsOperator == true || c.IsDoctor == true))
+                         (c.Name.ToLower().Contains(name.ToLower()))) && (c.IsStaff == true || c.IsAdministrator == true || c.IsOperator == true || c.IsDoctor == true))
                          .ToList();
             }
             return _customerReositery
@@ -773,7 +773,7 @@ namespace SELVAZO.SERVICES
                          (c.Email.ToLower().Trim() == name.ToLower().Trim() || c.PAN.ToLower().Trim() == name.ToLower().Trim() ||
                          c.Mobile.ToLower().Trim() == name.ToLower().Trim() || c.Aadhar.ToLower().Trim() == name.ToLower().Trim() ||
                          c.CustomerGuid.ToString().ToLower().Trim() == name.ToLower().Trim() ||
-                         (c.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0)) && (c.IsStaff == true || c.IsAdministrator == true || c.IsOperator == true || c.IsDoctor == true))
+                         (c.Name.ToLower().Contains(name.ToLower()))) && (c.IsStaff == true || c.IsAdministrator == true || c.IsOperator == true || c.IsDoctor == true))
                          .ToList();
         }
         public IList<Customer> GetStaff(Guid StorGuid, bool bSuperseded, string initial, string name, string GIDExclude = "")
@@ -835,7 +835,7 @@ namespace SELVAZO.SERVICES
                          (c.Email.ToLower().Trim() == name.ToLower().Trim() || c.PAN.ToLower().Trim() == name.ToLower().Trim() ||
                          c.Mobile.ToLower().Trim() == name.ToLower().Trim() || c.Aadhar.ToLower().Trim() == name.ToLower().Trim() ||
                          c.CustomerGuid.ToString().ToLower().Trim() == name.ToLower().Trim() ||
-                         (c.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0)) && (c.IsStaff == true || c.IsAdministrator == true || c.IsOperator == true || c.IsDoctor == true))
+                         (c.Name.ToLower().Contains(name.ToLower()))) && (c.IsStaff == true || c.IsAdministrator == true || c.IsOperator == true || c.IsDoctor == true))
                          .ToList();
             }
             return _customerReositery
@@ -843,7 +843,7 @@ namespace SELVAZO.SERVICES
                          (c.Email.ToLower().Trim() == name.ToLower().Trim() || c.PAN.ToLower().Trim() == name.ToLower().Trim() ||
                          c.Mobile.ToLower().Trim() == name.ToLower().Trim() || c.Aadhar.ToLower().Trim() == name.ToLower().Trim() ||
                          c.CustomerGuid.ToString().ToLower().Trim() == name.ToLower().Trim() ||
-                         (c.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0)) && (c.IsStaff == true || c.IsAdministrator == true || c.IsOperator == true || c.IsDoctor == true))
+                         (c.Name.ToLower().Contains(name.ToLower()))) && (c.IsStaff == true || c.IsAdministrator == true || c.IsOperator == true || c.IsDoctor == true))
                          .ToList();
         }
         public IList<Customer> GetStaffOfDepartment(Guid StorGuid, Guid DeptGuid, bool bSuperseded,
@@ -903,7 +903,7 @@ namespace SELVAZO.SERVICES
                          (c.Email.ToLower().Trim() == name.ToLower().Trim() || c.PAN.ToLower().Trim() == name.ToLower().Trim() ||
                          c.Mobile.ToLower().Trim() == name.ToLower().Trim() || c.Aadhar.ToLower().Trim() == name.ToLower().Trim() ||
                          c.CustomerGuid.ToString().ToLower().Trim() == name.ToLower().Trim() ||
-                         (c.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0)) && (c.IsStaff == true || c.IsAdministrator == true || c.IsOperator == true || c.IsDoctor == true))
+                         (c.Name.ToLower().Contains(name.ToLower()))) && (c.IsStaff == true || c.IsAdministrator == true || c.IsOperator == true || c.IsDoctor == true))
                          .ToList();
             }
             return _customerReositery
@@ -911,7 +911,7 @@ namespace SELVAZO.SERVICES
                          c.CustomerGuid != exclude && (c.Email.ToLower().Trim() == name.ToLower().Trim() || c.PAN.ToLower().Trim() == name.ToLower().Trim() ||
                          c.Mobile.ToLower().Trim() == name.ToLower().Trim() || c.Aadhar.ToLower().Trim() == name.ToLower().Trim() ||
                          c.CustomerGuid.ToString().ToLower().Trim() == name.ToLower().Trim() ||
-                         (c.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0)) && (c.IsStaff == true || c.IsAdministrator == true || c.IsOperator == true || c.IsDoctor == true))
+                         (c.Name.ToLower().Contains(name.ToLower()))) && (c.IsStaff == true || c.IsAdministrator == true || c.IsOperator == true || c.IsDoctor == true))
                          .ToList();
 
         }
@@ -939,7 +939,7 @@ namespace SELVAZO.SERVICES
         public Dictionary<Guid, string> GetCustomerGuidList(Guid StorGuid, bool bSuperseded, string name)
         {
             return _customerReositery
-                .Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && (c.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0) &&
+                .Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && (c.Name.ToLower().Contains(name.ToLower())) &&
                 (c.IsStaff == true || c.IsOther == true || c.IsDoctor == true || c.IsPatient == true || c.IsAdministrator == true || c.IsOperator == true))
                 .Select(p => new { p.CustomerGuid, p.Name })
                 .ToDictionary(c => c.CustomerGuid, c => c.Name);
@@ -964,7 +964,7 @@ namespace SELVAZO.SERVICES
             }
             return _customerReositery
                          .Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid &&
-                         (c.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0) && c.IsPatient == true)
+                         (c.Name.ToLower().Contains(name.ToLower())) && c.IsPatient == true)
                          .Select(p => new { p.Id, p.Name }).ToDictionary(c => c.Id, c => c.Name);
         }
         public List<Customer> GetPatient(Guid StorGuid, Guid DeptGuid, string initial, string name, bool bSuperseded)
@@ -988,7 +988,7 @@ namespace SELVAZO.SERVICES
             return _customerReositery
                          .Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.IsPatient == true
                          && (c.DepartmentGuid1 == DeptGuid || c.DepartmentGuid2 == DeptGuid || c.DepartmentGuid3 == DeptGuid)
-                         && c.Name.IndexOf(name, System.StringComparison.InvariantCultureIgnoreCase) >= 0)
+                         && c.Name.ToLower().Contains(name.ToLower()))
                          .ToList();
         }
 

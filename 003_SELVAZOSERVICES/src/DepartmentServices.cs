@@ -82,7 +82,7 @@ namespace SELVAZO.SERVICES
         {
             // Same trimmed, case-insensitive match as GetDepartmentByName, limited to the given
             // store and superseded flag.
-            if (_departmentReositery.Table.Where(c => c.DepartmentName.ToString().ToLower().Trim() == name.ToString().ToLower().Trim() && c.Superseded == Superseded && c.StoreGuid == StorGuid).FirstOrDefault() == null)
+            if (_departmentReositery.Table.Where(c => c.DepartmentName.ToLower().Trim() == name.ToString().ToLower().Trim() && c.Superseded == Superseded && c.StoreGuid == StorGuid).FirstOrDefault() == null)
             {
                 return false;
             }

@@ -34,7 +34,7 @@ namespace SELVAZO.SERVICES
         {
             // Substring match ignoring case. ToDictionary throws if two rows share a
             // ManufacturerGuid.
-            var result = _ManufacturerReositery.Table.Where(c => (c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.ManufacturerName.IndexOf(name, StringComparison.InvariantCultureIgnoreCase) >= 0))
+            var result = _ManufacturerReositery.Table.Where(c => (c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.ManufacturerName.ToLower().Contains(name.ToLower())))
                  .Select(p => new { ManufacturerGuid = p.ManufacturerGuid, ManufacturerName = p.ManufacturerName }).ToDictionary(c => c.ManufacturerGuid, c => c.ManufacturerName);
             return result;
         }
@@ -63,7 +63,7 @@ namespace SELVAZO.SERVICES
         {
             // True when at least one row in the store with the same superseded flag has this name
             // after trimming and lower-casing.
-            var manufact = _ManufacturerReositery.Table.Where(c => (c.ManufacturerName.ToString().ToLower().Trim() == name.ToString().ToLower().Trim()) && c.Superseded == Superseded && c.StoreGuid == StorGuid).FirstOrDefault();
+            var manufact = _ManufacturerReositery.Table.Where(c => (c.ManufacturerName.ToLower().Trim() == name.ToString().ToLower().Trim()) && c.Superseded == Superseded && c.StoreGuid == StorGuid).FirstOrDefault();
             if (manufact == null)
                 return false;
             else

@@ -92,7 +92,7 @@ namespace SELVAZO.SERVICES
                 }
                 else
                 {
-                    var _services = _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.ProviderGuid == _Id && c.Name.IndexOf(searchName, StringComparison.InvariantCultureIgnoreCase) >= 0).Select(p => new { Id = p.Id, Name = p.Name });
+                    var _services = _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.ProviderGuid == _Id && c.Name.ToLower().Contains(searchName.ToLower())).Select(p => new { Id = p.Id, Name = p.Name });
                     return _services.ToDictionary(c => c.Id, c => c.Name);
                 }
             }
@@ -105,7 +105,7 @@ namespace SELVAZO.SERVICES
                 }
                 else
                 {
-                    var _services = _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.DepartmentGuid == _DId && c.Name.IndexOf(searchName, StringComparison.InvariantCultureIgnoreCase) >= 0).Select(p => new { Id = p.Id, Name = p.Name });
+                    var _services = _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.DepartmentGuid == _DId && c.Name.ToLower().Contains(searchName.ToLower())).Select(p => new { Id = p.Id, Name = p.Name });
                     return _services.ToDictionary(c => c.Id, c => c.Name);
                 }
             }
@@ -114,7 +114,7 @@ namespace SELVAZO.SERVICES
                 var _services = _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid).Select(p => new { Id = p.Id, Name = p.Name });
                 return _services.ToDictionary(c => c.Id, c => c.Name);
             }
-            var _serviceres = _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.Name.IndexOf(searchName, StringComparison.InvariantCultureIgnoreCase) >= 0).Select(p => new { Id = p.Id, Name = p.Name });
+            var _serviceres = _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.Name.ToLower().Contains(searchName.ToLower())).Select(p => new { Id = p.Id, Name = p.Name });
             return _serviceres.ToDictionary(c => c.Id, c => c.Name);
         }
         public ServiceVarient GetServiceVrnt(string Id)
@@ -224,7 +224,7 @@ namespace SELVAZO.SERVICES
                     if (!serviceVarientsQ.Any())
                     {
                         serviceVarientsQ = this._servicesVarientServices.Table;
-                        serviceVarientsQ = serviceVarientsQ.Where(c => c.Name.IndexOf(sFilter, StringComparison.InvariantCultureIgnoreCase) >= 0);
+                        serviceVarientsQ = serviceVarientsQ.Where(c => c.Name.ToLower().Contains(sFilter.ToLower()));
                     }
 
                 }
@@ -249,13 +249,13 @@ namespace SELVAZO.SERVICES
                     var lstSrv = _servicesVarientServices.Table.Where(c => c.StoreGuid == StorGuid && c.Superseded == bSuperseded && c.eServiceCategoryId != eServiceCategory.Card && c.BarCode.ToLower().Trim() == fliter.ToLower().Trim()).Include(x => x.SeviceComponents).ToList();
                     if (lstSrv.Count > 0)
                         return lstSrv;
-                    return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.eServiceCategoryId != eServiceCategory.Card && c.SimpleName.IndexOf(fliter, StringComparison.InvariantCultureIgnoreCase) >= 0).ToList();
+                    return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.eServiceCategoryId != eServiceCategory.Card && c.SimpleName.ToLower().Contains(fliter.ToLower())).ToList();
                 }
                 
                 var lstSrvs = _servicesVarientServices.Table.Where(c => c.StoreGuid == StorGuid && c.Superseded == bSuperseded && c.eServiceCategoryId != eServiceCategory.Card && c.DepartmentGuid == DeptGuid && c.BarCode.ToLower().Trim() == fliter.ToLower().Trim()).Include(x => x.SeviceComponents).ToList();
                 if (lstSrvs.Count > 0)
                     return lstSrvs;
-                return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.eServiceCategoryId != eServiceCategory.Card  && c.DepartmentGuid == DeptGuid && c.SimpleName.IndexOf(fliter, StringComparison.InvariantCultureIgnoreCase) >= 0).ToList();
+                return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.eServiceCategoryId != eServiceCategory.Card  && c.DepartmentGuid == DeptGuid && c.SimpleName.ToLower().Contains(fliter.ToLower())).ToList();
 
             }
             if (DeptGuid == Guid.Empty)
@@ -263,13 +263,13 @@ namespace SELVAZO.SERVICES
                 var lstSrv = _servicesVarientServices.Table.Where(c => c.StoreGuid == StorGuid && c.Superseded == bSuperseded  && c.BarCode.ToLower().Trim() == fliter.ToLower().Trim()).Include(x => x.SeviceComponents).ToList();
                 if (lstSrv.Count > 0)
                     return lstSrv;
-                return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid  && c.SimpleName.IndexOf(fliter, StringComparison.InvariantCultureIgnoreCase) >= 0).ToList();
+                return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid  && c.SimpleName.ToLower().Contains(fliter.ToLower())).ToList();
 
             }
             var lstSrv1 = _servicesVarientServices.Table.Where(c => c.StoreGuid == StorGuid && c.Superseded == bSuperseded && c.DepartmentGuid == DeptGuid && c.BarCode.ToLower().Trim() == fliter.ToLower().Trim()).Include(x => x.SeviceComponents).ToList();
             if (lstSrv1.Count > 0)
                 return lstSrv1;
-            return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid  && c.DepartmentGuid == DeptGuid && c.SimpleName.IndexOf(fliter, StringComparison.InvariantCultureIgnoreCase) >= 0).ToList();
+            return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid  && c.DepartmentGuid == DeptGuid && c.SimpleName.ToLower().Contains(fliter.ToLower())).ToList();
         }
         public IList<ServiceVarient> GetServiceVarientsByFilterForSale(Guid StorGuid, bool bSuperseded, string fliter, Guid DeptGuid = new Guid())
         {
@@ -280,19 +280,19 @@ namespace SELVAZO.SERVICES
                 var lstSrv = _servicesVarientServices.Table.Where(c => c.StoreGuid == StorGuid && c.Superseded == bSuperseded && c.eServiceCategoryId != eServiceCategory.Card && c.BarCode.ToLower().Trim() == fliter.ToLower().Trim()).Include(x => x.SeviceComponents).ToList();
                 if (lstSrv.Count > 0)
                     return lstSrv;
-                return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.SimpleName.IndexOf(fliter, StringComparison.InvariantCultureIgnoreCase) >= 0).ToList();
+                return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.SimpleName.ToLower().Contains(fliter.ToLower())).ToList();
             }
             var lstSrv1 = _servicesVarientServices.Table.Where(c => c.StoreGuid == StorGuid && c.Superseded == bSuperseded && c.DepartmentGuid == DeptGuid && c.BarCode.ToLower().Trim() == fliter.ToLower().Trim()).Include(x => x.SeviceComponents).ToList();
             if (lstSrv1.Count > 0)
                 return lstSrv1;
-            return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.DepartmentGuid == DeptGuid && c.SimpleName.IndexOf(fliter, StringComparison.InvariantCultureIgnoreCase) >= 0).ToList();
+            return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.DepartmentGuid == DeptGuid && c.SimpleName.ToLower().Contains(fliter.ToLower())).ToList();
             
         }
         public Dictionary<int,string> GetServiceVarientByNameDictionary(Guid StorGuid, bool bSuperseded,string name)
         {
             // The rows are loaded into a list before ToDictionary, so the dictionary is built in
             // memory.
-            return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.Name.IndexOf(name, StringComparison.InvariantCultureIgnoreCase) >= 0).ToList().ToDictionary(c=>c.Id,c=>c.Name);
+            return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.Name.ToLower().Contains(name.ToLower())).ToList().ToDictionary(c=>c.Id,c=>c.Name);
         }
         public bool ServiceVarientsExist(string name, eServiceType eSerViceId, Guid storeGuid,bool bSuperceded)
         {

@@ -53,7 +53,7 @@ namespace SELVAZO.SERVICES
 
             // Matching ignores case and outer spaces, and only counts a row with this exact
             // StoreGuid and Superseded value, so a same-named row under another Guid is not found.
-            if (_StoreReositery.Table.Where(c => c.Name.ToString().ToLower().Trim() == name.ToString().ToLower().Trim() && c.Superseded == Superseded && c.StoreGuid == StorGuid).FirstOrDefault() == null)
+            if (_StoreReositery.Table.Where(c => c.Name.ToLower().Trim() == name.ToString().ToLower().Trim() && c.Superseded == Superseded && c.StoreGuid == StorGuid).FirstOrDefault() == null)
             {
                 return false;
             }

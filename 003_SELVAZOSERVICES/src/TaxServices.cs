@@ -66,7 +66,7 @@ namespace SELVAZO.SERVICES
         {
 
             // This check covers every store and ignores StoreGuid.
-            if (_departmentReositery.Table.Where(c => c.Name.ToString().ToLower().Trim() == name.ToString().ToLower().Trim() && c.Superseded == Superseded).FirstOrDefault() == null)
+            if (_departmentReositery.Table.Where(c => c.Name.ToLower().Trim() == name.ToString().ToLower().Trim() && c.Superseded == Superseded).FirstOrDefault() == null)
             {
                 return false;
             }

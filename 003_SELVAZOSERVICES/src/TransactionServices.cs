@@ -66,7 +66,7 @@ namespace SELVAZO.SERVICES
             // The text match ignores case and surrounding spaces on both sides, so " inv-7 " finds
             // "INV-7". A debit/credit note can be found by its own DCInvoiceNo as well as by
             // InvoiceNo.
-            qy = qy.Where(c => c.Superseded == bSuperseded && (c.InvoiceNo.ToString().ToLower().Trim() == Id.ToString().ToLower().Trim() || c.DCInvoiceNo.ToString().ToLower().Trim()==Id.ToString().ToLower().Trim())).Include(x => x.OrderItems);
+            qy = qy.Where(c => c.Superseded == bSuperseded && (c.InvoiceNo.ToLower().Trim() == Id.ToString().ToLower().Trim() || c.DCInvoiceNo.ToLower().Trim()==Id.ToString().ToLower().Trim())).Include(x => x.OrderItems);
             return qy.FirstOrDefault();
         }
 
@@ -457,7 +457,7 @@ namespace SELVAZO.SERVICES
             }
 
 
-            qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.ToString().ToLower().Trim() == Id.ToString().ToLower().Trim() && ((int)c.eNoteType != 1 && (int)c.eNoteType != 2 && (int)c.eNoteType != 3 && (int)c.eNoteType != 4)).Include(x => x.OrderItems);
+            qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.ToLower().Trim() == Id.ToString().ToLower().Trim() && ((int)c.eNoteType != 1 && (int)c.eNoteType != 2 && (int)c.eNoteType != 3 && (int)c.eNoteType != 4)).Include(x => x.OrderItems);
             return qy.FirstOrDefault();
         }
 
@@ -488,7 +488,7 @@ namespace SELVAZO.SERVICES
             }
 
 
-            qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.ToString().ToLower().Trim() == Id.ToString().ToLower().Trim() && ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4)).Include(x => x.OrderItems);
+            qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.ToLower().Trim() == Id.ToString().ToLower().Trim() && ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4)).Include(x => x.OrderItems);
             return qy.FirstOrDefault();
         }
 
@@ -522,7 +522,7 @@ namespace SELVAZO.SERVICES
             }
 
 
-            qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && (c.InvoiceNo.ToString().ToLower().Trim() == Id.ToString().ToLower().Trim() || c.DCInvoiceNo.ToString().ToLower().Trim() == Id.ToString().ToLower().Trim())
+            qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && (c.InvoiceNo.ToLower().Trim() == Id.ToString().ToLower().Trim() || c.DCInvoiceNo.ToLower().Trim() == Id.ToString().ToLower().Trim())
             && ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4)).Include(x => x.OrderItems);
             return qy.ToList();
         }
@@ -558,7 +558,7 @@ namespace SELVAZO.SERVICES
                 }
                 else
                 {
-                    qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.ToString().ToLower().Trim() == GuidIdOrInvoice.ToString().ToLower().Trim()).Include(x => x.OrderItems);
+                    qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.ToLower().Trim() == GuidIdOrInvoice.ToString().ToLower().Trim()).Include(x => x.OrderItems);
                     iTtransaction = qy.FirstOrDefault();
                 }
             }

@@ -1,0 +1,52 @@
+using SELVAZO.CORE;
+using SELVAZO.DATA;
+using System;
+using System.Linq;
+
+namespace SELVAZO.SERVICES
+{
+    /// <summary>
+    /// A store's balance sheet, one per financial year.
+    /// </summary>
+    public class BalancesheetServices
+    {
+        private EfRepository<Balancesheet> _balancesheetReositery;
+
+        public BalancesheetServices(ref SelvazoDbContext dbContext)
+        {
+            _balancesheetReositery = new EfRepository<Balancesheet>(dbContext);
+        }
+
+        public Balancesheet GetBalancesheet(Guid StoreGuid, bool bSuperseded, int FinancialYear)
+        {
+            return _balancesheetReositery.Table.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.FinanicialYear == FinancialYear).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// An empty BalancesheetGuid marks a new sheet; otherwise the sheet is updated.
+        /// </summary>
+        public bool Insert(Balancesheet bs, bool bSuperseded = false)
+        {
+            try
+            {
+                bs.Superseded = bSuperseded;
+                if (bs.BalancesheetGuid != Guid.Empty)
+                {
+                    _balancesheetReositery.Update(bs);
+                }
+                else
+                {
+                    bs.BalancesheetGuid = Guid.NewGuid();
+                    bs.DateCreated = DateTime.Now.Date;
+                    _balancesheetReositery.Insert(bs);
+                }
+            }
+            catch (Exception ex)
+            {
+                string s = ex.Message;
+                return false;
+            }
+            return true;
+        }
+    }
+}

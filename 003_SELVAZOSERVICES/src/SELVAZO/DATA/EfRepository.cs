@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using System.Linq;
+using Microsoft.EntityFrameworkCore;
+using SELVAZO.CORE;
+
+namespace SELVAZO.DATA
+{
+    /// <summary>
+    /// IRepository over one entity set of the context; every change is saved at once.
+    /// </summary>
+    public class EfRepository<T> : IRepository<T> where T : BaseEntity
+    {
+        private readonly SelvazoDbContext _context;
+
+        public EfRepository(SelvazoDbContext context)
+        {
+            _context = context;
+        }
+
+        private DbSet<T> Entities => _context.Set<T>();
+
+        public IQueryable<T> Table => Entities;
+
+        public IQueryable<T> TableNoTracking => Entities.AsNoTracking();
+
+        public T GetById(object id) => Entities.Find(id);
+
+        public void Insert(T entity)
+        {
+            Entities.Add(entity);
+            _context.SaveChanges();
+        }
+
+        public void Insert(IEnumerable<T> entities)
+        {
+            Entities.AddRange(entities);
+            _context.SaveChanges();
+        }
+
+        public void Update(T entity)
+        {
+            Entities.Update(entity);
+            _context.SaveChanges();
+        }
+
+        public void Update(IEnumerable<T> entities)
+        {
+            Entities.UpdateRange(entities);
+            _context.SaveChanges();
+        }
+
+        public void Delete(T entity)
+        {
+            Entities.Remove(entity);
+            _context.SaveChanges();
+        }
+
+        public void Delete(IEnumerable<T> entities)
+        {
+            Entities.RemoveRange(entities);
+            _context.SaveChanges();
+        }
+    }
+}
