@@ -480,7 +480,7 @@ namespace SELVAZO.SERVICES
             return retCust;
 
         }
-        public Customer GetCustomerBasic(string Id, string initial)
+        public Customer GetCustomerBasic(string Id, string initial = "")
         {
             initial = initial.ToLower() + "/";
             bool bShuduledTxn = false;

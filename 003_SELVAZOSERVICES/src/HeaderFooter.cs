@@ -145,7 +145,7 @@ namespace SELVAZO.SERVICES
             }
 
             itable.DefaultCell.Padding = 0;
-            itable.PaddingTop = 10;
+            itable.SpacingBefore = 10;
 
             // The configured logo size multiplied by the page-size factor. It also sets the logo's
             // share of the first column.

@@ -177,7 +177,7 @@ namespace SELVAZO.SERVICES
                         // Helvetica with CP1252 limits the watermark text to that character set.
                         BaseFont watermarkFont = BaseFont.CreateFont(BaseFont.HELVETICA, BaseFont.CP1252, true);
                         waterMark.BeginText();
-                        waterMark.SetColorFill(BaseColor.LIGHT_GRAY);
+                        waterMark.SetColorFill(BaseColor.LightGray);
                         waterMark.SetFontAndSize(watermarkFont, fSize);
                         // The text is centred on the page centre and turned by f converted to
                         // degrees with 3.14 as the divisor. That is about 54.8 degrees on A4, so
@@ -368,34 +368,34 @@ namespace SELVAZO.SERVICES
 
             PdfPCell _celSlNo = new PdfPCell(new Phrase("SNo.", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableItems.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Name", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableItems.AddCell(_celSlNo);
 
             _celSlNo = new PdfPCell(new Phrase("Unit Cost", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableItems.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Tax", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableItems.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Qty", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableItems.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Total", font))
             {
                 Border = 0,
-                BackgroundColor = BaseColor.LIGHT_GRAY,
+                BackgroundColor = BaseColor.LightGray,
                 HorizontalAlignment = Element.ALIGN_CENTER
             };
             _tableItems.AddCell(_celSlNo);
@@ -722,34 +722,34 @@ namespace SELVAZO.SERVICES
             // Header
             PdfPCell _celSlNo = new PdfPCell(new Phrase("SNo.", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Name", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
 
             _celSlNo = new PdfPCell(new Phrase("Taxable value", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Tax", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Cess", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Total", font))
             {
                 Border = 0,
-                BackgroundColor = BaseColor.LIGHT_GRAY,
+                BackgroundColor = BaseColor.LightGray,
                 HorizontalAlignment = Element.ALIGN_CENTER
             };
             _tableHead.AddCell(_celSlNo);
@@ -1064,45 +1064,45 @@ namespace SELVAZO.SERVICES
             // Header
             PdfPCell _celSlNo = new PdfPCell(new Phrase("SNo.", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Name", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
 
             _celSlNo = new PdfPCell(new Phrase("Taxable value", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("SGST", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("CGST", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("IGST", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
 
             _celSlNo = new PdfPCell(new Phrase("Cess", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Total", font))
             {
                 Border = 0,
-                BackgroundColor = BaseColor.LIGHT_GRAY,
+                BackgroundColor = BaseColor.LightGray,
                 HorizontalAlignment = Element.ALIGN_CENTER
             };
             _tableHead.AddCell(_celSlNo);
@@ -1579,37 +1579,37 @@ namespace SELVAZO.SERVICES
             // Header
             PdfPCell _celSlNo = new PdfPCell(new Phrase("SNo.", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Name", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Unit Cost", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Qty", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Discount", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Tax", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
             _celSlNo = new PdfPCell(new Phrase("Total", font));
             _celSlNo.Border = 0;
-            _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+            _celSlNo.BackgroundColor = BaseColor.LightGray;
             _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableHead.AddCell(_celSlNo);
 
@@ -2080,7 +2080,7 @@ namespace SELVAZO.SERVICES
             {
                 _celSlNo = new PdfPCell(new Phrase(_header, font));
                 _celSlNo.Border = 0;
-                _celSlNo.BackgroundColor = BaseColor.LIGHT_GRAY;
+                _celSlNo.BackgroundColor = BaseColor.LightGray;
                 _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
                 _tableHead.AddCell(_celSlNo);
             }
@@ -2982,7 +2982,7 @@ namespace SELVAZO.SERVICES
             _tableearning.SetWidths(new float[] { 0.25f, 0.25f, 0.25f, 0.25f });
 
             PdfPCell _cellearning = new PdfPCell(new Phrase("EARNING (+) / DEDUCTION (-)",Font)) { Colspan = 4,  };
-            _cellearning.BackgroundColor = iTextSharp.text.BaseColor.LIGHT_GRAY;
+            _cellearning.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
             _cellearning.HorizontalAlignment = Element.ALIGN_CENTER;
             _tableearning.AddCell(_cellearning);
             _cellearning = new PdfPCell(new Phrase(" BASIC", font));
