@@ -23,7 +23,7 @@ namespace SELVAZO.Tests
         {
             Customers = new CustomerServices(ref Db);
             new StoreServices(ref Db).InsertStore(new Store { Name = "Kavi Stores " + Guid.NewGuid().ToString("N") }, ref StoreGuid);
-            Settings = new GlobalSettings { StoreGuid = StoreGuid, Initial = "KS", Company_Name = "Kavi Stores", Company_Address = "12 Bazaar Street", CultureName = "en-IN", IsA4 = true, LogoWidth = 50, LogoHeight = 50, Var4 = ", Font_9", FinancialYearStartMMDD = "0401", FinancialYearEndMMDD = "0331" };
+            Settings = new GlobalSettings { StoreGuid = StoreGuid, Initial = "KS", Company_Name = "Kavi Stores", Company_Address = "12 Bazaar Street", Company_Area = "Chennai", Company_ZipCode = "600001", CultureName = "en-IN", IsA4 = true, storeLocation = "33-Tamil Nadu", LogoWidth = 50, LogoHeight = 50, Var4 = ", Font_9", FinancialYearStartMMDD = "0401", FinancialYearEndMMDD = "0331" };
             new GlobalSettingsServices(ref Db).Insert(Settings);
             Admin = Person("Meena Admin", "meena");
             Admin.IsAdministrator = Admin.IsPowerAdministrator = true;
@@ -34,7 +34,7 @@ namespace SELVAZO.Tests
 
         public Customer Person(string name, string mail)
         {
-            return new Customer { Name = name, Email = mail + "." + StoreGuid.ToString("N") + "@shop.in", Mobile = "9840012345", PAN = "", Aadhar = "", StoreGuid = StoreGuid, Password = "pw", DOB = new DateTime(1990, 5, 17) };
+            return new Customer { Name = name, CustomerUID = "KS/" + mail.ToUpper(), Email = mail + "." + StoreGuid.ToString("N") + "@shop.in", Mobile = "9840012345", PAN = "", Aadhar = "", Designation = "", PF_Number = "", ESI_Number = "", StoreGuid = StoreGuid, Password = "pw", DOB = new DateTime(1990, 5, 17) };
         }
 
         public Transaction Sale(params OrderItems[] items)

@@ -313,6 +313,7 @@ namespace SELVAZO.SERVICES
                             Service.eServiceCategoryId = eServiceCategory.None;                                
                             Service.ServiceName = Name;
                             Service.DepartmentGuid = defaultDeptGuid;
+                            Service.StoreGuid = _StoreGuid;
                             
                             _offeringServices.Insert(Service, false);
                         }
@@ -334,6 +335,7 @@ namespace SELVAZO.SERVICES
                         if (varient == null)
                             varient = new ServiceVarient();
 
+                        varient.StoreGuid = _StoreGuid;
                         varient.SimpleName = Service.ServiceName;
                         varient.Name = VarientName;
 

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace SELVAZO.Tests
+{
+    /// <summary>
+    /// Runs code that shows message boxes, closing each one as a user would press OK, and
+    /// returns their texts.
+    /// </summary>
+    public static class Dialogs
+    {
+        public static List<string> Answer(Action action, Func<Form, bool> handle = null)
+        {
+            var seen = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.Modal && f.GetType().Name == "MessageBoxForm")
+                    {
+                        seen.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + f.Text + " " + MessageText(f));
+                        f.DialogResult = DialogResult.OK;
+                        f.Close();
+                    }
+                    else if (f.Modal && handle != null && handle(f))
+                    {
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        private static string MessageText(Form f)
+        {
+            var field = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return field == null ? "" : field.GetValue(f) as string;
+        }
+    }
+}
