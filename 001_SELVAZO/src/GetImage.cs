@@ -40,7 +40,8 @@ namespace SELVAZO
             {
                 string model = null;
                 System.Management.ManagementObjectSearcher myVideoObject = new System.Management.ManagementObjectSearcher("SELECT * From " + "Win32_PnPEntity");
-              
+                try
+                {
                     foreach (System.Management.ManagementObject obj in myVideoObject.Get())
                     {
                         model = Convert.ToString(obj["Caption"]).ToLower();
@@ -48,7 +49,12 @@ namespace SELVAZO
                             return true;
                         
                     }
-                
+                }
+                catch (Exception)
+                {
+                    // No WMI to ask (Mono): the camera of WebCam_Capture is taken to be there.
+                    return true;
+                }
                 return false;
             }
 

@@ -528,7 +528,7 @@ namespace SELVAZO
                                                 // so that both updates below apply to current
                                                 // figures.
                                                 balancesheet = _balancesheetServices.GetBalancesheet(_StoreGuid, _Superceded, CurrentFinancialYear);
-                                                TransactionHelper.UpdateBalanceSheet(ref customerPowerAdmin, ref transaction, ref balancesheet, ref _offeringServices, ref _varientServices, _gstr1Services, _globalSettings, printout, _StoreGuid, _Superceded);
+                                                TransactionHelper.UpdateBalanceSheet(ref customerPowerAdmin, ref transaction, ref balancesheet, ref _offeringServices, ref _varientServices, _gstr1Services, _globalSettings, printout, _StoreGuid, _Superceded, false, 0M);
                                                 // This builds the PDF without opening it, and the
                                                 // returned file path is attached to the queued mail.
                                                 QueuedEmail queuedMail = HtmlBody.GetQueuedMail(_globalSettings, transaction, customer, Invoice(ref transaction, ref _customerService, ref _globalSettings, false));
@@ -543,7 +543,7 @@ namespace SELVAZO
                                                     previousTransaction.Cancel = true;
                                                     if (_transactionService.Insert(previousTransaction, ref printout, false))
                                                     {
-                                                        TransactionHelper.UpdateBalanceSheet(ref customerPowerAdmin, ref previousTransaction, ref balancesheet, ref _offeringServices, ref _varientServices, _gstr1Services, _globalSettings, printout, _StoreGuid, _Superceded);
+                                                        TransactionHelper.UpdateBalanceSheet(ref customerPowerAdmin, ref previousTransaction, ref balancesheet, ref _offeringServices, ref _varientServices, _gstr1Services, _globalSettings, printout, _StoreGuid, _Superceded, false, 0M);
                                                     }
                                                 }
                                                 // A single save writes the effects of both the new
