@@ -14,14 +14,9 @@ namespace SELVAZO.CORE
     public static partial class GeneralHelper
     {
         /// <summary>Amounts are kept to two places.</summary>
-        public static decimal Round(decimal value)
+        public static decimal Round(this decimal value)
         {
             return Math.Round(value, 2, MidpointRounding.AwayFromZero);
-        }
-
-        public static decimal Round(this decimal value, int decimals)
-        {
-            return Math.Round(value, decimals, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>The ISO currency code of a culture, e.g. "INR" for "en-IN".</summary>
