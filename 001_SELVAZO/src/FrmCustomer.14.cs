@@ -1,7 +1,3 @@
-using SELVAZO.Libraries;
-using SELVAZO.Libraries.Entities;
-using SELVAZO.Service.Classes;
-using SELVAZO.Service.Libraries.Entities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -13,13 +13,10 @@ using System.Net.Mail;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Timers;
-using System.Windows;
 using System.Windows.Forms;
 using Timer = System.Timers.Timer;
 using System.Xml.Serialization;
 using System.Globalization;
-using static SELVAZO.CORE.PrintSlip.RaceControl.PrintSlip;
-using SELVAZO.CORE.PrintSlip;
 
 namespace SELVAZO
 {
@@ -77,8 +74,8 @@ namespace SELVAZO
             // ToDictionary throws if two HSN entries share an HSNGuid.
             var dictHSN = _ListOfHSNTax.ToDictionary(c => c.HSNGuid, c => c.HSNNO);
 
-            GeneralHelper.BindComboboxNone(ref this.cmbHSNNo, dictHSN, false);
-            GeneralHelper.BindComboboxNone(ref this.cmbHSNPurchase, dictHSN, false);
+            BindComboboxNone(ref this.cmbHSNNo, dictHSN, false);
+            BindComboboxNone(ref this.cmbHSNPurchase, dictHSN, false);
 
             // This builds the distinct tax percentages from the HSN list in first-seen order, to
             // fill the tax component combo.
@@ -92,7 +89,7 @@ namespace SELVAZO
             }
 
             ClearTransactionGroupBox(false);
-            GeneralHelper.BindCombobox(ref cmbTaxcomponent, _differentTaxRate, false);
+            BindCombobox(ref cmbTaxcomponent, _differentTaxRate.ConvertAll(r => r.ToString()), false);
             if (_BalanceSheet != null)
             {
                 btnUpdateBS.Enabled = true;
@@ -669,11 +666,11 @@ namespace SELVAZO
                 {
                     // If the slip type matches none of the three options, Filepath stays empty and
                     // PrintFileInThread prints nothing.
-                    Filepath = Invoice(ref _trasaction, ref _customerServices, ref _globalSettings, IsEmail: false);
+                    Filepath = Invoice(ref _trasaction, ref _customerServices, ref _globalSettings, startProcess: false);
                 }
                 if (cmbSlipType.Text.ToLower() == "gst slip")
                 {
-                    Filepath = InvoiceGST(ref _trasaction, ref _customerServices, ref _globalSettings, isEmail: false);
+                    Filepath = InvoiceGST(ref _trasaction, ref _customerServices, ref _globalSettings, startProcess: false);
                 }
                 if (cmbSlipType.Text.ToLower() == "prescription")
                 {

@@ -166,15 +166,15 @@ namespace SELVAZO
                                 // PaymentMethod unchanged.
                                 if (cmbTxnPaymentMethod.Text.ToLower().Contains("cash"))
                                 {
-                                    _trasaction.PaymentMethod = ePaymentMethod.Cash;
+                                    _trasaction.PaymentMethod = (int)ePaymentMethod.Cash;
                                 }
                                 if (cmbTxnPaymentMethod.Text.ToLower().Contains("electronic"))
                                 {
-                                    _trasaction.PaymentMethod = ePaymentMethod.Electronic;
+                                    _trasaction.PaymentMethod = (int)ePaymentMethod.Electronic;
                                 }
                                 if (cmbTxnPaymentMethod.Text.ToLower().Contains("chq"))
                                 {
-                                    _trasaction.PaymentMethod = ePaymentMethod.Cheque;
+                                    _trasaction.PaymentMethod = (int)ePaymentMethod.Cheque;
                                 }
                             }
                             _trasaction.DateCreated = dtNewDate.Value;
@@ -321,15 +321,15 @@ namespace SELVAZO
 
                         if (cmbTxnPaymentMethod.Text.ToLower().Contains("cash"))
                         {
-                            _trasaction.PaymentMethod = ePaymentMethod.Cash;
+                            _trasaction.PaymentMethod = (int)ePaymentMethod.Cash;
                         }
                         if (cmbTxnPaymentMethod.Text.ToLower().Contains("electronic"))
                         {
-                            _trasaction.PaymentMethod = ePaymentMethod.Electronic;
+                            _trasaction.PaymentMethod = (int)ePaymentMethod.Electronic;
                         }
                         if (cmbTxnPaymentMethod.Text.ToLower().Contains("chq"))
                         {
-                            _trasaction.PaymentMethod = ePaymentMethod.Cheque;
+                            _trasaction.PaymentMethod = (int)ePaymentMethod.Cheque;
                         }
                         // An invoice number is generated only once. A value that is already set is
                         // kept when the save is retried.

@@ -878,7 +878,7 @@ namespace SELVAZO
                 }
                 UpdateDataGridView(true);
                 RowPreviousIndexOfCust = 0;
-                SetCustomerDetail();
+                SetCustomerDetail(null, true);
             }
         }
 

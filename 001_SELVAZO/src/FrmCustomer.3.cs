@@ -428,16 +428,16 @@ namespace SELVAZO
         private static void AddCellToHeader(PdfPTable tableLayout, string cellText)
         {
             // Header cells: Courier 11, style 1 (bold), justified, on a light grey background.
-            PdfPCell c = new PdfPCell(new Phrase(cellText, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 11, 1))) { HorizontalAlignment = Element.ALIGN_JUSTIFIED, Padding = 5 };
-            c.BackgroundColor = BaseColor.LIGHT_GRAY;
+            PdfPCell c = new PdfPCell(new Phrase(cellText, new iTextSharp.text.Font(iTextSharp.text.Font.COURIER, 11, 1))) { HorizontalAlignment = Element.ALIGN_JUSTIFIED, Padding = 5 };
+            c.BackgroundColor = BaseColor.LightGray;
             tableLayout.AddCell(c);
         }
 
         private static void AddCellToBody(PdfPTable tableLayout, string cellText)
         {
             // Body cells: Courier 8, bold, centred, on white.
-            PdfPCell c = new PdfPCell(new Phrase(cellText, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 8, 1))) { HorizontalAlignment = Element.ALIGN_CENTER, Padding = 5 };
-            c.BackgroundColor = BaseColor.WHITE;
+            PdfPCell c = new PdfPCell(new Phrase(cellText, new iTextSharp.text.Font(iTextSharp.text.Font.COURIER, 8, 1))) { HorizontalAlignment = Element.ALIGN_CENTER, Padding = 5 };
+            c.BackgroundColor = BaseColor.White;
             tableLayout.AddCell(c);
         }
 
@@ -762,7 +762,7 @@ namespace SELVAZO
         private void LoadTax(ComboBox cmb)
         {
             Dictionary<int, string> d4 = _taxServices.GetTaxes(_StoreGUID, false).ToDictionary(c => c.Id, c => c.Name);
-            GeneralHelper.BindCombobox(ref cmb, d4, false);
+            BindCombobox(ref cmb, d4, false);
         }
 
         private void LoadCurrency(ComboBox cmb)

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.IO;
 using System.Collections;
-using Capture_Device;
 using System.Diagnostics;
 using WebCam_Capture;
 using iTextSharp.text.pdf;
@@ -245,7 +244,7 @@ namespace SELVAZO
                 }
                 if (keys == (Keys.Control | Keys.S))
                 {
-                    SaveTrans(false);
+                    SaveTransaction(false);
                     return true;
                 }
                 if (keys == (Keys.Control | Keys.F))
@@ -256,7 +255,7 @@ namespace SELVAZO
                 }
                 if (keys == (Keys.Control | Keys.P))
                 {
-                    SaveTrans(true);
+                    SaveTransaction(true);
                     return true;
                 }
                 if (keys == (Keys.Control | Keys.B))

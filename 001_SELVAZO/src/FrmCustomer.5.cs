@@ -378,7 +378,7 @@ namespace SELVAZO
             bool bExist = false;
             // The comparison uses the store's tax list as returned by GetTaxes with false as its
             // second argument.
-            List<Tax> txs = _taxServices.GetTaxes(_StoreGUID, false);
+            List<Tax> txs = new List<Tax>(_taxServices.GetTaxes(_StoreGUID, false));
             foreach (Tax Tx in txs)
             {
                 if (Tx.TaxGuid != Tx2.TaxGuid)

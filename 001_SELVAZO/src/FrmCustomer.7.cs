@@ -8,8 +8,6 @@ using SELVAZO.SERVICES;
 using SELVAZO.DATA;
 using System.Linq;
 using System.Reflection.Emit;
-using SELVAZO.SERVICES.Helper;
-using static SELVAZO.CORE.Enums;
 
 namespace SELVAZO
 {

@@ -437,6 +437,8 @@ namespace SELVAZO
                 radioA4.Checked = setting.IsA4;
                 radioA6.Checked = setting.IsA6;
                 radioPOS.Checked = setting.IsA7;
+                rbQrCode.Checked = setting.IsQrCode;
+                rbLinear.Checked = !setting.IsQrCode;
                 txtFilePathBackupOrigin.Text = setting.Var1;
                 txtFilePathBackupDest.Text = setting.Var2;
                 txtlogowidth.Text = setting.LogoWidth.ToString();

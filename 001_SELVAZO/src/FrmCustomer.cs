@@ -85,28 +85,27 @@ namespace SELVAZO
         private Dictionary<Guid, string> EmpSalary;
         #region Services
         /// <summary>
-        /// Service fields with an initialiser are built when the form is constructed, before the
-        /// constructor body runs. Any work their own constructors do happens at that moment.
+        /// The service fields are built by InitServices, on one database context, when the form is
+        /// constructed.
         /// </summary>
-        private CustomerServices _customerServices = new CustomerServices();
+        private CustomerServices _customerServices;
         private ServiceVarient _NewServiceVarient;
-        private DocumentServices _customerDocServices = new DocumentServices();
-        private DepartmentServices _departmentServices = new DepartmentServices();
-        private AdminServices _adminservice = new AdminServices();
-        private TaxServices _taxServices = new TaxServices();
-        private ManufacturerServices _ManufacturerServices = new ManufacturerServices();
+        private DocumentServices _customerDocServices;
+        private DepartmentServices _departmentServices;
+        private AdminServices _adminservice;
+        private TaxServices _taxServices;
+        private ManufacturerServices _ManufacturerServices;
         /// <summary>
-        /// Unlike the services above, this one has no initialiser and is null after construction.
-        /// It must be assigned before it is used.
+        /// Built by InitServices like the services above.
         /// </summary>
         private TransactionServices _TransactionServices;
-        private GlobalSettingsServices _globalSettingsServices = new GlobalSettingsServices();
-        private GeneralTemplateServices _generalTemplateServices = new GeneralTemplateServices();
-        private OrderItemServices _orderItemService = new OrderItemServices();
-        private Gstr1Services _gstr1Services = new Gstr1Services();
-        private ServiceVarientServices _varientServices = new ServiceVarientServices();
+        private GlobalSettingsServices _globalSettingsServices;
+        private GeneralTemplateServices _generalTemplateServices;
+        private OrderItemServices _orderItemService;
+        private Gstr1Services _gstr1Services;
+        private ServiceVarientServices _varientServices;
 
-        QueuedEmailService _queuedEmailService = new QueuedEmailService();
+        QueuedEmailService _queuedEmailService;
         /// <summary>
         /// This and the next two service fields also start null. Each one must be assigned before
         /// it is used.

@@ -835,8 +835,8 @@ namespace SELVAZO.CORE {
         Debit = DebitNote,
         IssueRefund = SalesReturn,
         ReceiveRefund = PurchaseReturn,
-        CreditP = 5,
-        DebitP = 6
+        CreditP = SalesReturn,
+        DebitP = PurchaseReturn
     }
 
     public enum ePaymentCycle : int {

@@ -3628,6 +3628,31 @@ namespace SELVAZO.SERVICES
             return trn.InvoiceNo;
         }
 
+        /// <summary>
+        /// A letter for one person on A4 under the store's header: the template's title
+        /// (StartInformation), its HTML body (format) and its closing (Disclaimer), where [NAME],
+        /// [DESIGNATION], [COMPANY] and [DATE] stand for the person, the store and today.
+        /// </summary>
+        public virtual void PrintLetter(Stream stream, GeneratlTemplate template, Customer person)
+        {
+            Rectangle Rc = iTextSharp.text.PageSize.A4;
+            iTextSharp.text.Font font = GetFont(Rc, _globalSetting, true);
+            Document document = GetDocument(Rc);
+            PdfWriter writer = PdfWriter.GetInstance(document, stream);
+            writer.PageEvent = new HeaderFooter(Rc, font, person, null, _globalSetting, false, true);
+            document.Open();
+            Func<string, string> fill = text => (text ?? "").Replace("[NAME]", person.Name).Replace("[DESIGNATION]", person.Designation ?? "")
+                .Replace("[COMPANY]", _globalSetting.Company_Name).Replace("[DATE]", DateTime.Now.ToShortDateString());
+            document.Add(new Paragraph(fill(template.StartInformation), font) { Alignment = Element.ALIGN_CENTER, SpacingAfter = 20 });
+            document.Add(new Paragraph("Date : " + DateTime.Now.ToShortDateString(), font) { SpacingAfter = 10 });
+            foreach (IElement element in XMLWorkerHelper.ParseToElementList(fill(template.format), ""))
+            {
+                document.Add(element);
+            }
+            document.Add(new Paragraph(fill(template.Disclaimer), font) { SpacingBefore = 40 });
+            document.Close();
+        }
+
         #endregion Print Transaction Receipt
 
     }
