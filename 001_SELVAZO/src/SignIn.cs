@@ -74,6 +74,8 @@ namespace SELVAZO
             if (!_customers.CheckLoginDetail(email, txtPassword.Text))
             {
                 MessageBox.Show("Wrong e-mail or password");
+                txtPassword.Text = "";
+                txtPassword.Focus();
                 return;
             }
             Operator = _customers.GetCustomer(email, "");

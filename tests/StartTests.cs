@@ -1,0 +1,118 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using SELVAZO.CORE;
+using SELVAZO.DATA;
+using SELVAZO.SERVICES;
+using Xunit;
+
+namespace SELVAZO.Tests
+{
+    /// <summary>The program's start: the main window with its sign-in, as Program.Main runs it.</summary>
+    [Collection("db")]
+    public class StartTests
+    {
+        private static Control Find(Form form, string name)
+        {
+            return form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Shows the main window and answers its sign-in dialog with the texts given, in turn.</summary>
+        private static System.Collections.Generic.List<string> Start(FrmCustomer form, params string[][] answers)
+        {
+            int turn = 0;
+            var unexpected = new System.Collections.Generic.List<string>();
+            var seen = Dialogs.Answer(() => { form.Show(); Application.DoEvents(); }, f =>
+            {
+                if (!(f is SignIn))
+                {
+                    unexpected.Add(f.GetType().Name + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                    return true;
+                }
+                if (turn < answers.Length)
+                {
+                    foreach (string pair in answers[turn])
+                        Find(f, pair.Split('=')[0]).Text = pair.Substring(pair.IndexOf('=') + 1);
+                    turn++;
+                    f.BeginInvoke((Action)(() => ((Button)Find(f, "btnOK")).PerformClick()));
+                }
+                return false;
+            });
+            Assert.Empty(unexpected);
+            return seen;
+        }
+
+        [Fact]
+        public void FirstRunCreatesTheStoreItsAdministratorAndSettingsThenOpensTheTabs()
+        {
+            var db = new SelvazoDbContext();
+            var others = db.Set<Customer>().Where(c => c.IsPowerAdministrator).ToList();
+            others.ForEach(c => c.IsPowerAdministrator = false);
+            db.SaveChanges();
+            var form = new FrmCustomer();
+            try
+            {
+                string email = "owner." + Guid.NewGuid().ToString("N") + "@shop.in";
+                var messages = Start(form, new[] { "txtStore=Anbu Clinic", "txtInitial=ac", "txtName=Dr Anbu", "txtEmail=" + email, "txtPassword=s1", "txtConfirm=s2" },
+                    new[] { "txtConfirm=s1" });
+                Assert.Contains(messages, m => m.Contains("Password doesn't match"));
+                Assert.True(Find(form, "tabControl1").Enabled);
+
+                var check = new SelvazoDbContext();
+                var customers = new CustomerServices(ref check);
+                Customer admin = customers.GetCustomer(email, "");
+                Assert.True(admin.IsPowerAdministrator && admin.IsAdministrator);
+                Assert.StartsWith("AC/", admin.CustomerUID);
+                Store store = new StoreServices(ref check).GetStore(admin.StoreGuid.ToString());
+                Assert.Equal("Anbu Clinic", store.Name);
+                Assert.Equal(admin.CustomerGuid, store.StorePowerAdmin);
+                GlobalSettings settings = new GlobalSettingsServices(ref check).GetSettings(store.StoreGuid);
+                Assert.Equal("AC", settings.Initial);
+                Assert.NotNull(new BalancesheetServices(ref check).GetBalancesheet(store.StoreGuid, false, settings.CFY));
+                Assert.Equal(1, check.Set<Store>().Count(s => s.Name == "Anbu Clinic"));
+            }
+            finally
+            {
+                form.Close();
+                db.Set<Customer>().Where(c => c.IsPowerAdministrator).ToList().ForEach(c => c.IsPowerAdministrator = false);
+                others.ForEach(c => c.IsPowerAdministrator = true);
+                db.SaveChanges();
+            }
+        }
+
+        [Fact]
+        public void SignInRefusesAWrongPasswordCtrlOLocksAndAClickSignsInAgain()
+        {
+            var shop = new Shop();
+            var form = new FrmCustomer();
+            try
+            {
+                var messages = Start(form, new[] { "txtEmail=" + shop.Admin.Email, "txtPassword=nope" }, new[] { "txtPassword=pw" });
+                Assert.Contains(messages, m => m.Contains("Wrong e-mail or password"));
+                Assert.True(Find(form, "tabControl1").Enabled);
+
+                var key = typeof(FrmCustomer).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                key.Invoke(form, new object[] { new Message(), Keys.Control | Keys.O });
+                Assert.False(Find(form, "tabControl1").Enabled);
+
+                var click = typeof(FrmCustomer).GetMethod("FrmCustomer_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                int turn = 0;
+                Dialogs.Answer(() => click.Invoke(form, new object[] { form, EventArgs.Empty }), f =>
+                {
+                    if (f is SignIn && turn++ == 0)
+                    {
+                        Find(f, "txtEmail").Text = shop.Admin.Email;
+                        Find(f, "txtPassword").Text = "pw";
+                        f.BeginInvoke((Action)(() => ((Button)Find(f, "btnOK")).PerformClick()));
+                    }
+                    return false;
+                });
+                Assert.True(Find(form, "tabControl1").Enabled);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
