@@ -18,7 +18,7 @@ namespace SELVAZO.Tests
         }
 
         /// <summary>Shows the main window and answers its sign-in dialog with the texts given, in turn.</summary>
-        private static System.Collections.Generic.List<string> Start(FrmCustomer form, params string[][] answers)
+        private static System.Collections.Generic.List<string> Start(FrmCustomer form, System.Collections.Generic.List<bool> tabsWhenAsked, params string[][] answers)
         {
             int turn = 0;
             var unexpected = new System.Collections.Generic.List<string>();
@@ -31,6 +31,7 @@ namespace SELVAZO.Tests
                 }
                 if (turn < answers.Length)
                 {
+                    tabsWhenAsked.Add(Find(form, "tabControl1").Enabled);
                     foreach (string pair in answers[turn])
                         Find(f, pair.Split('=')[0]).Text = pair.Substring(pair.IndexOf('=') + 1);
                     turn++;
@@ -53,7 +54,7 @@ namespace SELVAZO.Tests
             try
             {
                 string email = "owner." + Guid.NewGuid().ToString("N") + "@shop.in";
-                var messages = Start(form, new[] { "txtStore=Anbu Clinic", "txtInitial=ac", "txtName=Dr Anbu", "txtEmail=" + email, "txtPassword=s1", "txtConfirm=s2" },
+                var messages = Start(form, new System.Collections.Generic.List<bool>(), new[] { "txtStore=Anbu Clinic", "txtInitial=ac", "txtName=Dr Anbu", "txtEmail=" + email, "txtPassword=s1", "txtConfirm=s2" },
                     new[] { "txtConfirm=s1" });
                 Assert.Contains(messages, m => m.Contains("Password doesn't match"));
                 Assert.True(Find(form, "tabControl1").Enabled);
@@ -87,9 +88,13 @@ namespace SELVAZO.Tests
             var form = new FrmCustomer();
             try
             {
-                var messages = Start(form, new[] { "txtEmail=" + shop.Admin.Email, "txtPassword=nope" }, new[] { "txtPassword=pw" });
+                var tabs = new System.Collections.Generic.List<bool>();
+                var messages = Start(form, tabs, new[] { "txtEmail=" + shop.Admin.Email, "txtPassword=nope" }, new[] { "txtPassword=pw" });
                 Assert.Contains(messages, m => m.Contains("Wrong e-mail or password"));
+                Assert.Equal(new[] { false, false }, tabs);
                 Assert.True(Find(form, "tabControl1").Enabled);
+                Assert.Equal(shop.Settings.CFY.ToString(), Find(form, "txtCurrentFinancialYear").Text);
+                Assert.True(((ComboBox)Find(form, "cmbHSNNo")).Items.Count > 1);
 
                 var key = typeof(FrmCustomer).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 key.Invoke(form, new object[] { new Message(), Keys.Control | Keys.O });

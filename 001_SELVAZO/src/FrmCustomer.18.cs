@@ -38,11 +38,8 @@ namespace SELVAZO
             _Store = _StoreServices.GetStore(_StoreGUID.ToString());
             _PowerCustomer = _customerServices.GetPowerCustomer();
             _StorePowerCustomer = _Store == null ? _PowerCustomer : _customerServices.GetCustomer(_Store.StorePowerAdmin.ToString(), "") ?? _PowerCustomer;
-            if (Initonce)
-            {
+            if (_globalSettings == null || _globalSettings.StoreGuid != _StoreGUID)
                 InitFeature();
-                Initonce = false;
-            }
             tabControl1.Enabled = true;
             if (_sheduler == null)
             {
@@ -1187,7 +1184,7 @@ namespace SELVAZO
             InitServices();
             lblDatabasePath.Text = FormatDataBasePath(_dbContext._Path);
             tabControl1.Enabled = false;
-            Initonce = true;
+            _globalSettings = null;
             SignIn();
         }
 
