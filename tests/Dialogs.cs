@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace SELVAZO.Tests
 {
     /// <summary>
-    /// Runs code that shows message boxes, closing each one as a user would press OK, and
-    /// returns their texts.
+    /// Runs code that shows message boxes, closing each one as a user would press OK (Yes when
+    /// it asks), and returns their texts.
     /// </summary>
     public static class Dialogs
     {
@@ -22,7 +22,8 @@ namespace SELVAZO.Tests
                     if (f.Modal && f.GetType().Name == "MessageBoxForm")
                     {
                         seen.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + f.Text + " " + MessageText(f));
-                        f.DialogResult = DialogResult.OK;
+                        bool yesNo = f.Controls.OfType<Button>().Any(b => b.Text.Replace("&", "") == "Yes");
+                        f.DialogResult = yesNo ? DialogResult.Yes : DialogResult.OK;
                         f.Close();
                     }
                     else if (f.Modal && handle != null && handle(f))

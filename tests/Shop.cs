@@ -29,6 +29,7 @@ namespace SELVAZO.Tests
             Admin.IsAdministrator = Admin.IsPowerAdministrator = true;
             Customers.InsertAdmin(Admin);
             Customer = Person("Ravi Kumar", "ravi");
+            Customer.IsPatient = true;
             Customers.Insert(Customer);
         }
 

@@ -14,33 +14,12 @@ namespace SELVAZO.Tests
     {
         private static Control Find(Form form, string name)
         {
-            return form.Controls.Find(name, true).Single();
+            return Window.Find(form, name);
         }
 
-        /// <summary>Shows the main window and answers its sign-in dialog with the texts given, in turn.</summary>
         private static System.Collections.Generic.List<string> Start(FrmCustomer form, System.Collections.Generic.List<bool> tabsWhenAsked, params string[][] answers)
         {
-            int turn = 0;
-            var unexpected = new System.Collections.Generic.List<string>();
-            var seen = Dialogs.Answer(() => { form.Show(); Application.DoEvents(); }, f =>
-            {
-                if (!(f is SignIn))
-                {
-                    unexpected.Add(f.GetType().Name + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
-                    return true;
-                }
-                if (turn < answers.Length)
-                {
-                    tabsWhenAsked.Add(Find(form, "tabControl1").Enabled);
-                    foreach (string pair in answers[turn])
-                        Find(f, pair.Split('=')[0]).Text = pair.Substring(pair.IndexOf('=') + 1);
-                    turn++;
-                    f.BeginInvoke((Action)(() => ((Button)Find(f, "btnOK")).PerformClick()));
-                }
-                return false;
-            });
-            Assert.Empty(unexpected);
-            return seen;
+            return Window.Start(form, tabsWhenAsked, answers);
         }
 
         [Fact]

@@ -413,6 +413,7 @@ namespace SELVAZO
 
         private void UpdateTransactionDataGridView(bool bDateRange, bool bSuperseded, bool bCustomer)
         {
+            grdViewCustomerTransaction.AutoGenerateColumns = true;
             grdViewCustomerTransaction.DataSource = GetTransaction(bDateRange, bCustomer, bSuperseded);
             if (grdViewCustomerTransaction.Columns.Contains("Edit"))
             {

@@ -789,7 +789,7 @@ namespace SELVAZO
                         bool flag = false;
                         foreach (KeyValuePair<string, string> custdoc in _docRef)
                         {
-                            if (refdoc.CustDocumentRefGuid.ToString() == custdoc.Key)
+                            if (refdoc.CustDocumentGuid.ToString() == custdoc.Key)
                             {
                                 flag = true;
                                 break;
@@ -809,7 +809,7 @@ namespace SELVAZO
                         bool flag = false;
                         foreach (CustomerDocumentRef refdoc in _CustomerEdit.DocumentRef.Reverse())
                         {
-                            if (refdoc.CustDocumentRefGuid.ToString() == secpair.Key)
+                            if (refdoc.CustDocumentGuid.ToString() == secpair.Key)
                             {
                                 flag = true;
                                 break;
@@ -891,7 +891,12 @@ namespace SELVAZO
 
         private void UpdateDataGridView(bool bSearch = false)
         {
+            // Mono drops the bound columns when the data source changes with AutoGenerateColumns
+            // off, so they are generated again and the Edit column is put back after them.
+            grdCustomer.AutoGenerateColumns = true;
+            grdCustomer.Columns.Remove("Edit");
             grdCustomer.DataSource = GetCustomer(bSearch);
+            grdCustomer.Columns.Add(new DataGridViewButtonColumn { Name = "Edit", HeaderText = "Edit", Text = "Edit" });
             grdCustomer.AutoGenerateColumns = false;
             grdCustomer.AllowUserToAddRows = false;
             grdCustomer.ReadOnly = true;

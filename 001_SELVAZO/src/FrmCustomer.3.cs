@@ -222,7 +222,7 @@ namespace SELVAZO
                 grpCustomer.EDControl(true, true);
                 lstListOfDocument.DataSource = new BindingSource(null, null);
                 txtCustName.Text = InCust.Name;
-                dateTimePicker1.Text = InCust.DOB.ToString();
+                dateTimePicker1.Value = InCust.DOB;
                 txtAge.Text = _CustomerEdit.Var1;
                 txtCustPhone.Text = InCust.Phone;
 

@@ -197,7 +197,7 @@ namespace SELVAZO
                     return;
                 }
 
-                Customer selectedProvider = _customerServices.GetCustomerBasic(Variant.SupplierGuid.ToString(), _Initial);
+                Customer selectedProvider = _customerServices.GetCustomerBasic((Variant.SupplierGuid != Guid.Empty ? Variant.SupplierGuid : Variant.ProviderGuid).ToString(), _Initial);
                 SaleOrPurchase transaction = new SaleOrPurchase();
                 // Date created, GUID, store, scheduled date, late fee, discount and cycle only
                 // reach a new transaction; if an existing one for the same variant is found below,

@@ -113,8 +113,7 @@ namespace SELVAZO
                 IsPowerAdministrator = true,
                 IsOperator = true,
                 DOB = DateTime.Today,
-                CustomerUID = GeneralHelper.CustomerUID(initial, txtName.Text.Trim(), DateTime.Today),
-                Mobile = "", PAN = "", Aadhar = "", GSTN = "", Designation = "", PF_Number = "", ESI_Number = ""
+                CustomerUID = GeneralHelper.CustomerUID(initial, txtName.Text.Trim(), DateTime.Today)
             };
             store.StorePowerAdmin = store.PowerAdmin = _customers.InsertAdmin(admin);
             _stores.InsertStore(store, ref storeGuid);

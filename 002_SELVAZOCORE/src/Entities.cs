@@ -15,6 +15,14 @@ namespace SELVAZO.CORE {
         private ICollection<SaleOrPurchase> _SheduledTransaction;
         private ICollection<CustomerDocumentRef> _DocumentRef;
 
+        /// <summary>Text fields start empty, not null: the windows read and format them as they are.</summary>
+        public Customer() {
+            CustomerUID = Name = CompanyName = Username = Password = Email = Phone = Mobile = PAN = Aadhar = GSTN = GIN_CIN_FRN = ShopRegistration = string.Empty;
+            Qualification = AddQualification = DoctorRegNo = Designation = Grade = Class = PF_Number = ESI_Number = string.Empty;
+            Dearness = HouseRent = Conveyancet = Medical = Sepecial = PFT = TDS = EPF = VPF = ESI = OA = LastEditedby = string.Empty;
+            Var1 = Var2 = Var3 = Var4 = string.Empty;
+        }
+
         public Guid CustomerGuid { get; set; }
         public Guid StoreGuid { get; set; }
         public string CustomerUID { get; set; }

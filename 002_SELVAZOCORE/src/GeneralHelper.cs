@@ -358,13 +358,10 @@ namespace SELVAZO.CORE
             }
         }
 
-        /// <summary>Documents kept with a customer are at most 5 MB.</summary>
+        /// <summary>Documents kept with a customer are at most 2 MB.</summary>
         public static bool FileLength(string path)
         {
-            if (File.Exists(path) && new FileInfo(path).Length <= 5 * 1024 * 1024)
-                return true;
-            MessageBox.Show("File not found or larger than 5 MB");
-            return false;
+            return File.Exists(path) && new FileInfo(path).Length <= 2 * 1024 * 1024;
         }
 
         /// <summary>Writes a stored document to a temporary file and opens it.</summary>

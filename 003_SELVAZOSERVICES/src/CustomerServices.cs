@@ -236,7 +236,7 @@ namespace SELVAZO.SERVICES
         public Customer GetCustomer(string Id, string initial)
         {
             initial = initial.ToLower() + "/";
-            bool bShuduledTxn = false;
+            bool bShuduledTxn = true;
 
             if (string.IsNullOrEmpty(Id))
                 return null;

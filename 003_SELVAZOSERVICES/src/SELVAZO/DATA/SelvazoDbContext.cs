@@ -29,6 +29,8 @@ namespace SELVAZO.DATA
         protected override void OnModelCreating(ModelBuilder modelBuilder)
         {
             modelBuilder.Entity<Store>().Ignore(c => c.StorePartners);
+            // One person an e-mail: the sign-in and the customer search find people by it.
+            modelBuilder.Entity<Customer>().HasIndex(c => c.Email).IsUnique().HasFilter("\"Email\" <> ''");
             modelBuilder.Entity<Customer>().HasMany(c => c.Adresses).WithOne();
             modelBuilder.Entity<Customer>().HasMany(c => c.BankDeatails).WithOne();
             modelBuilder.Entity<Customer>().HasMany(c => c.SheduledTransaction).WithOne(c => c.Customer);
