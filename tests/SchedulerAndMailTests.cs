@@ -140,7 +140,6 @@ namespace SELVAZO.Tests
             s.StorePowerAdmin = _shop.Admin.CustomerGuid;
             store.InsertStore(s, ref _shop.StoreGuid);
             int year = GeneralHelper.GetFinancialYear(_shop.Settings.FinancialYearStartMMDD, _shop.Settings.FinancialYearEndMMDD);
-            new BalancesheetServices(ref _shop.Db).Insert(new Balancesheet { StoreGuid = _shop.StoreGuid, FinanicialYear = year });
             var milk = Stocked("Milk Subscription", 100, 30);
             var plan = new SaleOrPurchase { SaleOrPurchaseGuid = Guid.NewGuid(), StoreGuid = _shop.StoreGuid, ServiceVarientGuid = milk.ServiceVarientGuid, Name = milk.Name, IsSale = true, SheduledDate = DateTime.Now.Date, ePaymentCycleId = 0 };
             _shop.Customer.SheduledTransaction.Add(plan);

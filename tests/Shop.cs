@@ -24,7 +24,9 @@ namespace SELVAZO.Tests
             Customers = new CustomerServices(ref Db);
             new StoreServices(ref Db).InsertStore(new Store { Name = "Kavi Stores " + Guid.NewGuid().ToString("N") }, ref StoreGuid);
             Settings = new GlobalSettings { StoreGuid = StoreGuid, Initial = "KS", Company_Name = "Kavi Stores", Company_Address = "12 Bazaar Street", Company_Area = "Chennai", Company_ZipCode = "600001", CultureName = "en-IN", IsA4 = true, storeLocation = "33-Tamil Nadu", LogoWidth = 50, LogoHeight = 50, Var4 = ", Font_9", FinancialYearStartMMDD = "0401", FinancialYearEndMMDD = "0331" };
+            Settings.CFY = GeneralHelper.GetFinancialYear(Settings.FinancialYearStartMMDD, Settings.FinancialYearEndMMDD);
             new GlobalSettingsServices(ref Db).Insert(Settings);
+            new BalancesheetServices(ref Db).Insert(new Balancesheet { StoreGuid = StoreGuid, FinanicialYear = Settings.CFY });
             Admin = Person("Meena Admin", "meena");
             Admin.IsAdministrator = Admin.IsPowerAdministrator = true;
             Customers.InsertAdmin(Admin);

@@ -537,7 +537,7 @@ namespace SELVAZO
                 File.WriteAllBytes(path, stream.ToArray());
             }
             if (startProcess)
-                Process.Start(path);
+                OpenOrSay(path, "The prescription is saved as " + path);
             return path;
         }
 

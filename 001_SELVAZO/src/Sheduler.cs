@@ -617,8 +617,8 @@ namespace SELVAZO
         /// <param name="state"></param>
         private void TimerHandler(object state)
         {
-            // stop the timer
-            timer.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite);
+            // stop the timer; Dispose (the window closing) may have ended it already
+            try { timer?.Change(System.Threading.Timeout.Infinite, System.Threading.Timeout.Infinite); } catch (ObjectDisposedException) { }
 
             // invokes the delegate
             ProcessTimerEvent();
@@ -641,8 +641,8 @@ namespace SELVAZO
                 {
                     Thread.Sleep(1000000);
                 }
-                // start the timer again
-                timer.Change(Interval, Interval);
+                // start the timer again, unless the window closed meanwhile
+                try { timer?.Change(Interval, Interval); } catch (ObjectDisposedException) { }
             }
         }
 

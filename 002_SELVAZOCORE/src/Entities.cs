@@ -142,7 +142,12 @@ namespace SELVAZO.CORE {
     }
 
     public class GlobalSettings : BaseEntity {
+        /// <summary>Text settings start empty, not null: the windows and the PDFs read them as they are.</summary>
         public GlobalSettings() {
+            foreach (var p in typeof(GlobalSettings).GetProperties()) {
+                if (p.CanWrite && p.PropertyType == typeof(string))
+                    p.SetValue(this, string.Empty);
+            }
         }
 
         /// <summary>
