@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using OfficeOpenXml;
+using SELVAZO.CORE;
+using SELVAZO.DATA;
+using SELVAZO.SERVICES;
+using Xunit;
+
+namespace SELVAZO.Tests
+{
+    /// <summary>Administration › Offerings/Inventory of the main window.</summary>
+    [Collection("db")]
+    public class OfferingsTabTests : IDisposable
+    {
+        private readonly Window _w = new Window();
+
+        public void Dispose()
+        {
+            _w.Dispose();
+        }
+
+        private static SelvazoDbContext Db()
+        {
+            return new SelvazoDbContext();
+        }
+
+        [Fact]
+        public void TaxesAreAddedOnceEachAndNeedANameAndPercent()
+        {
+            string name = "GST18 " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            Assert.Contains(_w.Do("btnTaxAdd_Click"), m => m.Contains("Tax name and % can not be empty"));
+            _w.Set("txtTax1Name", name);
+            _w.Set("txt1percent", "18");
+            _w.Set("txtTaxType", "GST");
+            _w.Set("txtCess1", "Cess");
+            _w.Set("txtCess1Percent", "1");
+            _w.Get<RadioButton>("rbOnSale").Checked = true;
+            Assert.Contains(_w.Do("btnTaxAdd_Click"), m => m.Contains("Tax Saved sucessfully"));
+            Assert.Contains(_w.Do("btnTaxAdd_Click"), m => m.Contains("Tax with same name already exist"));
+            var db = Db();
+            Tax tax = new TaxServices(ref db).GetTaxes(_w.Shop.StoreGuid, false).Single(t => t.Name == name);
+            Assert.Equal(18m, tax.Percent);
+            Assert.Equal(1m, tax.Cess1Percent);
+            Assert.True(tax.OnSale);
+        }
+
+        [Fact]
+        public void DepartmentsAndManufacturersAreAddedRenamedAndRefusedTwice()
+        {
+            _w.Set("txtDeptName", "Pharmacy");
+            _w.Set("txtDeptHead", "Dr Anbu");
+            Assert.Contains(_w.Do("BtnDeptAdd_Click"), m => m.Contains("Save Success"));
+            Assert.Contains(_w.Do("BtnDeptAdd_Click"), m => m.Contains("Department with same name already exist"));
+            var db = Db();
+            Department pharmacy = new DepartmentServices(ref db).GetDepartments(_w.Shop.StoreGuid, false).Single(d => d.DepartmentName == "Pharmacy");
+            Assert.Contains(_w.Get<ComboBox>("cmbServiceDept").Items.Cast<System.Collections.Generic.KeyValuePair<Guid, string>>(), i => i.Value == "Pharmacy");
+
+            _w.Set("txtManufacturerName", "Himalaya");
+            Assert.Contains(_w.Do("btnAddManufacturer_Click"), m => m.Contains("Save Success"));
+            Assert.Contains(_w.Do("btnAddManufacturer_Click"), m => m.Contains("Manufacturer with same name already exist"));
+            Assert.Contains(_w.Get<ComboBox>("cmbListManufacturer").Items.Cast<System.Collections.Generic.KeyValuePair<int, string>>(), i => i.Value == "Himalaya");
+            Assert.Equal("Dr Anbu", pharmacy.DepartmentHead);
+        }
+
+        /// <summary>A department, a product offering in it and one variant with stock, made through the tab.</summary>
+        private Service Offering(string name, string barcode)
+        {
+            _w.Set("txtDeptName", "Grocery");
+            _w.Set("txtDeptHead", "Meena");
+            _w.Do("BtnDeptAdd_Click");
+            var db = Db();
+            Department grocery = new DepartmentServices(ref db).GetDepartments(_w.Shop.StoreGuid, false).First(d => d.DepartmentName == "Grocery");
+            _w.Get<ComboBox>("cmbServiceDept").SelectedValue = grocery.DepartmentGuid;
+            _w.Get<RadioButton>("rbServiceProduct").Checked = true;
+            _w.Set("cmbServiceType", "Current Asset");
+            _w.Set("txtServiceName", name);
+            Assert.Contains(_w.Do("btnServiceAdd_Click"), m => m.Contains("Service Added succesfully"));
+            Service service = new AdminServices(ref db).GetService(name, eServiceType.PRODUCT, grocery.DepartmentGuid, eServiceCategory.Current_Asset);
+
+            _w.Get<ComboBox>("combodeptServVrnt").SelectedValue = grocery.DepartmentGuid;
+            _w.Call("LoadVarient", new object[] { service.ServiceGuid, name }, f => { f.DialogResult = DialogResult.Cancel; return false; });
+            _w.Set("textServiceVarientMRP", "60");
+            _w.Set("TxtServiceVarientCost", "55");
+            _w.Set("txtMPP", "45");
+            _w.Set("grpService_txtStock", "40");
+            _w.Set("txtProductVarientBarCode", barcode);
+            _w.Set("itemtypeUnit", "Kg");
+            _w.Set("cmbHSNNo", "1006");
+            _w.Set("cmbHSNPurchase", "1006");
+            Assert.Contains(_w.Do("btnServiceVarientAdd_Click"), m => m.Contains("variant Saved"));
+            return service;
+        }
+
+        [Fact]
+        public void OfferingWithAVariantIsSavedAndRefusedTwice()
+        {
+            Assert.Contains(_w.Do("btnServiceAdd_Click"), m => m.Contains("Offering name can not be empty"));
+            Service rice = Offering("Sona Rice", "SONA40");
+            _w.Set("txtServiceName", "Sona Rice");
+            Assert.Contains(_w.Do("btnServiceAdd_Click"), m => m.Contains("Service Already exist"));
+            var db = Db();
+            ServiceVarient variant = new ServiceVarientServices(ref db).GetServicesVarient("SONA40", _w.Shop.StoreGuid, false);
+            Assert.Equal(40m, variant.Quantity);
+            Assert.Equal(60m, variant.MRP);
+            Assert.Equal("1006", variant.HSN);
+            Assert.Equal(rice.ServiceGuid, new AdminServices(ref db).GetService(rice.ServiceGuid.ToString(), _w.Shop.StoreGuid, false).ServiceGuid);
+
+            bool matching = false;
+            _w.Call("LoadVarient", new object[] { rice.ServiceGuid, "Sona Rice" }, f => { matching |= f is MatchingItems; f.DialogResult = DialogResult.Cancel; return false; });
+            Assert.True(matching);
+        }
+
+        [Fact]
+        public void InventoryIsExportedToASpreadsheet()
+        {
+            Offering("Toor Dal", "TOOR1");
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            _w.Do("btnExportInventory_Click", null, f =>
+            {
+                if (f is exportfilter)
+                    f.DialogResult = DialogResult.OK;
+                return false;
+            });
+            System.Threading.Thread.Sleep(1500);
+            FileInfo book = new DirectoryInfo(Microsoft.Office.Interop.Excel._Workbook.Folder).GetFiles("*.xlsx").Where(f => f.LastWriteTime >= before).OrderBy(f => f.LastWriteTime).Last();
+            using (var package = new ExcelPackage(book))
+            {
+                ExcelWorksheet sheet = package.Workbook.Worksheets["Inventory"];
+                Assert.Equal("Name", sheet.Cells[1, 1].Value);
+                var rows = Enumerable.Range(2, sheet.Dimension.End.Row - 1);
+                int row = rows.Single(r => (string)sheet.Cells[r, 7].Value == "TOOR1");
+                Assert.Equal(40m, Convert.ToDecimal(sheet.Cells[row, 12].Value));
+            }
+        }
+    }
+}
