@@ -135,10 +135,6 @@ namespace SELVAZO.Tests
         [Fact]
         public void SchedulerRaisesADueScheduledSaleOnce()
         {
-            var store = new StoreServices(ref _shop.Db);
-            var s = store.GetStore(_shop.StoreGuid.ToString());
-            s.StorePowerAdmin = _shop.Admin.CustomerGuid;
-            store.InsertStore(s, ref _shop.StoreGuid);
             int year = GeneralHelper.GetFinancialYear(_shop.Settings.FinancialYearStartMMDD, _shop.Settings.FinancialYearEndMMDD);
             var milk = Stocked("Milk Subscription", 100, 30);
             var plan = new SaleOrPurchase { SaleOrPurchaseGuid = Guid.NewGuid(), StoreGuid = _shop.StoreGuid, ServiceVarientGuid = milk.ServiceVarientGuid, Name = milk.Name, IsSale = true, SheduledDate = DateTime.Now.Date, ePaymentCycleId = 0 };

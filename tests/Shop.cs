@@ -22,14 +22,16 @@ namespace SELVAZO.Tests
         public Shop()
         {
             Customers = new CustomerServices(ref Db);
-            new StoreServices(ref Db).InsertStore(new Store { Name = "Kavi Stores " + Guid.NewGuid().ToString("N") }, ref StoreGuid);
+            var store = new Store { Name = "Kavi Stores " + Guid.NewGuid().ToString("N") };
+            new StoreServices(ref Db).InsertStore(store, ref StoreGuid);
             Settings = new GlobalSettings { StoreGuid = StoreGuid, Initial = "KS", Company_Name = "Kavi Stores", Company_Address = "12 Bazaar Street", Company_Area = "Chennai", Company_ZipCode = "600001", CultureName = "en-IN", IsA4 = true, storeLocation = "33-Tamil Nadu", LogoWidth = 50, LogoHeight = 50, Var4 = ", Font_9", FinancialYearStartMMDD = "0401", FinancialYearEndMMDD = "0331" };
             Settings.CFY = GeneralHelper.GetFinancialYear(Settings.FinancialYearStartMMDD, Settings.FinancialYearEndMMDD);
             new GlobalSettingsServices(ref Db).Insert(Settings);
             new BalancesheetServices(ref Db).Insert(new Balancesheet { StoreGuid = StoreGuid, FinanicialYear = Settings.CFY });
             Admin = Person("Meena Admin", "meena");
             Admin.IsAdministrator = Admin.IsPowerAdministrator = true;
-            Customers.InsertAdmin(Admin);
+            store.StorePowerAdmin = Customers.InsertAdmin(Admin);
+            new StoreServices(ref Db).InsertStore(store, ref StoreGuid);
             Customer = Person("Ravi Kumar", "ravi");
             Customer.IsPatient = true;
             Customers.Insert(Customer);

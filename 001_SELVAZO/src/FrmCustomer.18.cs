@@ -941,7 +941,12 @@ namespace SELVAZO
 
         private void UpdateGridViewBalanceSheet(bool bInit)
         {
+            // Mono sizes each column as it binds it, before the rows have its cells: the sizing
+            // waits until the binding is done.
+            DataGridViewAutoSizeColumnsMode sizing = grdViewBalanceSheet.AutoSizeColumnsMode;
+            grdViewBalanceSheet.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             grdViewBalanceSheet.DataSource = GetTransactionForBalanceSheet(bInit);
+            grdViewBalanceSheet.AutoSizeColumnsMode = sizing;
         }
 
         private void cmbBusinessTypeSearch_SelectedIndexChanged(object sender, EventArgs e)
