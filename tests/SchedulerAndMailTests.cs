@@ -68,7 +68,7 @@ namespace SELVAZO.Tests
             Assert.Equal(0m, sheet.Cash);
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -83,7 +83,7 @@ namespace SELVAZO.Tests
         }
 
         /// <summary>The SMTP stand-in of stubs/, accepting the store's mail login.</summary>
-        private static Process MailServer(int port, GlobalSettings settings)
+        internal static Process MailServer(int port, GlobalSettings settings)
         {
             string cert = Shop.TempFile(".crt"), key = Shop.TempFile(".key");
             Run("openssl", "req -x509 -newkey rsa:2048 -nodes -subj /CN=localhost -days 1 -keyout " + key + " -out " + cert).WaitForExit();
@@ -153,6 +153,7 @@ namespace SELVAZO.Tests
             Assert.True(trn.PaymentPending);
             Assert.Equal(trn.Amount, new BalancesheetServices(ref db).GetBalancesheet(_shop.StoreGuid, false, year).Receivables);
             Assert.Contains(new QueuedEmailService(ref db).GetQueuedEmails(_shop.StoreGuid), m => m.To == _shop.Customer.Email);
+            Assert.NotNull(new BalancesheetBackupServices(ref db).GetBalancesheet(_shop.StoreGuid, false, year, DateTime.Now.Day.ToString() + DateTime.Now.Month));
         }
     }
 }
