@@ -103,6 +103,7 @@ namespace SELVAZO.Tests
             var db = Db();
             ServiceVarient variant = new ServiceVarientServices(ref db).GetServicesVarient("SONA40", _w.Shop.StoreGuid, false);
             Assert.Equal(40m, variant.Quantity);
+            Assert.True(variant.TrackInventory);
             Assert.Equal(60m, variant.MRP);
             Assert.Equal("1006", variant.HSN);
             Assert.Equal(rice.ServiceGuid, new AdminServices(ref db).GetService(rice.ServiceGuid.ToString(), _w.Shop.StoreGuid, false).ServiceGuid);

@@ -206,7 +206,7 @@ namespace SELVAZO
         /// </summary>
         private void AddItems()
         {
-            if (_trasaction == null || bEditTransaction)
+            if (_trasaction == null || bEditTransaction || _trasaction.TransactionGuid != Guid.Empty)
             {
                 MessageBox.Show("Start a new transaction first");
                 return;
@@ -266,7 +266,7 @@ namespace SELVAZO
                 AddEmpSalary();
                 return;
             }
-            if (_trasaction == null || bEditTransaction)
+            if (_trasaction == null || bEditTransaction || _trasaction.TransactionGuid != Guid.Empty)
             {
                 MessageBox.Show("Start a new transaction first");
                 return;

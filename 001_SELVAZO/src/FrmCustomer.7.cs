@@ -522,6 +522,8 @@ namespace SELVAZO
             }
             else
             {
+                // Products keep stock; services (above) do not.
+                _NewServiceVarient.TrackInventory = true;
                 _NewServiceVarient.BarCode = this.txtProductVarientBarCode.Text;
                 if (cmbManufacturerVarient.SelectedValue != null)
                 {
