@@ -1333,17 +1333,20 @@ namespace SELVAZO
 
         private void lblTransactionId_MouseHover(object sender, EventArgs e)
         {
-            toolTip1.SetToolTip(lblTransactionId, "Double click to copy");
+            toolTip1.SetToolTip(lblTransactionId, "Double click to write a debit/credit note for it");
         }
 
         private void lblTransactionId_MouseLeave(object sender, EventArgs e)
         {
         }
 
+        /// <summary>Double-clicking the selected transaction's id starts a debit/credit note for it.</summary>
         private void lblTransactionId_DoubleClick(object sender, EventArgs e)
         {
-            if (!string.IsNullOrEmpty(lblTransactionId.Text))
-                Clipboard.SetText(lblTransactionId.Text);
+            if (string.IsNullOrEmpty(lblTransactionId.Text))
+                return;
+            txtForTransaction.Text = lblTransactionId.Text;
+            btnSearchTransactionforNotes_Click(sender, e);
         }
 
         private void lblTransactionId_Click(object sender, EventArgs e)
