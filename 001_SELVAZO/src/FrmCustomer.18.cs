@@ -49,9 +49,10 @@ namespace SELVAZO
             return true;
         }
 
+        /// <summary>A click on the locked window signs in again; not one that reaches it under an open dialog.</summary>
         private void FrmCustomer_Click(object sender, EventArgs e)
         {
-            if (!tabControl1.Enabled)
+            if (!tabControl1.Enabled && !Application.OpenForms.Cast<Form>().Any(f => f.Modal))
                 SignIn();
         }
 
