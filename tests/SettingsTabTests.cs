@@ -150,5 +150,20 @@ namespace SELVAZO.Tests
             Assert.Contains("Ravi Kumar", text);
             Assert.Contains("Kavi Stores", text);
         }
+
+        [Fact]
+        public void PartnerEquityIsBroughtInAndTakenOut()
+        {
+            Assert.Contains(_w.Do("partnerEquitySave_Click"), m => m.Contains("Search the partner first"));
+            _w.SetField("_partner", _w.Shop.Customer);
+            _w.Set("textpartnerequity", "5000");
+            Assert.Contains(_w.Do("partnerEquitySave_Click"), m => m.Contains("Owner's equity is now 5000"));
+            _w.Set("textpartnerequity", "1500");
+            _w.Do("btnRemovepartner_Click");
+            var db = new SelvazoDbContext();
+            Balancesheet sheet = new BalancesheetServices(ref db).GetBalancesheet(_w.Shop.StoreGuid, false, _w.Shop.Settings.CFY);
+            Assert.Equal(3500m, sheet.CustomerEquity);
+            Assert.Equal(3500m, sheet.Cash);
+        }
     }
 }
