@@ -1188,6 +1188,12 @@ namespace SELVAZO
                 entry.ConnectionString = box.Text.Trim();
             config.Save(System.Configuration.ConfigurationSaveMode.Modified);
             System.Configuration.ConfigurationManager.RefreshSection("connectionStrings");
+            if (System.Configuration.ConfigurationManager.ConnectionStrings["SelvazoDb"].ConnectionString != box.Text.Trim())
+            {
+                // Mono does not reload the settings of a running program.
+                MessageBox.Show("Database setting saved. Start the program again to connect to it.");
+                return;
+            }
             InitServices();
             lblDatabasePath.Text = FormatDataBasePath(_dbContext._Path);
             tabControl1.Enabled = false;
