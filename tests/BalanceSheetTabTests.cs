@@ -67,10 +67,12 @@ namespace SELVAZO.Tests
         [Fact]
         public void ModifyingByHandIsKeptAndCanBeReverted()
         {
+            bool answered = false;
             var messages = _w.Do("btnModifyBalanceSheet_Click", null, f =>
             {
-                if (f is ModifyBalanceSheet)
+                if (f is ModifyBalanceSheet && !answered)
                 {
+                    answered = true;
                     Window.Find(f, "txtCashBT").Text = "750";
                     f.BeginInvoke((Action)(() => ((Button)Window.Find(f, "btnok")).PerformClick()));
                 }

@@ -242,10 +242,12 @@ namespace SELVAZO.Tests
             });
             _w.Do("btnCreateDatabase_Click");
             Select(email);
+            bool answered = false;
             var messages = _w.Do("btnSalary_Click", null, f =>
             {
-                if (f is FrmSalary)
+                if (f is FrmSalary && !answered)
                 {
+                    answered = true;
                     foreach (TextBox box in AllBoxes(f))
                         box.Text = "0";
                     Window.Find(f, "txtBasic").Text = "20000";

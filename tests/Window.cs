@@ -79,7 +79,9 @@ namespace SELVAZO.Tests
                     unexpected.Add(f.GetType().Name + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
                     return true;
                 }
-                if (turn < answers.Length)
+                // Under a message box the dialog is disabled; it is answered once the box is gone
+                // and the dialog has dealt with it.
+                if (turn < answers.Length && f.Enabled && !Application.OpenForms.Cast<Form>().Any(o => o.GetType().Name == "MessageBoxForm"))
                 {
                     tabsWhenAsked.Add(Find(form, "tabControl1").Enabled);
                     foreach (string pair in answers[turn])
