@@ -12,16 +12,6 @@ namespace SELVAZO.Tests
     [Collection("db")]
     public class StartTests
     {
-        private static Control Find(Form form, string name)
-        {
-            return Window.Find(form, name);
-        }
-
-        private static System.Collections.Generic.List<string> Start(FrmCustomer form, System.Collections.Generic.List<bool> tabsWhenAsked, params string[][] answers)
-        {
-            return Window.Start(form, tabsWhenAsked, answers);
-        }
-
         [Fact]
         public void FirstRunCreatesTheStoreItsAdministratorAndSettingsThenOpensTheTabs()
         {
@@ -33,10 +23,10 @@ namespace SELVAZO.Tests
             try
             {
                 string email = "owner." + Guid.NewGuid().ToString("N") + "@shop.in";
-                var messages = Start(form, new System.Collections.Generic.List<bool>(), new[] { "txtStore=Anbu Clinic", "txtInitial=ac", "txtName=Dr Anbu", "txtEmail=" + email, "txtPassword=s1", "txtConfirm=s2" },
+                var messages = Window.Start(form, new System.Collections.Generic.List<bool>(), new[] { "txtStore=Anbu Clinic", "txtInitial=ac", "txtName=Dr Anbu", "txtEmail=" + email, "txtPassword=s1", "txtConfirm=s2" },
                     new[] { "txtConfirm=s1" });
                 Assert.Contains(messages, m => m.Contains("Password doesn't match"));
-                Assert.True(Find(form, "tabControl1").Enabled);
+                Assert.True(Window.Find(form, "tabControl1").Enabled);
 
                 var check = new SelvazoDbContext();
                 var customers = new CustomerServices(ref check);
@@ -68,16 +58,16 @@ namespace SELVAZO.Tests
             try
             {
                 var tabs = new System.Collections.Generic.List<bool>();
-                var messages = Start(form, tabs, new[] { "txtEmail=" + shop.Admin.Email, "txtPassword=nope" }, new[] { "txtPassword=pw" });
+                var messages = Window.Start(form, tabs, new[] { "txtEmail=" + shop.Admin.Email, "txtPassword=nope" }, new[] { "txtPassword=pw" });
                 Assert.Contains(messages, m => m.Contains("Wrong e-mail or password"));
                 Assert.Equal(new[] { false, false }, tabs);
-                Assert.True(Find(form, "tabControl1").Enabled);
-                Assert.Equal(shop.Settings.CFY.ToString(), Find(form, "txtCurrentFinancialYear").Text);
-                Assert.True(((ComboBox)Find(form, "cmbHSNNo")).Items.Count > 1);
+                Assert.True(Window.Find(form, "tabControl1").Enabled);
+                Assert.Equal(shop.Settings.CFY.ToString(), Window.Find(form, "txtCurrentFinancialYear").Text);
+                Assert.True(((ComboBox)Window.Find(form, "cmbHSNNo")).Items.Count > 1);
 
                 var key = typeof(FrmCustomer).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 key.Invoke(form, new object[] { new Message(), Keys.Control | Keys.O });
-                Assert.False(Find(form, "tabControl1").Enabled);
+                Assert.False(Window.Find(form, "tabControl1").Enabled);
 
                 var click = typeof(FrmCustomer).GetMethod("FrmCustomer_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 int turn = 0;
@@ -85,13 +75,13 @@ namespace SELVAZO.Tests
                 {
                     if (f is SignIn && turn++ == 0)
                     {
-                        Find(f, "txtEmail").Text = shop.Admin.Email;
-                        Find(f, "txtPassword").Text = "pw";
-                        f.BeginInvoke((Action)(() => ((Button)Find(f, "btnOK")).PerformClick()));
+                        Window.Find(f, "txtEmail").Text = shop.Admin.Email;
+                        Window.Find(f, "txtPassword").Text = "pw";
+                        f.BeginInvoke((Action)(() => ((Button)Window.Find(f, "btnOK")).PerformClick()));
                     }
                     return false;
                 });
-                Assert.True(Find(form, "tabControl1").Enabled);
+                Assert.True(Window.Find(form, "tabControl1").Enabled);
             }
             finally
             {

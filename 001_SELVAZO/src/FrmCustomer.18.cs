@@ -1345,6 +1345,7 @@ namespace SELVAZO
 
         private void lblTransactionId_MouseLeave(object sender, EventArgs e)
         {
+            toolTip1.Hide(lblTransactionId);
         }
 
         /// <summary>Double-clicking the selected transaction's id starts a debit/credit note for it.</summary>
