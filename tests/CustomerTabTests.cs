@@ -109,6 +109,10 @@ namespace SELVAZO.Tests
             Assert.Contains(_w.Do("btnCreateDatabase_Click"), m => m.Contains("Company name is must"));
             NewPerson("Ravi Again", () => _w.Set("txtEmail", _w.Shop.Customer.Email));
             Assert.Contains(_w.Do("btnCreateDatabase_Click"), m => m.Contains("mail ID is already registered"));
+            _w.Set("txtDeptName", "Ward");
+            Assert.Contains(_w.Do("BtnDeptAdd_Click"), m => m.Contains("Save Success"));
+            var db = new SelvazoDbContext();
+            Assert.Contains(new DepartmentServices(ref db).GetDepartments(_w.Shop.StoreGuid, false), d => d.DepartmentName == "Ward");
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.EntityFrameworkCore;
 using OfficeOpenXml;
 using SELVAZO.CORE;
 using SELVAZO.DATA;
@@ -111,6 +112,51 @@ namespace SELVAZO.Tests
             bool matching = false;
             _w.Call("LoadVarient", new object[] { rice.ServiceGuid, "Sona Rice" }, f => { matching |= f is MatchingItems; f.DialogResult = DialogResult.Cancel; return false; });
             Assert.True(matching);
+        }
+
+        [Fact]
+        public void ServiceVariantWithAComponentIsSavedShownAgainAndSold()
+        {
+            _w.Set("txtDeptName", "Clinic");
+            _w.Set("txtDeptHead", "Dr Anbu");
+            _w.Do("BtnDeptAdd_Click");
+            var db = Db();
+            Department clinic = new DepartmentServices(ref db).GetDepartments(_w.Shop.StoreGuid, false).First(d => d.DepartmentName == "Clinic");
+            Customer doctor = _w.Shop.Person("Dr Anbu", "anbu");
+            doctor.IsStaff = true;
+            doctor.DepartmentGuid1 = clinic.DepartmentGuid;
+            _w.Shop.Customers.Insert(doctor);
+            _w.Get<ComboBox>("cmbServiceDept").SelectedValue = clinic.DepartmentGuid;
+            _w.Get<RadioButton>("rbServiceService").Checked = true;
+            _w.Set("cmbServiceType", "Income");
+            _w.Set("txtServiceName", "Consultation");
+            Assert.Contains(_w.Do("btnServiceAdd_Click"), m => m.Contains("Service Added succesfully"));
+            Service service = new AdminServices(ref db).GetService("Consultation", eServiceType.SERVICE, clinic.DepartmentGuid, eServiceCategory.Income);
+
+            _w.Get<ComboBox>("combodeptServVrnt").SelectedValue = clinic.DepartmentGuid;
+            _w.Call("LoadVarient", new object[] { service.ServiceGuid, "Consultation" });
+            _w.Set("txtAssociateProvider", "anbu");
+            _w.Do("btnSearchProvider_Click", null, f => { f.Controls.OfType<ListBox>().Single().SelectedIndex = 0; f.DialogResult = DialogResult.OK; return false; });
+            _w.Set("TxtServiceVarientCost", "150");
+            _w.Do("btnAddComponent_Click", null, f => { ((frmComponent)f)._Name = "Dressing"; ((frmComponent)f)._cost = 50; f.DialogResult = DialogResult.OK; return false; });
+            _w.Set("cmbHSNNo", "9993");
+            Assert.Contains(_w.Do("btnServiceVarientAdd_Click"), m => m.Contains("variant Saved"));
+            ServiceVarient variant = Db().Set<ServiceVarient>().Include(v => v.SeviceComponents).Single(v => v.ServiceGuid == service.ServiceGuid);
+            Assert.Equal(200m, variant.MRP);
+            Assert.Equal(50m, variant.SeviceComponents.Single().ComponentCost);
+
+            _w.Call("LoadVarient", new object[] { service.ServiceGuid, "Consultation" }, f => { f.DialogResult = DialogResult.OK; return false; });
+            Assert.Equal(doctor.CustomerGuid.ToString().ToUpper(), _w.Get<Label>("lblProviderGuid").Text);
+
+            _w.Set("txtCustId", _w.Shop.Customer.Email);
+            _w.Get<ComboBox>("cmbCustomerSearchAttribute").SelectedIndex = 0;
+            _w.Do("btnSearch_Click");
+            _w.Do("btnNewTransaction_Click");
+            _w.Do("btnAutoGenerate_Click");
+            _w.Set("txtScanner", "consultation");
+            _w.Do("btnAddServiceItems_Click", null, f => { f.Controls.OfType<ListBox>().Single().SelectedIndex = 0; f.DialogResult = DialogResult.OK; return false; });
+            Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("Transaction saved successfully"));
+            Assert.Equal(200m, new TransactionServices(ref db).GetCustomerTransactions(_w.Shop.Customer.CustomerGuid, _w.Shop.StoreGuid).Single().OrderItems.Single().MRP);
         }
 
         [Fact]

@@ -238,6 +238,26 @@ namespace SELVAZO.Tests
         }
 
         [Fact]
+        public void SaveAsksForThePaymentRefAndTheNextSaleLeavesTheFirstOneItsLines()
+        {
+            NewTransaction();
+            _w.Do("btnAutoGenerate_Click");
+            Scan("RICE1");
+            Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("payment reference"));
+            _w.Do("btnAutoGenerate_Click");
+            Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("Transaction saved successfully"));
+
+            NewTransaction();
+            _w.Set("txtTxnRefNo", "UPI-2");
+            Scan("SOAP1");
+            Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("Transaction saved successfully"));
+            var db = Db();
+            var sales = new TransactionServices(ref db).GetCustomerTransactions(_w.Shop.Customer.CustomerGuid, _w.Shop.StoreGuid);
+            Assert.Equal(2, sales.Count);
+            Assert.All(sales, t => Assert.Single(t.OrderItems));
+        }
+
+        [Fact]
         public void ECommerceOperatorsAreOfferedForTheirGstn()
         {
             Assert.Contains(_w.Do("btnSearchEcomm_Click"), m => m.Contains("No e-commerce operator"));

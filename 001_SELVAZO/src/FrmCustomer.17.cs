@@ -289,8 +289,7 @@ namespace SELVAZO
                     decimal decAmt = 0;
 
                     // A new transaction is saved only when the amount parses and a payment
-                    // reference is present. Otherwise nothing is saved, no message is shown, and
-                    // the method ends at the common failure return.
+                    // reference is present. Otherwise the user is told and the entry is kept.
                     if (decimal.TryParse(txtAmount.Text, out decAmt) && !string.IsNullOrEmpty(txtTxnRefNo.Text))
                     {
                         // Sale type "oe" never carries an e-commerce GSTN. For other types the
@@ -432,6 +431,11 @@ namespace SELVAZO
 
                             MessageBox.Show(message);
                         }
+                    }
+                    else
+                    {
+                        MessageBox.Show("Enter the amount and a payment reference (or press Auto Generate), then save again");
+                        return false;
                     }
                 }
             }

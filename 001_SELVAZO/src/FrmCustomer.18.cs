@@ -151,10 +151,10 @@ namespace SELVAZO
             return true;
         }
 
-        /// <summary>Empties the items and amounts of the transaction being entered.</summary>
+        /// <summary>Empties the items and amounts of the transaction being entered; a saved one keeps its items.</summary>
         private void ClearText()
         {
-            if (_trasaction != null && !bEditTransaction)
+            if (_trasaction != null && !bEditTransaction && _trasaction.TransactionGuid == Guid.Empty)
                 _trasaction.OrderItems.Clear();
             EmpSalary?.Clear();
             lstTxnDetail.DataSource = null;

@@ -868,12 +868,10 @@ namespace SELVAZO
                 }
                 else
                 {
-                    // After a failed insert the context, service and edit object are all
-                    // recreated, so no half-saved state is carried into the next attempt.
+                    // A failed insert leaves nothing in the shared context (the data layer drops
+                    // it) and the edit object is recreated, so nothing half-saved is carried on.
                     MessageBox.Show("Failed to add. Seems mail ID is already registered. Try with different eMail");
                     _CustomerEdit = new Customer();
-                    _dbContext = new SelvazoDbContext();
-                    _customerServices = new CustomerServices(ref _dbContext);
                     return;
                 }
                 UpdateDataGridView(true);

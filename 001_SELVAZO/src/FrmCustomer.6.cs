@@ -364,10 +364,9 @@ namespace SELVAZO
                             rbServiceService.Checked = true;
                         }
 
-                        // Turns the enum name back into combo text, for example ASSETS_FIXED
-                        // becomes "ASSETS FIXED". The Text setter is then left to find the
-                        // matching item.
-                        cmbServiceType.Text = (s.eServiceCategoryId.ToString().Replace("_", " ").Trim());
+                        // Shows the category as the combo's own item text, which the update reads back.
+                        int category = (int)s.eServiceCategoryId;
+                        cmbServiceType.Text = category < 4 ? new[] { "Current Asset", "Fixed Asset", "Expenses", "Income" }[category] : s.eServiceCategoryId.ToString();
                         btnServiceAdd.Enabled = false;
                         btnServiceRemove.Enabled = true;
                         btnServiceUpdate.Enabled = true;
@@ -679,16 +678,18 @@ namespace SELVAZO
                 txtOffering.Text = name;
                 lblofferingguid.Text = ProductId.ToString();
 
+                bool picked = false;
                 if (ser.ServiceVarients.Count > 0)
                 {
                     IList<ServiceVarient> serv = ser.ServiceVarients.ToList();
                     matching_itm = new MatchingItems(ref serv,ref _customerServices);
                     if (matching_itm.ShowDialog() == DialogResult.OK)
                     {
-                        // A returned ProductID of 0 or less means nothing was picked, so the form
-                        // stays as it is.
+                        // A returned ProductID of 0 or less means nothing was picked: the form is
+                        // set up for a new variant of the offering, as when it has none.
                         if (matching_itm.ProductID() > 0)
                         {
+                            picked = true;
                             using (new CursorWait(this))
                             {
                                 ServiceVarient ss = _varientServices.GetServicesVarient(matching_itm.ProductID().ToString(), _StoreGUID, _Superceded);
@@ -717,7 +718,7 @@ namespace SELVAZO
                     }
                     matching_itm = null;
                 }
-                else
+                if (!picked)
                 {
                     SetValueVarient(null, true);
                     txtOffering.Text = name;

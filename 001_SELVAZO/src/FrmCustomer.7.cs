@@ -368,10 +368,12 @@ namespace SELVAZO
                 }
             }
             // The new object is created before quantity is parsed, because the parse writes into
-            // it.
+            // it; the components added for it (not yet saved) go with it.
             if (!bUpdate)
             {
+                var components = _NewServiceVarient.SeviceComponents.Where(c => c.Id == 0).ToList();
                 _NewServiceVarient = new ServiceVarient();
+                components.ForEach(_NewServiceVarient.SeviceComponents.Add);
             }
             if (string.IsNullOrEmpty(txtOffering.Text))
             {
@@ -519,6 +521,7 @@ namespace SELVAZO
                 Guid.TryParse(lblProviderGuid.Text, out gId);
                 _NewServiceVarient.SupplierGuid = gId;
                 _NewServiceVarient.TrackInventory = false;
+                _NewServiceVarient.BarCode = _NewServiceVarient.Lot = _NewServiceVarient.Attribute = "";
             }
             else
             {

@@ -652,6 +652,9 @@ namespace SELVAZO.SERVICES
             catch (Exception ex)
             {
                 string iMsg = ex.Message;
+                // A refused new row is new again when the user saves once more.
+                if (insert)
+                    Trns.TransactionGuid = Guid.Empty;
                 return false;
             }
             return true;

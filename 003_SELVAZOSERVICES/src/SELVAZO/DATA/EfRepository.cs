@@ -28,37 +28,52 @@ namespace SELVAZO.DATA
         public void Insert(T entity)
         {
             Entities.Add(entity);
-            _context.SaveChanges();
+            Save();
         }
 
         public void Insert(IEnumerable<T> entities)
         {
             Entities.AddRange(entities);
-            _context.SaveChanges();
+            Save();
         }
 
         public void Update(T entity)
         {
             Entities.Update(entity);
-            _context.SaveChanges();
+            Save();
         }
 
         public void Update(IEnumerable<T> entities)
         {
             Entities.UpdateRange(entities);
-            _context.SaveChanges();
+            Save();
         }
 
         public void Delete(T entity)
         {
             Entities.Remove(entity);
-            _context.SaveChanges();
+            Save();
         }
 
         public void Delete(IEnumerable<T> entities)
         {
             Entities.RemoveRange(entities);
-            _context.SaveChanges();
+            Save();
+        }
+
+        /// <summary>A refused save leaves nothing behind in the shared context for the next one.</summary>
+        private void Save()
+        {
+            try
+            {
+                _context.SaveChanges();
+            }
+            catch
+            {
+                foreach (var entry in _context.ChangeTracker.Entries().Where(e => e.State != EntityState.Unchanged).ToList())
+                    entry.State = EntityState.Detached;
+                throw;
+            }
         }
     }
 }
