@@ -74,6 +74,8 @@ namespace SELVAZO.Tests
                 {
                     answered = true;
                     Window.Find(f, "txtCashBT").Text = "750";
+                    Window.Find(f, "txtRetainedEarning").Text = "50";
+                    Window.Find(f, "txtSaleexpenses").Text = "100";
                     f.BeginInvoke((Action)(() => ((Button)Window.Find(f, "btnok")).PerformClick()));
                 }
                 return false;
@@ -81,6 +83,8 @@ namespace SELVAZO.Tests
             Balancesheet modified = Sheet();
             Assert.Equal(750m, modified.Cash);
             Assert.Equal(750m, modified.AdjustCash);
+            Assert.Equal(50m, decimal.Parse(modified.Var1));
+            Assert.Equal(750m - 50m - 100m, decimal.Parse(modified.Var2));
             Assert.False(string.IsNullOrEmpty(modified.LastModified));
             Assert.True(_w.Get<Button>("btnRevertLastModification").Enabled);
 

@@ -43,6 +43,15 @@ namespace SELVAZO.Tests
             Assert.Contains("NEEM SOAP", text);
             Assert.Contains("COCONUT OIL", text);
             Assert.Contains("230", text);
+
+            var cessed = Shop.Item("Pan Masala", 100, 1);
+            cessed.TaxableQuantity = 1;
+            cessed.Tax1Cess1 = 1;
+            cessed.Tax1Cess2 = 2;
+            cessed.UTA_Tax1Cess1 = 1;
+            cessed.UTA_Tax1Cess2 = 2;
+            var withCess = _shop.Sale(cessed);
+            Assert.Matches(@"TOTAL CESS = +3\b", Shop.PdfText(Write(s => pdf.PrintInvoiceGST(withCess, ref _shop.Customers, s))).ToUpper());
         }
 
         [Fact]
@@ -129,10 +138,10 @@ namespace SELVAZO.Tests
             var staff = _shop.Customer;
             staff.BasicSalary = 20000;
             staff.Dearness = "5"; staff.HouseRent = "10"; staff.Conveyancet = staff.Medical = staff.Sepecial = staff.PFT = staff.TDS = staff.EPF = staff.VPF = staff.ESI = staff.OA = "0";
-            var salary = new OrderItems { ServiceName = "SALARY", TP = 25000, Dearness = 1000 };
+            var salary = new OrderItems { ServiceName = "SALARY", TP = 22000, Dearness = 1000, OA = 1000 };
             string slip = Shop.PdfText(Write(s => pdf.Salary_Slip(s, salary, _shop.Customer, _shop.Settings, "Nov-2026", "33-Tamil Nadu"))).ToUpper();
             Assert.Contains("RAVI KUMAR", slip);
-            Assert.Contains("20000", slip);
+            Assert.Matches(@"NET SALARY +22000\b", slip);
 
             trn.eNoteType = eNoteType.None;
             Assert.Equal("KS/1001", pdf.RealInvoiceNo(trn));

@@ -13,15 +13,16 @@ namespace SELVAZO.Tests
     {
         private readonly Shop _shop = new Shop();
 
-        private OrderItems Taxed(bool igst, out Transaction trn)
+        private OrderItems Taxed(bool igst, out Transaction trn, ServiceVarient sv = null, bool inclusive = false)
         {
-            var hsn = new List<HSNTax> { new HSNTax { HSNNO = "3401", HSNPercent = 18 } };
-            var sv = new ServiceVarient { SimpleName = "Neem Soap", MRP = 118, SP = 100, MPP = 118, HSN = "3401", QuantityDesc = "Pcs", eServiceId = eServiceType.Product };
+            var hsn = new List<HSNTax> { new HSNTax { HSNNO = "3401", HSNPercent = 18 }, new HSNTax { HSNNO = "24029020", HSNPercent = 28, HSNCessPercent = 5 } };
+            sv = sv ?? new ServiceVarient { SimpleName = "Neem Soap", MRP = 118, SP = 100, MPP = 118, HSN = "3401", QuantityDesc = "Pcs", eServiceId = eServiceType.Product };
             var item = _shop.Customers.GetOrderItem(true, sv, 0, false, 0);
             item.Quantity = 2;
             item.UP = 100;
             trn = _shop.Sale();
             trn.IsSales = true;
+            trn.bTaxInclusive = inclusive;
             var taxes = new TaxServices(ref _shop.Db);
             TransactionHelper.TaxOnOrderItem(igst, ref hsn, ref trn, ref sv, ref item, ref taxes);
             return item;
@@ -40,6 +41,19 @@ namespace SELVAZO.Tests
             Assert.Equal(18, other.Percent1);
             Assert.Equal(0, other.Percent2);
             Assert.Equal(36m, other.TTA);
+        }
+
+        [Fact]
+        public void SellerDiscountIsTaxedOnTheDiscountedPriceAndAnMrpPricedCessIsFound()
+        {
+            Transaction trn;
+            var discounted = Taxed(false, out trn, new ServiceVarient { SimpleName = "Neem Soap", SP = 100, MRP = 100, HSN = "3401", QuantityDesc = "Pcs", Discount = 10, DiscountByseller = true, eServiceId = eServiceType.Product });
+            Assert.Equal(90m, discounted.UP);
+            Assert.Equal(212.40m, discounted.TP);
+
+            var cigar = Taxed(false, out trn, new ServiceVarient { SimpleName = "Cigar", MRP = 500, HSN = "24029020", QuantityDesc = "Pcs", eServiceId = eServiceType.Product }, true);
+            Assert.True(cigar.Percent3 > 5m);
+            Assert.InRange(cigar.TP, 990m, 1010m);
         }
 
         [Fact]

@@ -56,16 +56,20 @@ namespace SELVAZO.Tests
         }
 
         [Fact]
-        public void PendingSaleGoesToReceivablesLessWhatWasPaid()
+        public void PendingSaleGoesToReceivablesLessWhatWasPaidWhichIsCash()
         {
             var sheet = new Balancesheet { StoreGuid = _shop.StoreGuid, FinanicialYear = 2026 };
-            var sale = _shop.Sale(Shop.Item("Tuition", 1000, 1));
+            var tuition = Shop.Item("Tuition", 1000, 1);
+            tuition.TE = 100;
+            var sale = _shop.Sale(tuition);
+            sale.Latefee = 50;
             sale.PaymentPending = true;
             var variants = new ServiceVarientServices(ref _shop.Db);
             var admin = new AdminServices(ref _shop.Db);
             TransactionHelper.UpdateBalanceSheet(ref _shop.Admin, ref sale, ref sheet, ref admin, ref variants, null, _shop.Settings, true, _shop.StoreGuid, false, false, 400M);
-            Assert.Equal(600m, sheet.Receivables);
-            Assert.Equal(0m, sheet.Cash);
+            Assert.Equal(650m, sheet.Receivables);
+            Assert.Equal(400m, sheet.Cash);
+            Assert.Equal(105m, sheet.SaleExpenses);
         }
 
         internal static int FreePort()
@@ -141,6 +145,12 @@ namespace SELVAZO.Tests
             _shop.Customer.SheduledTransaction.Add(plan);
             _shop.Customers.Insert(_shop.Customer);
 
+            var sheets = new BalancesheetServices(ref _shop.Db);
+            var before = sheets.GetBalancesheet(_shop.StoreGuid, false, year);
+            before.TLS = 500;
+            before.Var1 = "70";
+            sheets.Insert(before, false);
+
             var sheduler = new Sheduler(new System.Collections.Generic.List<HSNTax>(), _shop.StoreGuid, false);
             var pass = typeof(Sheduler).GetMethod("ProcessTimerEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             pass.Invoke(sheduler, null);
@@ -153,7 +163,29 @@ namespace SELVAZO.Tests
             Assert.True(trn.PaymentPending);
             Assert.Equal(trn.Amount, new BalancesheetServices(ref db).GetBalancesheet(_shop.StoreGuid, false, year).Receivables);
             Assert.Contains(new QueuedEmailService(ref db).GetQueuedEmails(_shop.StoreGuid), m => m.To == _shop.Customer.Email);
-            Assert.NotNull(new BalancesheetBackupServices(ref db).GetBalancesheet(_shop.StoreGuid, false, year, DateTime.Now.Day.ToString() + DateTime.Now.Month));
+            var backup = new BalancesheetBackupServices(ref db).GetBalancesheet(_shop.StoreGuid, false, year, DateTime.Now.Day.ToString() + DateTime.Now.Month);
+            Assert.Equal(500m, backup.TLS);
+            Assert.Equal("70", backup.Var1);
+        }
+
+        [Fact]
+        public void QuarterlySaleWhoseInvoiceIsPaidIsNotRaisedAgain()
+        {
+            var milk = Stocked("Milk Subscription", 100, 30);
+            var plan = new SaleOrPurchase { SaleOrPurchaseGuid = Guid.NewGuid(), StoreGuid = _shop.StoreGuid, ServiceVarientGuid = milk.ServiceVarientGuid, Name = milk.Name, IsSale = true, SheduledDate = DateTime.Now.Date, ePaymentCycleId = 2, Latefee = 5, InvoiceDateGeneration = DateTime.Now.AddMonths(-4) };
+            _shop.Customer.SheduledTransaction.Add(plan);
+            _shop.Customers.Insert(_shop.Customer);
+            var paid = _shop.Sale(Shop.Item("Milk Subscription", 30, 1));
+            paid.SaleOrPurchaseGuid = plan.SaleOrPurchaseGuid;
+            paid.SheduledDate = DateTime.Now.Day.ToString() + DateTime.Now.Month + DateTime.Now.Year;
+            bool insert = false;
+            new TransactionServices(ref _shop.Db).Insert(paid, ref insert);
+
+            var sheduler = new Sheduler(new System.Collections.Generic.List<HSNTax>(), _shop.StoreGuid, false);
+            typeof(Sheduler).GetMethod("ProcessTimerEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(sheduler, null);
+            var db = new SELVAZO.DATA.SelvazoDbContext();
+            var trn = Assert.Single(new TransactionServices(ref db).GetCustomerTransactions(_shop.Customer.CustomerGuid, _shop.StoreGuid));
+            Assert.Equal(paid.TransactionGuid, trn.TransactionGuid);
         }
     }
 }

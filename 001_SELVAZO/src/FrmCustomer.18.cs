@@ -1018,6 +1018,8 @@ namespace SELVAZO
             _BalanceSheet.TLS = modify.TLS;
             _BalanceSheet.TLP = modify.TLP;
             _BalanceSheet.TLRS = modify.TLRS;
+            _BalanceSheet.Var1 = modify.RetainedEarning.ToString();
+            _BalanceSheet.Var2 = modify.Suspenseaccount.ToString();
             _BalanceSheet.DateAdjusted = DateTime.Now;
             _BalanceSheet.LastModified = "Modified by " + _Operator.Name + " on " + DateTime.Now.ToShortDateString();
             _BalanceSheet.LastEditedby = _Operator.Name + " On " + DateTime.Now.ToShortDateString();

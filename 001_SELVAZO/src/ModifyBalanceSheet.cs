@@ -509,12 +509,12 @@ namespace SELVAZO
                     decimal.TryParse(_balancesheetback.Var3, out ownerEquity);
                 }
 
-                // Fixed asset, current asset, sale expenses and owner equity come from the stored
-                // sheet, not from the text boxes, so editing txtSaleexpenses never changes the
-                // suspense. decLibality holds the asset total.
+                // Fixed asset, current asset and owner equity come from the stored sheet; sale
+                // expenses are the typed ones that the callers save. decLibality holds the asset
+                // total.
                 decimal decLibality = fixedAsset + currentAsset + this.BankBalance + this.Cash + this.CHQ + this.Receivables;
 
-                decimal othequity = this.Libalities + this.TLP + this.TLRS + this.TLS + ownerEquity + this.RetainedEarning + sheetSaleExpenses;
+                decimal othequity = this.Libalities + this.TLP + this.TLRS + this.TLS + ownerEquity + this.RetainedEarning + this.SaleExpenses;
 
                 // A negative result means assets are below the other side. For example, assets
                 // 1000 + 500 + 200 + 100 + 0 + 50 = 1850 against 1900 gives -50.

@@ -292,14 +292,18 @@ namespace SELVAZO
                             balancesheetBackup.SaleExpenses = balancesheet.SaleExpenses;
                             balancesheetBackup.Settlement = balancesheet.Settlement;
                             balancesheetBackup.FixedAsset = balancesheet.FixedAsset;
+                            balancesheetBackup.TLP = balancesheet.TLP;
+                            balancesheetBackup.TLS = balancesheet.TLS;
+                            balancesheetBackup.TLRS = balancesheet.TLRS;
+                            balancesheetBackup.IncomeFromComm = balancesheet.IncomeFromComm;
+                            balancesheetBackup.Var1 = balancesheet.Var1;
+                            balancesheetBackup.Var3 = balancesheet.Var3;
                             balancesheetBackup.DateMonth = DateMonth;
                             balancesheetBackup.StoreGuid = _StoreGuid;
                             balancesheetBackup.FinanicialYear = CurrentFinancialYear;
 
                             decimal FlPaid = 0;
-                            // Var3 and Var1 are only read from the new backup object and are not
-                            // set above, so unless the type sets them these parse fails and both
-                            // values stay 0.
+                            // Var3 (equity) and Var1 (retained earning) are copied above from the sheet.
                             decimal.TryParse(balancesheetBackup.Var3, out FlPaid);
                             decimal BadDebts = 0;
                             decimal.TryParse(balancesheetBackup.Var1, out BadDebts);
@@ -396,11 +400,9 @@ namespace SELVAZO
                                                     isPending = true;
                                                 }
                                                 previousTransaction = _transactionService.SheduledTransactionExist(saleOrPurchase.SaleOrPurchaseGuid.ToString(), SheduledDateYearly, _StoreGuid, _Superceded);
-                                                if (previousTransaction != null)
+                                                if (previousTransaction != null && previousTransaction.PaymentPending == true)
                                                 {
-                                                    // Cycle 2 adds a late fee whenever an invoice exists
-                                                    // under the yearly key, without checking
-                                                    // PaymentPending as cycle 1 does.
+                                                    // As in cycle 1, only an unpaid earlier invoice brings a late fee.
                                                     hasLateFee = true;
                                                 }
                                             }

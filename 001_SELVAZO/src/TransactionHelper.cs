@@ -772,34 +772,48 @@ namespace SELVAZO
                     else if (_trasaction.ReverseCharges)
                     {
                         _BalanceSheet.TLRS += num5 + num19;
-                        // For plain sales, the sale-expense share of extras is subtracted here,
-                        // while every other branch adds it.
-                        _BalanceSheet.SaleExpenses += num4 - num20;
+                        _BalanceSheet.SaleExpenses += num4 + num20;
                         _BalanceSheet.IncomeFromComm += num3;
                     }
                     else if (_trasaction.IsSales)
                     {
                         _BalanceSheet.TLS += num5 + num19;
-                        _BalanceSheet.SaleExpenses += num4 - num20;
+                        _BalanceSheet.SaleExpenses += num4 + num20;
                         _BalanceSheet.IncomeFromComm += num3;
                     }
                     else
                     {
                         _BalanceSheet.TLP += num5 + num19;
-                        _BalanceSheet.SaleExpenses += num4 - num20;
+                        _BalanceSheet.SaleExpenses += num4 + num20;
                         _BalanceSheet.IncomeFromComm += num3;
                     }
                     // Unpaid sales are booked to receivables (liabilities for credit notes) less
-                    // any partial payment. They do not touch cash.
+                    // any partial payment, which moves cash at once: in for sales, out for credit
+                    // notes.
                     if (_trasaction.PaymentPending)
                     {
+                        decimal paid = PartialAmount;
                         if (flag2)
                         {
                             _BalanceSheet.Libalities += num - PartialAmount;
+                            paid = -PartialAmount;
                         }
                         else
                         {
                             _BalanceSheet.Receivables += num - PartialAmount;
+                        }
+                        if (item != null)
+                        {
+                            item.BankBalance += paid;
+                            _BalanceSheet.BankBalance = item.BankBalance;
+                        }
+                        else if (flag)
+                        {
+                            _BalanceSheet.CHQAmount += paid;
+                        }
+                        else
+                        {
+                            _BalanceSheet.Cash += paid;
                         }
                     }
                     else if (item == null)
@@ -1389,8 +1403,8 @@ namespace SELVAZO
                 {
                     // Tax-inclusive cess is found by search: start at a quarter of the gross price
                     // and step up by 5 until the rebuilt gross (net + GST + cess) lands within 5
-                    // of SP × taxable count, stopping after 1,000,000 steps at most. With SP 0
-                    // (MRP pricing) the target is 0, so the loop runs all its steps.
+                    // of the price (SP, or MRP when SP is 0) × taxable count, stopping after
+                    // 1,000,000 steps at most.
                     for (int i = 0; i < 0xf4240; i++)
                     {
                         num24 = num23 - ((num23 * oitem.Discount) / 100M);
@@ -1399,7 +1413,7 @@ namespace SELVAZO
                         decimal num25 = flag5 ? Math.Max((num24 * num9) / 100, taxOnCess) : (taxOnCess + (((num24 * 5) / 100)));
                         decimal num26 = (num24 + ((num24 * num) / 100M)) + num25;
                         num23 += 5M;
-                        if (Math.Abs((decimal)(num26 - (oitem.SP * num10))) <= 5M)
+                        if (Math.Abs((decimal)(num26 - (num22 * num10))) <= 5M)
                         {
                             break;
                         }
@@ -1435,12 +1449,12 @@ namespace SELVAZO
                     {
                         // Tax-inclusive: unit price = discounted gross × 100 / (100 + rate). For
                         // example, SP 118, no discount, 18% gives 100.
-                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * (oitem.SP - ((oitem.SP * oitem.Discount) / 100M))) / (100M + num))) : oitem.SP;
+                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * (oitem.SP - ((oitem.SP * oitem.Discount) / 100M))) / (100M + num))) : GeneralHelper.Round(oitem.SP - ((oitem.SP * oitem.Discount) / 100M));
                         oitem.UD = GeneralHelper.Round((decimal)((oitem.SP * oitem.Discount) / 100M));
                     }
                     else
                     {
-                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * (oitem.MRP - ((oitem.MRP * oitem.Discount) / 100M))) / (100M + num))) : oitem.MRP;
+                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * (oitem.MRP - ((oitem.MRP * oitem.Discount) / 100M))) / (100M + num))) : GeneralHelper.Round(oitem.MRP - ((oitem.MRP * oitem.Discount) / 100M));
                         oitem.UD = GeneralHelper.Round((decimal)((oitem.MRP * oitem.Discount) / 100M));
                     }
                 }

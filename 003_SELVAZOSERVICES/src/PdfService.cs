@@ -2245,11 +2245,12 @@ namespace SELVAZO.SERVICES
                     string sIgst = "";
                     string sCess = "";
                     string sOther = "";
-                    // Cess takes the first cess of all four slots per unit, multiplies by
+                    // Cess takes both cesses of all four slots per unit, multiplies by
                     // TaxableQuantity, adds the item's GSTCess, and rounds once per item before it
                     // joins the total. A per-unit cess of 1.5 over 4 taxable units with no GSTCess
                     // adds 6.
-                    decimal _cessAmount = (_itm.UTA_Tax1Cess1 + _itm.UTA_Tax2Cess1 + _itm.UTA_Tax3Cess1 + _itm.UTA_Tax4Cess1) * _itm.TaxableQuantity;
+                    decimal _cessAmount = (_itm.UTA_Tax1Cess1 + _itm.UTA_Tax2Cess1 + _itm.UTA_Tax3Cess1 + _itm.UTA_Tax4Cess1
+                        + _itm.UTA_Tax1Cess2 + _itm.UTA_Tax2Cess2 + _itm.UTA_Tax3Cess2 + _itm.UTA_Tax4Cess2) * _itm.TaxableQuantity;
                     wtcess = wtcess + GeneralHelper.Round(_cessAmount + _itm.GSTCess);
 
                     if (_itm.Percent1 > 0)
@@ -2795,6 +2796,16 @@ namespace SELVAZO.SERVICES
             else
             {
                 _Dedduction.Add("ESI", _item.ESI);
+            }
+
+            //------------Other allowance---------------
+            if (_item.OA > 0)
+            {
+                _Earning.Add("OA", _item.OA);
+            }
+            else
+            {
+                _Dedduction.Add("OA", _item.OA);
             }
 
             decimal totDedduction;
