@@ -116,11 +116,40 @@ namespace SELVAZO.Tests
                 Assert.Equal("Cash", sheet.Cells[4, 1].Value);
             }
 
+            var held = (Balancesheet)_w.Field("_BalanceSheet");
+            held.Cash = 100;
+            held.FixedAsset = 45000;
+            held.CurrentAsset = 1700;
+            held.Receivables = 600;
+            held.IncomeFromComm = 20;
+            held.Libalities = 1000;
+            held.TLS = 300;
             before = DateTime.Now.AddSeconds(-1);
             _w.Set("cmbBusinessTypeSearch", "All");
             _w.Do("BtnExportToExcel_Click");
             using (var package = new ExcelPackage(NewestBook(before)))
-                Assert.Equal("BALANCE SHEET", package.Workbook.Worksheets["Balance sheet " + _w.Shop.Settings.CFY].Cells[1, 1].Value);
+            {
+                package.Workbook.Calculate();
+                ExcelWorksheet sheet = package.Workbook.Worksheets["Balance sheet " + _w.Shop.Settings.CFY];
+                Assert.Equal("BALANCE SHEET", sheet.Cells[1, 1].Value);
+                Assert.Equal(new object[] { "Fixed Assets", 45000d, "Current Assets", 1700d, "Receivable(Including Sundary Debtor)", 600d, "Income from commision", 20d },
+                    Enumerable.Range(6, 4).SelectMany(r => new[] { sheet.Cells[r, 1].Value, Convert.ToDouble(sheet.Cells[r, 3].Value) }));
+                Assert.Equal(47420d, Convert.ToDouble(sheet.Cells[15, 3].Value));
+                Assert.Equal(1300d, Convert.ToDouble(sheet.Cells[15, 6].Value));
+                Assert.Equal(46120d, Convert.ToDouble(sheet.Cells[14, 3].Value));
+            }
+
+            Transaction sale = Sale(500, false);
+            _w.Set("cmbFinancialYear", "Date");
+            _w.Get<DateTimePicker>("FYdateFrom").Value = DateTime.Today.AddDays(-1);
+            _w.Get<DateTimePicker>("FYdateTo").Value = DateTime.Today.AddDays(1);
+            _w.Set("cmbsalepurchase", "All");
+            _w.Do("btnSerachBSheet_Click");
+            _w.Set("cmbBusinessTypeSearch", "B2C Small");
+            before = DateTime.Now.AddSeconds(-1);
+            _w.Do("BtnExportToExcel_Click");
+            using (var package = new ExcelPackage(NewestBook(before)))
+                Assert.Contains(package.Workbook.Worksheets["GSTR-B2CS"].Cells.Select(c => c.Value), v => Equals(v, sale.InvoiceNo));
         }
 
         [Fact]

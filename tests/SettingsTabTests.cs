@@ -158,12 +158,19 @@ namespace SELVAZO.Tests
             _w.SetField("_partner", _w.Shop.Customer);
             _w.Set("textpartnerequity", "5000");
             Assert.Contains(_w.Do("partnerEquitySave_Click"), m => m.Contains("Owner's equity is now 5000"));
+            // The scheduler posts a raised invoice through its own context meanwhile.
+            var other = new SelvazoDbContext();
+            var scheduler = new BalancesheetServices(ref other);
+            Balancesheet posted = scheduler.GetBalancesheet(_w.Shop.StoreGuid, false, _w.Shop.Settings.CFY);
+            posted.Receivables += 30;
+            scheduler.Insert(posted);
             _w.Set("textpartnerequity", "1500");
             _w.Do("btnRemovepartner_Click");
             var db = new SelvazoDbContext();
             Balancesheet sheet = new BalancesheetServices(ref db).GetBalancesheet(_w.Shop.StoreGuid, false, _w.Shop.Settings.CFY);
             Assert.Equal(3500m, sheet.CustomerEquity);
             Assert.Equal(3500m, sheet.Cash);
+            Assert.Equal(30m, sheet.Receivables);
         }
     }
 }

@@ -38,15 +38,18 @@ namespace SELVAZO
             col++;
             workSheet.Cells[col, 1] = "Fixed Assets";
             workSheet.Cells[col, 3] = _BalanceSheet.FixedAsset;
+            col++;
 
             workSheet.Cells[col, 1] = "Current Assets";
             workSheet.Cells[col, 3] = _BalanceSheet.CurrentAsset;
+            col++;
 
             workSheet.Cells[col, 1] = "Receivable(Including Sundary Debtor)";
             workSheet.Cells[col, 3] = _BalanceSheet.Receivables;
+            col++;
 
             workSheet.Cells[col, 1] = "Income from commision";
-            workSheet.Cells[col, 9] = _BalanceSheet.IncomeFromComm;
+            workSheet.Cells[col, 3] = _BalanceSheet.IncomeFromComm;
 
             // Resetting to row 2 lines the liabilities header up with the asset header, so both
             // sides share rows.
@@ -87,16 +90,17 @@ namespace SELVAZO
             // The totals sit on fixed row 15, independent of how many rows were written above.
             workSheet.Range[workSheet.Cells[15, 1], workSheet.Cells[15, 2]].Merge();
             workSheet.Cells[15, 1].Value="Total";
-            workSheet.Cells[15, 3].Formula = "=SUM(C4:C9)";
+            workSheet.Cells[15, 3].Formula = "=SUM(C3:C9)";
 
             workSheet.Range[workSheet.Cells[14, 1], workSheet.Cells[14, 2]].Merge();
             workSheet.Cells[14, 1].Value = "Suspense A/c";
-            workSheet.Cells[15, 3].Formula = "=SUM(C15:C9)";
+            // The suspense is what the asset total exceeds the liabilities total by.
+            workSheet.Cells[14, 3].Formula = "=C15-F15";
 
             workSheet.Range[workSheet.Cells[15, 4], workSheet.Cells[15, 5]].Merge();
             workSheet.Cells[15, 4].Value = "Total";
-            // SUM(F4:F9) adds the six cells F4, F5, F6, F7, F8 and F9.
-            workSheet.Cells[15, 6].Formula = "=SUM(F4:F9)";
+            // SUM(F3:F9) adds the liabilities from General Libalities down.
+            workSheet.Cells[15, 6].Formula = "=SUM(F3:F9)";
 
 
             // The format range ends at F15, so it covers both halves and the totals row.

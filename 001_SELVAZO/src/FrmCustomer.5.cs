@@ -79,7 +79,7 @@ namespace SELVAZO
                         // on-screen rows as well as the Excel cells.
                         myRange.Interior.Color = System.Drawing.ColorTranslator.ToOle(grdViewBalanceSheet.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.LightGray);
                         myRange.Font.Color = grdViewBalanceSheet.Rows[i].Cells[j].Style.ForeColor.ToArgb();
-                        string gta = grdViewBalanceSheet.Rows[i].Cells[0].Value.ToString();
+                        string gta = Convert.ToString(grdViewBalanceSheet.Rows[i].Cells[0].Value);
                     }
                 }
             }
@@ -144,7 +144,7 @@ namespace SELVAZO
                             sheet1.Range["A1", "H1"].Font.Color = XlRgbColor.rgbWhite;
                             myRange.Interior.Color = System.Drawing.ColorTranslator.ToOle(grdViewBalanceSheet.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.LightGray);
                             myRange.Font.Color = grdViewBalanceSheet.Rows[i].Cells[j].Style.ForeColor.ToArgb();
-                            string gta = grdViewBalanceSheet.Rows[i].Cells[0].Value.ToString();
+                            string gta = Convert.ToString(grdViewBalanceSheet.Rows[i].Cells[0].Value);
                         }
                     }
                 }
@@ -206,9 +206,8 @@ namespace SELVAZO
                             sheet1.Range["A1", "M1"].Font.Color = XlRgbColor.rgbWhite;
                             myRange.Interior.Color = System.Drawing.ColorTranslator.ToOle(grdViewBalanceSheet.Rows[i].DefaultCellStyle.BackColor = System.Drawing.Color.LightGray);
                             myRange.Font.Color = grdViewBalanceSheet.Rows[i].Cells[j].Style.ForeColor.ToArgb();
-                            // This reads column 3 of the row. A null there throws outside the try,
-                            // which ends the export part-way.
-                            string gta = grdViewBalanceSheet.Rows[i].Cells[3].Value.ToString();
+                            // This reads column 3 of the row; an empty row (the grid's new row) gives "".
+                            string gta = Convert.ToString(grdViewBalanceSheet.Rows[i].Cells[3].Value);
                         }
                     }
                 }

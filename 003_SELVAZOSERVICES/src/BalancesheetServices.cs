@@ -17,9 +17,13 @@ namespace SELVAZO.SERVICES
             _balancesheetReositery = new EfRepository<Balancesheet>(dbContext);
         }
 
+        /// <summary>The sheet as stored now, with what was posted meanwhile through another context (the scheduler's).</summary>
         public Balancesheet GetBalancesheet(Guid StoreGuid, bool bSuperseded, int FinancialYear)
         {
-            return _balancesheetReositery.Table.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.FinanicialYear == FinancialYear).FirstOrDefault();
+            Balancesheet bs = _balancesheetReositery.Table.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.FinanicialYear == FinancialYear).FirstOrDefault();
+            if (bs != null)
+                _balancesheetReositery.Merge(bs);
+            return bs;
         }
 
         /// <summary>
@@ -32,6 +36,8 @@ namespace SELVAZO.SERVICES
                 bs.Superseded = bSuperseded;
                 if (bs.BalancesheetGuid != Guid.Empty)
                 {
+                    // Postings saved since the sheet was read are kept; this save adds its own changes.
+                    _balancesheetReositery.Merge(bs);
                     _balancesheetReositery.Update(bs);
                 }
                 else

@@ -61,6 +61,28 @@ namespace SELVAZO.DATA
             Save();
         }
 
+        /// <summary>
+        /// Brings a tracked entity up to its stored row, keeping what was changed on it since it
+        /// was read: amounts by their difference, other values as set.
+        /// </summary>
+        public void Merge(T entity)
+        {
+            var entry = _context.Entry(entity);
+            var stored = entry.State == EntityState.Detached ? null : entry.GetDatabaseValues();
+            if (stored == null)
+                return;
+            foreach (var property in entry.Properties)
+            {
+                string name = property.Metadata.Name;
+                object original = entry.OriginalValues[name];
+                if (property.CurrentValue is decimal current)
+                    property.CurrentValue = (decimal)stored[name] + current - (decimal)original;
+                else if (Equals(property.CurrentValue, original))
+                    property.CurrentValue = stored[name];
+                entry.OriginalValues[name] = stored[name];
+            }
+        }
+
         /// <summary>A refused save leaves nothing behind in the shared context for the next one.</summary>
         private void Save()
         {
