@@ -68,6 +68,7 @@ namespace SELVAZO.Tests
                 _w.Set("txtPermantCountry", "India");
                 _w.Set("txtAge", "30");
                 _w.Set("txtCustomerRewardPoint", "15");
+                _w.Get<RadioButton>("radioFemale").Checked = true;
             });
             Assert.Contains(_w.Do("btnCreateDatabase_Click"), m => m.Contains("Customer added"));
 
@@ -82,6 +83,7 @@ namespace SELVAZO.Tests
             Assert.True(saved.IsStaff && saved.IsPatient);
             Assert.Equal(15, saved.CustomerRewardPoint);
 
+            _w.Get<RadioButton>("radioMale").Checked = true;
             Select(email);
             Assert.Equal("Lakshmi Priya", _w.Get<TextBox>("txtCustName").Text);
             Assert.Single(_w.Get<ListBox>("listboxDept").Items.Cast<string>());
@@ -89,6 +91,7 @@ namespace SELVAZO.Tests
             Assert.Contains(_w.Do("btnCreateDatabase_Click"), m => m.Contains("Customer Updated"));
             Customer updated = Stored(email);
             Assert.Equal("9840022222", updated.Mobile);
+            Assert.False(updated.Gender);
             Assert.Equal(saved.CustomerUID, updated.CustomerUID);
         }
 
@@ -133,6 +136,11 @@ namespace SELVAZO.Tests
             Assert.Equal(new Size(136, 126), stored.Size);
             Select(email);
             Assert.Equal(new Size(136, 126), ((Image)_w.Field("ImageTaken")).Size);
+
+            _w.Do("btnCreateDatabase_Click");
+            string second = NewPerson("Mani NoPhoto");
+            Assert.Contains(_w.Do("btnCreateDatabase_Click"), m => m.Contains("Customer added"));
+            Assert.True(Stored(second).Image == null || Stored(second).Image.Length == 0);
         }
 
         [Fact]
@@ -151,6 +159,8 @@ namespace SELVAZO.Tests
             Assert.Equal(File.ReadAllBytes(file), new DocumentServices(ref db).GetDocument(reference.CustDocumentGuid.ToString()).DocumentByte);
 
             Select(email);
+            Assert.Empty(_w.Do("btnCustomerSearch_Click"));
+            Assert.Single(_w.Get<ListBox>("lstListOfDocument").Items.Cast<object>());
             _w.Do("btnCreateDatabase_Click");
             Assert.Single(Stored(email).DocumentRef);
 
@@ -195,10 +205,22 @@ namespace SELVAZO.Tests
             Assert.Equal("SBIN0000123", bank.BankNEFT);
 
             Select(_w.Shop.Customer.Email);
-            _w.Get<ComboBox>("cmbAccount").SelectedValue = bank.BankGUID;
+            var accounts = _w.Get<ComboBox>("cmbAccount");
+            accounts.SelectedIndex = accounts.Items.Count - 1;
+            _w.Set("txtBankaccount", "0099887766");
+            _w.Set("txtBankNEFT", "HDFC0000456");
+            _w.Set("txtBankACHolderName", "Ravi Kumar");
+            _w.Set("richtxtBankaddress", "Anna Salai");
+            _w.Set("txtBankname", "HDFC");
+            _w.Do("btnBankAddUpdate_Click");
+            _w.Do("btnCreateDatabase_Click");
+            BankDeatail hdfc = Stored(_w.Shop.Customer.Email).BankDeatails.Single(b => b.BankName == "HDFC");
+
+            Select(_w.Shop.Customer.Email);
+            _w.Get<ComboBox>("cmbAccount").SelectedValue = hdfc.BankGUID;
             _w.Do("btnDeleteBank_Click");
             _w.Do("btnCreateDatabase_Click");
-            Assert.Empty(Stored(_w.Shop.Customer.Email).BankDeatails);
+            Assert.Equal("State Bank", Stored(_w.Shop.Customer.Email).BankDeatails.Single().BankName);
         }
 
         [Fact]

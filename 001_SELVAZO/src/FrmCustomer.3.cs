@@ -145,12 +145,13 @@ namespace SELVAZO
         /// </summary>
         private void SetCustomerDetail(Customer InCust, bool setNone = false)
         {
+            // A photo belongs to the customer shown: a new or loaded one starts without the last one's.
+            cImagePath = "";
+            ImageTaken = null;
             if (setNone)
             {
                 lablcharacterleft.Text = "";
                 _CustomerEdit = new Customer();
-                // _docRef keeps its entries across loads unless cleared here; the fill branch
-                // below adds to it without clearing.
                 _docRef.Clear();
 
                 //Set bank detail
@@ -222,6 +223,8 @@ namespace SELVAZO
                 grpCustomer.EDControl(true, true);
                 lstListOfDocument.DataSource = new BindingSource(null, null);
                 txtCustName.Text = InCust.Name;
+                radioFemale.Checked = !InCust.Gender;
+                radioMale.Checked = InCust.Gender;
                 dateTimePicker1.Value = InCust.DOB;
                 txtAge.Text = _CustomerEdit.Var1;
                 txtCustPhone.Text = InCust.Phone;
@@ -309,11 +312,10 @@ namespace SELVAZO
                 }
 
 
-                // Document reference
+                // Document reference: keys are document Guids, listed afresh for each load.
+                _docRef.Clear();
                 foreach (CustomerDocumentRef d in InCust.DocumentRef)
                 {
-                    // Keys are document Guids; loading a customer whose documents are already in
-                    // _docRef throws on the duplicate key.
                     _docRef.Add(d.CustDocumentGuid.ToString(), d.FileName);
                 };
                 if (_docRef.Count > 0)

@@ -729,10 +729,10 @@ namespace SELVAZO
             {
                
                 // Enumerable.Reverse buffers the items, so removing inside the loop is allowed;
-                // the combo is rebound after each removal.
+                // only the bank chosen before the combo is rebound is removed.
                 foreach (BankDeatail card in _CustomerEdit.BankDeatails.Reverse())
                 {
-                    if (card.BankGUID == (Guid)cmbAccount.SelectedValue)
+                    if (card.BankGUID == BankGUID)
                     {
                         card.Superseded = true;
                         _CustomerEdit.BankDeatails.Remove(card);
