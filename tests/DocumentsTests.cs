@@ -119,6 +119,12 @@ namespace SELVAZO.Tests
             Assert.Equal(_shop.Admin.CustomerGuid, stock.Single(v => v.HSN == "3401").SupplierGuid);
             Assert.Contains("Bad DateReason:-date format is not correct", import.FailedItem());
             Assert.Contains("2 record imported", string.Join("|", shown));
+
+            Dialogs.Answer(() => { using (var s = File.OpenRead(xlsx)) import.ImportProductsFromXlsxSimple(s, ref hsn); });
+            stock = new ServiceVarientServices(ref _shop.Db).GetServicesVarients(_shop.StoreGuid);
+            Assert.Equal(2, stock.Count);
+            Assert.Equal(20, stock.Single(v => v.HSN == "3401").Quantity);
+            Assert.Equal("Neem Soap", stock.Single(v => v.HSN == "3401").SimpleName);
         }
 
         [Fact]

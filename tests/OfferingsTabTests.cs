@@ -45,6 +45,20 @@ namespace SELVAZO.Tests
             Assert.Equal(18m, tax.Percent);
             Assert.Equal(1m, tax.Cess1Percent);
             Assert.True(tax.OnSale);
+
+            _w.Set("txtTax1Name", "IGST " + name);
+            _w.Set("txt1percent", "12");
+            _w.Get<RadioButton>("rbOnPurchase").Checked = true;
+            Assert.Contains(_w.Do("btnTaxAdd_Click"), m => m.Contains("Tax Saved sucessfully"));
+            Tax purchase = new TaxServices(ref db).GetTaxes(_w.Shop.StoreGuid, false).Single(t => t.Name == "IGST " + name);
+            var list = _w.Get<ComboBox>("cmbListOfTaxes");
+            list.SelectedValue = tax.Id;
+            list.SelectedValue = purchase.Id;
+            Assert.True(_w.Get<RadioButton>("rbOnPurchase").Checked);
+            _w.Set("txtTax1Name", "IGST-P " + name);
+            Assert.Contains(_w.Do("btnTaxUpdate_Click"), m => m.Contains("Tax Update sucessfully"));
+            db = Db();
+            Assert.False(new TaxServices(ref db).GetTaxes(_w.Shop.StoreGuid, false).Single(t => t.Name == "IGST-P " + name).OnSale);
         }
 
         [Fact]
@@ -112,6 +126,46 @@ namespace SELVAZO.Tests
             bool matching = false;
             _w.Call("LoadVarient", new object[] { rice.ServiceGuid, "Sona Rice" }, f => { matching |= f is MatchingItems; f.DialogResult = DialogResult.Cancel; return false; });
             Assert.True(matching);
+        }
+
+        [Fact]
+        public void OfferingKeepsItsCategoryAndASecondVariantIsFoundByItsBarcode()
+        {
+            Service rice = Offering("Sona Rice", "SONA40");
+            _w.Call("LoadVarient", new object[] { rice.ServiceGuid, "Sona Rice" }, f =>
+            {
+                if (f is MatchingItems)
+                    f.BeginInvoke((Action)(() => f.Controls.OfType<Button>().Single(b => b.Text == "New variant").PerformClick()));
+                return false;
+            });
+            _w.Set("textServiceVarientMRP", "70");
+            _w.Set("TxtServiceVarientCost", "65");
+            _w.Set("txtMPP", "50");
+            _w.Set("grpService_txtStock", "10");
+            _w.Set("txtProductVarientBarCode", "SONA25");
+            _w.Set("itemtypeUnit", "Bag");
+            _w.Set("cmbHSNNo", "1006");
+            _w.Set("cmbHSNPurchase", "1006");
+            _w.Get<RadioButton>("chkDiscountbySeller").Checked = true;
+            Assert.Contains(_w.Do("btnServiceVarientAdd_Click"), m => m.Contains("variant Saved"));
+            Assert.Equal(2, Db().Set<ServiceVarient>().Count(v => v.ServiceGuid == rice.ServiceGuid));
+
+            Offering("Toor Dal", "TOOR1");
+            _w.Get<RadioButton>("chkDiscountbyManufacturer").Checked = true;
+            _w.Set("txtProductVarientBarCode", "SONA25");
+            _w.Do("txtProductVarientBarCode_KeyDown", new KeyEventArgs(Keys.Enter));
+            Assert.Equal("Sona Rice", _w.Get<TextBox>("txtOffering").Text);
+            Assert.True(_w.Get<RadioButton>("chkDiscountbySeller").Checked);
+            _w.Do("btnServiceVarientUpdate_Click");
+            ServiceVarient second = Db().Set<ServiceVarient>().Single(v => v.BarCode == "SONA25" && v.StoreGuid == _w.Shop.StoreGuid);
+            Assert.Equal(rice.ServiceGuid, second.ServiceGuid);
+            Assert.True(second.DiscountByseller);
+
+            _w.Set("txtOfferingExist", "Sona Rice");
+            _w.Do("btnSearchService_Click", null, f => { f.DialogResult = DialogResult.OK; return false; });
+            Assert.Equal("Current Asset", _w.Get<ComboBox>("cmbServiceType").Text);
+            _w.Do("btnServiceUpdate_Click");
+            Assert.Equal(eServiceCategory.Current_Asset, Db().Set<Service>().Single(v => v.ServiceGuid == rice.ServiceGuid).eServiceCategoryId);
         }
 
         [Fact]

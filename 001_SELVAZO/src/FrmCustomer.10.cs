@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using SELVAZO.CORE;
 using SELVAZO.SERVICES;
@@ -147,6 +148,17 @@ namespace SELVAZO
                     // The file is opened read-only, but this can still fail if another program
                     // holds it exclusively, which is why the catch message asks the user to close
                     // the file.
+                    // New offerings go to the administrator's department; one without takes the store's first.
+                    if (_StorePowerCustomer.DepartmentGuid1 == Guid.Empty && _StorePowerCustomer.DepartmentGuid2 == Guid.Empty && _StorePowerCustomer.DepartmentGuid3 == Guid.Empty)
+                    {
+                        Department first = _departmentServices.GetDepartments(_StoreGUID, _Superceded).FirstOrDefault();
+                        if (first == null)
+                        {
+                            MessageBox.Show("Add a department first");
+                            return;
+                        }
+                        _StorePowerCustomer.DepartmentGuid1 = first.DepartmentGuid;
+                    }
                     using (FileStream stream = File.Open(ofd.FileName, FileMode.Open, FileAccess.Read))
                     {
                         ImportManager imgmloader = new ImportManager(this._StoreGUID, this._Superceded, ref _StorePowerCustomer, ref _adminservice, ref _varientServices, ref _customerServices, ref _ManufacturerServices);

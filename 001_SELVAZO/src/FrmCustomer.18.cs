@@ -844,7 +844,7 @@ namespace SELVAZO
                 ServiceSearch();
         }
 
-        /// <summary>Enter in the barcode box opens the variant that has this barcode.</summary>
+        /// <summary>Enter in the barcode box opens the variant that has this barcode, with its own offering.</summary>
         private void txtProductVarientBarCode_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode != Keys.Enter || string.IsNullOrEmpty(txtProductVarientBarCode.Text.Trim()))
@@ -852,6 +852,13 @@ namespace SELVAZO
             ServiceVarient sv = _varientServices.GetServicesVarient(txtProductVarientBarCode.Text.Trim(), _StoreGUID, _Superceded);
             if (sv != null && sv.ServiceVarientGuid != _NewServiceVarient.ServiceVarientGuid)
             {
+                Service owner = _adminservice.GetService(sv.ServiceGuid.ToString(), _StoreGUID, _Superceded);
+                txtOffering.Text = owner == null ? "" : owner.ServiceName;
+                lblofferingguid.Text = sv.ServiceGuid.ToString();
+                txtOffering.Enabled = false;
+                btnServiceVarientSearch.Text = "Clear";
+                combodeptServVrnt.SelectedValue = sv.DepartmentGuid;
+                lblSupplierGuid.Text = lblSupplierInfo.Text = "";
                 _NewServiceVarient = sv;
                 SetValueVarient(sv);
             }

@@ -471,13 +471,9 @@ namespace SELVAZO
                                 txtCess2.Text = newval.Cess2.ToString();
                                 txtCess2Percent.Text = newval.Cess2percent.ToString();
                             }
-                            // OnSale true sets the sale radio. A false value leaves both radios as
-                            // they were.
-                            if (newval.OnSale == true)
-                            {
-                                rbOnSale.Checked = true;
-                                rbOnPurchase.Checked = false;
-                            }
+                            // OnSale true sets the sale radio, false the purchase radio.
+                            rbOnSale.Checked = newval.OnSale;
+                            rbOnPurchase.Checked = !newval.OnSale;
                             richDescriptionTax.Text = newval.Description;
                             txtTaxType.Text = newval.TypeName;
                             if (newval.Default)

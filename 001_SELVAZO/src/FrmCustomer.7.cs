@@ -174,6 +174,8 @@ namespace SELVAZO
 
             lblVarientGUid.Visible = true;
             lblVarientGUid.Text = servv.ServiceVarientGuid.ToString().ToUpper();
+            chkDiscountbySeller.Checked = servv.DiscountByseller;
+            chkDiscountbyManufacturer.Checked = !servv.DiscountByseller;
             // The supplier labels are only overwritten when a supplier is set, so a variant
             // without one leaves whatever the labels already held.
             if (servv.SupplierGuid != Guid.Empty)

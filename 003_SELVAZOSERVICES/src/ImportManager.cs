@@ -330,18 +330,21 @@ namespace SELVAZO.SERVICES
                         // change to any of these creates a separate variant.
                         string uniqueNewvarientName = GeneralHelper.VarientName(Service.ServiceName, SKU, Size, Color, Lot, Attribute, SupplierGuid, HasExpiry?ExpiaryDateValue:"", SalesHSN+PurchaseHSN, vQuantityGuid);
 
-                        ServiceVarient varient = _varientServices.GetServiceVarientsIfExist(uniqueNewvarientName, Service.eServiceId, _StoreGuid, this._SuperCeded);
+                        ServiceVarient varient = _varientServices.GetServiceVarientsIfExist(uniqueNewvarientName, eServiceType.Product, _StoreGuid, this._SuperCeded);
 
                         if (varient == null)
                             varient = new ServiceVarient();
 
                         varient.StoreGuid = _StoreGuid;
+                        // An imported row is a product of the offering, kept in stock as one entered by hand.
+                        varient.ServiceGuid = Service.ServiceGuid;
+                        varient.DepartmentGuid = defaultDeptGuid;
+                        varient.TrackInventory = true;
                         varient.SimpleName = Service.ServiceName;
                         varient.Name = VarientName;
 
-                        // Overwrites the plain service name set just above, so SimpleName ends up
-                        // as the unique key used in the lookup.
-                        varient.SimpleName = uniqueNewvarientName;
+                        // The unique key is what the lookup above matches on.
+                        varient.NameToCompare = uniqueNewvarientName;
                         varient.SP = SP;
                         varient.MRP = MRP;
                         varient.MPP = MPP;
