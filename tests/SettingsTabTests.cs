@@ -42,8 +42,18 @@ namespace SELVAZO.Tests
             _w.Get<RadioButton>("radioA4").Checked = true;
             _w.Get<RadioButton>("rbQrCode").Checked = true;
             _w.Set("txtFont", "10");
+            string logo = Shop.TempFile(".png");
+            using (var picture = new System.Drawing.Bitmap(40, 20))
+                picture.Save(logo);
+            _w.Set("txtCompany_logo", logo);
+            Assert.Contains(_w.Do("btnAddSetting_Click"), m => m.Contains("Global Setting Saved"));
+            Assert.NotNull(Stored().Logo);
+            _w.Do("btnDeleteCompanyLogo_Click");
             Assert.Contains(_w.Do("btnAddSetting_Click"), m => m.Contains("Global Setting Saved"));
             GlobalSettings saved = Stored();
+            Assert.Null(saved.Logo);
+            Assert.Equal(_w.Shop.Settings.Company_Name, saved.Company_Name);
+            Assert.NotEqual("", saved.Company_Name);
             Assert.Equal("PAID", saved.WaterMarkText);
             Assert.True(saved.IsA4 && saved.IsTextWaterMark && saved.IsQrCode);
             Assert.Equal(10f, GeneralHelper.FontSize(saved.Var4));
@@ -68,9 +78,10 @@ namespace SELVAZO.Tests
             ServicePointManager.ServerCertificateValidationCallback = (s, c, ch, e) => true;
             var server = SchedulerAndMailTests.MailServer(port, Stored());
             var messages = _w.Do("button13_Click");
+            messages.AddRange(_w.Do("button13_Click"));
             server.Kill();
-            Assert.Contains(messages, m => m.Contains("Test mail sent to billing@kavistores.in"));
-            Assert.Contains("Subject: Test mail", server.StandardOutput.ReadToEnd());
+            Assert.Equal(2, messages.Count(m => m.Contains("Test mail sent to billing@kavistores.in")));
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(server.StandardOutput.ReadToEnd(), "Subject: Test mail").Count);
         }
 
         [Fact]
@@ -113,10 +124,18 @@ namespace SELVAZO.Tests
             var variants = new ServiceVarientServices(ref _w.Shop.Db);
             var empty = new ServiceVarient { StoreGuid = _w.Shop.StoreGuid, Name = "Old Soap", BarCode = "OLD1", Quantity = 0, TrackInventory = true };
             var full = new ServiceVarient { StoreGuid = _w.Shop.StoreGuid, Name = "New Soap", BarCode = "NEW1", Quantity = 5, TrackInventory = true };
+            var visit = new ServiceVarient { StoreGuid = _w.Shop.StoreGuid, Name = "Home Visit", BarCode = "", Quantity = 0, eServiceId = eServiceType.Services };
             variants.Insert(empty);
             variants.Insert(full);
+            variants.Insert(visit);
+            _w.Get<CheckBox>("chkDelproduct").Checked = false;
+            _w.Get<CheckBox>("chkdelservices").Checked = true;
             Assert.Contains(_w.Do("button4_Click"), m => m.Contains("1 variants removed"));
             var db = new SelvazoDbContext();
+            Assert.DoesNotContain(new ServiceVarientServices(ref db).GetServicesVarients(_w.Shop.StoreGuid, false), v => v.Name == "Home Visit");
+            _w.Get<CheckBox>("chkDelproduct").Checked = true;
+            Assert.Contains(_w.Do("button4_Click"), m => m.Contains("1 variants removed"));
+            db = new SelvazoDbContext();
             var left = new ServiceVarientServices(ref db).GetServicesVarients(_w.Shop.StoreGuid, false);
             Assert.DoesNotContain(left, v => v.BarCode == "OLD1");
             Assert.Contains(left, v => v.BarCode == "NEW1");

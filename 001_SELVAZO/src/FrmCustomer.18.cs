@@ -927,10 +927,11 @@ namespace SELVAZO
             txtTaxDescription.Text = decimal.TryParse(txt1percent.Text, out percent) ? txtTax1Name.Text + " @ " + percent + "%" : "";
         }
 
-        /// <summary>Puts variants with no stock left out of the lists (superseded, not removed).</summary>
+        /// <summary>Puts variants of the kinds ticked with no stock left out of the lists (superseded, not removed).</summary>
         private void button4_Click(object sender, EventArgs e)
         {
-            var empty = _varientServices.GetServicesVarients(_StoreGUID, _Superceded).Where(v => v.TrackInventory && v.Quantity <= 0).ToList();
+            var empty = _varientServices.GetServicesVarients(_StoreGUID, _Superceded).Where(v => v.Quantity <= 0
+                && (v.eServiceId == eServiceType.Product ? chkDelproduct.Checked : v.eServiceId == eServiceType.Services && chkdelservices.Checked)).ToList();
             if (empty.Count == 0)
             {
                 MessageBox.Show("No variant of zero stock");
@@ -1150,7 +1151,7 @@ namespace SELVAZO
                 MessageBox.Show("Mail has not been configured to send mail. Do this settings");
                 return;
             }
-            string attachment = Path.Combine(Path.GetTempPath(), "SELVAZO test mail.txt");
+            string attachment = Path.Combine(Path.GetTempPath(), "SELVAZO test mail " + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(attachment, "Test mail of " + _globalSettings.Company_Name + " sent on " + DateTime.Now);
             var mail = new QueuedEmail
             {

@@ -571,7 +571,8 @@ namespace SELVAZO
             // A blank HSN path falls back to the application path; otherwise only the folder part
             // of the shown file path is kept.
             setting.Var4 = setting.Var4 + ", PathHSN_" + (string.IsNullOrEmpty(txtHSNPath.Text) ? GeneralHelper.AppPath() : System.IO.Path.GetDirectoryName(txtHSNPath.Text));
-            setting.Company_Name = Company_logo;
+            // The page has no company-name box: a blank one keeps the name the store has.
+            setting.Company_Name = string.IsNullOrEmpty(Company_logo) ? setting.Company_Name : Company_logo;
             setting.CIN = CIN;
             setting.Company_Address = Company_Address;
             setting.Company_ZipCode = Company_ZipCode;

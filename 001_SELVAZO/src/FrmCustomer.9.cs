@@ -73,6 +73,7 @@ namespace SELVAZO
         {
             _globalSettings.Logo = null;
             PicCompanylogo.Image = null;
+            txtCompany_logo.Text = "";
             _globalSettingsServices.Insert(_globalSettings);
             _globalSettings = _globalSettingsServices.GetSettings(this._StoreGUID);
             PicCompanylogo.Invalidate();

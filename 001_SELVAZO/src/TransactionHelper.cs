@@ -190,7 +190,16 @@ namespace SELVAZO
             return (ItemOutOfStock.Count <= 0);
         }
 
+        private static readonly object _mailLock = new object();
+
+        /// <summary>Sends the queue; the window and the scheduler never send it at once, so no mail goes twice.</summary>
         public static void SendMail(ref QueuedEmailService _QueuedEmailService, ref GlobalSettingsServices _globalSettingsServices, Guid storeGuid)
+        {
+            lock (_mailLock)
+                SendQueuedMail(ref _QueuedEmailService, ref _globalSettingsServices, storeGuid);
+        }
+
+        private static void SendQueuedMail(ref QueuedEmailService _QueuedEmailService, ref GlobalSettingsServices _globalSettingsServices, Guid storeGuid)
         {
             IList<QueuedEmail> queuedEmails = _QueuedEmailService.GetQueuedEmails(storeGuid);
             // Count is never negative, so this test is always true.
