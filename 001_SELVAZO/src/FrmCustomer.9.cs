@@ -411,14 +411,15 @@ namespace SELVAZO
      
         #region Disparency
 
+        // Mono's GetItemText throws on no item where .NET gives "", hence the "" for no selection.
         private void lstTxnDetail_Enter(object sender, EventArgs e)
         {
-            lstTxnDetail.GetItemText(lstTxnDetail.SelectedItem);
+            lstTxnDetail.GetItemText(lstTxnDetail.SelectedItem ?? "");
         }
 
         private void lstTxnDetail_Click(object sender, EventArgs e)
         {
-            lstTxnDetail.GetItemText(lstTxnDetail.SelectedItem);
+            lstTxnDetail.GetItemText(lstTxnDetail.SelectedItem ?? "");
         }
         #endregion
 
