@@ -125,6 +125,7 @@ namespace SELVAZO.Tests
             Assert.Equal(2, stock.Count);
             Assert.Equal(20, stock.Single(v => v.HSN == "3401").Quantity);
             Assert.Equal("Neem Soap", stock.Single(v => v.HSN == "3401").SimpleName);
+            Assert.Equal("NS1", stock.Single(v => v.HSN == "3401").BarCode);
         }
 
         [Fact]

@@ -348,6 +348,7 @@ namespace SELVAZO.SERVICES
                         varient.SP = SP;
                         varient.MRP = MRP;
                         varient.MPP = MPP;
+                        varient.BarCode = SKU;
                         varient.Lot = Lot;
                         varient.Size = Size;
                         varient.Color = Color;
