@@ -145,9 +145,6 @@ namespace SELVAZO
                         return;
                     }
 
-                    // The file is opened read-only, but this can still fail if another program
-                    // holds it exclusively, which is why the catch message asks the user to close
-                    // the file.
                     // New offerings go to the administrator's department; one without takes the store's first.
                     if (_StorePowerCustomer.DepartmentGuid1 == Guid.Empty && _StorePowerCustomer.DepartmentGuid2 == Guid.Empty && _StorePowerCustomer.DepartmentGuid3 == Guid.Empty)
                     {
@@ -159,6 +156,9 @@ namespace SELVAZO
                         }
                         _StorePowerCustomer.DepartmentGuid1 = first.DepartmentGuid;
                     }
+                    // The file is opened read-only, but this can still fail if another program
+                    // holds it exclusively, which is why the catch message asks the user to close
+                    // the file.
                     using (FileStream stream = File.Open(ofd.FileName, FileMode.Open, FileAccess.Read))
                     {
                         ImportManager imgmloader = new ImportManager(this._StoreGUID, this._Superceded, ref _StorePowerCustomer, ref _adminservice, ref _varientServices, ref _customerServices, ref _ManufacturerServices);

@@ -489,21 +489,19 @@ namespace SELVAZO
                 }
 
 
-                decimal fixedAsset, currentAsset, sheetSaleExpenses, ownerEquity = 0;
+                decimal fixedAsset, currentAsset, ownerEquity = 0;
                 // Exactly one of _balancesheet and _balancesheetback is set, chosen in the
                 // constructor by whether the backup argument was null.
                 if (_balancesheet != null)
                 {
                     fixedAsset = _balancesheet.FixedAsset;
                     currentAsset = _balancesheet.CurrentAsset;
-                    sheetSaleExpenses = _balancesheet.SaleExpenses;
                     ownerEquity = _balancesheet.CustomerEquity;
                 }
                 else
                 {
                     fixedAsset = _balancesheetback.FixedAsset;
                     currentAsset = _balancesheetback.CurrentAsset;
-                    sheetSaleExpenses = _balancesheetback.SaleExpenses;
                     // Owner equity is text in the backup. If it does not parse, TryParse leaves
                     // zero.
                     decimal.TryParse(_balancesheetback.Var3, out ownerEquity);
