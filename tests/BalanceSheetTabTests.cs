@@ -67,6 +67,7 @@ namespace SELVAZO.Tests
         [Fact]
         public void ModifyingByHandIsKeptAndCanBeReverted()
         {
+            string earning = Sheet().Var1;
             bool answered = false;
             var messages = _w.Do("btnModifyBalanceSheet_Click", null, f =>
             {
@@ -91,6 +92,7 @@ namespace SELVAZO.Tests
             _w.Do("btnRevertLastModification_Click");
             Assert.Equal(0m, Sheet().Cash);
             Assert.Equal(0m, Sheet().AdjustCash);
+            Assert.Equal(earning, Sheet().Var1);
             Assert.Contains(_w.Do("btnRevertLastModification_Click"), m => m.Contains("no modification to revert"));
         }
 
@@ -175,6 +177,7 @@ namespace SELVAZO.Tests
                 {
                     cashShown = Window.Find(f, "txtCashBT").Text;
                     Window.Find(f, "txtCashBT").Text = "1200";
+                    Window.Find(f, "txtRetainedEarning").Text = "300";
                     f.BeginInvoke((Action)(() => ((Button)Window.Find(f, "btnok")).PerformClick()));
                 }
                 return false;
@@ -183,6 +186,7 @@ namespace SELVAZO.Tests
             var db = new SelvazoDbContext();
             Assert.True(db.Set<Balancesheet>().Single(b => b.StoreGuid == _w.Shop.StoreGuid && b.FinanicialYear == year - 1).Closed);
             Assert.Equal(1200m, Sheet(year).Cash);
+            Assert.Equal(300m, decimal.Parse(Sheet(year).Var1));
             Assert.False(Sheet(year).Closed);
             Assert.Equal(year, new GlobalSettingsServices(ref db).GetSettings(_w.Shop.StoreGuid).CFY);
             Assert.Equal(year.ToString(), _w.Get<TextBox>("txtCurrentFinancialYear").Text);

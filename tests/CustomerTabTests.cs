@@ -141,6 +141,14 @@ namespace SELVAZO.Tests
             string second = NewPerson("Mani NoPhoto");
             Assert.Contains(_w.Do("btnCreateDatabase_Click"), m => m.Contains("Customer added"));
             Assert.True(Stored(second).Image == null || Stored(second).Image.Length == 0);
+
+            Select(email);
+            string third = "kala." + Guid.NewGuid().ToString("N") + "@mail.in";
+            _w.Set("txtCustName", "Kala Searched");
+            _w.Set("txtEmail", third);
+            Assert.Contains(_w.Do("btnCustomerSearch_Click"), m => m.Contains("No customer found"));
+            Assert.Contains(_w.Do("btnCreateDatabase_Click"), m => m.Contains("Customer added"));
+            Assert.True(Stored(third).Image == null || Stored(third).Image.Length == 0);
         }
 
         [Fact]

@@ -79,14 +79,21 @@ namespace SELVAZO.Tests
             Assert.Equal("Dr Anbu", pharmacy.DepartmentHead);
         }
 
+        /// <summary>A department added through the tab.</summary>
+        private Department AddDepartment(string name, string head)
+        {
+            _w.Set("txtDeptName", name);
+            _w.Set("txtDeptHead", head);
+            _w.Do("BtnDeptAdd_Click");
+            var db = Db();
+            return new DepartmentServices(ref db).GetDepartments(_w.Shop.StoreGuid, false).First(d => d.DepartmentName == name);
+        }
+
         /// <summary>A department, a product offering in it and one variant with stock, made through the tab.</summary>
         private Service Offering(string name, string barcode)
         {
-            _w.Set("txtDeptName", "Grocery");
-            _w.Set("txtDeptHead", "Meena");
-            _w.Do("BtnDeptAdd_Click");
+            Department grocery = AddDepartment("Grocery", "Meena");
             var db = Db();
-            Department grocery = new DepartmentServices(ref db).GetDepartments(_w.Shop.StoreGuid, false).First(d => d.DepartmentName == "Grocery");
             _w.Get<ComboBox>("cmbServiceDept").SelectedValue = grocery.DepartmentGuid;
             _w.Get<RadioButton>("rbServiceProduct").Checked = true;
             _w.Set("cmbServiceType", "Current Asset");
@@ -169,13 +176,47 @@ namespace SELVAZO.Tests
         }
 
         [Fact]
+        public void ImportedProductIsUpdatedRightAfterStartAndFoundByItsOffering()
+        {
+            Department dept = AddDepartment("Grocery", "Meena");
+            var admin = (Customer)_w.Field("_StorePowerCustomer");
+            admin.DepartmentGuid1 = dept.DepartmentGuid;
+            string xlsx = Shop.TempFile(".xlsx");
+            using (var p = new ExcelPackage(new FileInfo(xlsx)))
+            {
+                var ws = p.Workbook.Worksheets.Add("Products");
+                object[] head = { "Name", "MRP", "SP", "MPP", "SalesHSN", "PurchaseHSN", "SKU", "Quantity", "QuantityUnit", "HasExpiry", "ExpiaryDate" };
+                object[] row = { "Dettol Soap", 45, 40, 35, "none", "none", "DET125", 10, "Pcs", false, "01-01-2030" };
+                for (int c = 0; c < head.Length; c++) { ws.Cells[1, c + 1].Value = head[c]; ws.Cells[2, c + 1].Value = row[c]; }
+                p.Save();
+            }
+            var offerings = (AdminServices)_w.Field("_adminservice");
+            var variants = (ServiceVarientServices)_w.Field("_varientServices");
+            var customers = (CustomerServices)_w.Field("_customerServices");
+            var makers = (ManufacturerServices)_w.Field("_ManufacturerServices");
+            var hsn = new System.Collections.Generic.List<HSNTax>();
+            Dialogs.Answer(() => { using (var s = File.OpenRead(xlsx)) new ImportManager(_w.Shop.StoreGuid, false, ref admin, ref offerings, ref variants, ref customers, ref makers).ImportProductsFromXlsxSimple(s, ref hsn); });
+
+            _w.Set("txtProductVarientBarCode", "DET125");
+            _w.Do("txtProductVarientBarCode_KeyDown", new KeyEventArgs(Keys.Enter));
+            _w.Set("txtSP", "42");
+            _w.Set("grpService_txtStock", "15");
+            _w.Do("btnServiceVarientUpdate_Click");
+            ServiceVarient variant = Db().Set<ServiceVarient>().Single(v => v.BarCode == "DET125" && v.StoreGuid == _w.Shop.StoreGuid);
+            Assert.Equal(42m, variant.SP);
+            Assert.Equal(15m, variant.Quantity);
+            Assert.Equal(eServiceType.Product, variant.eServiceId);
+
+            bool matching = false;
+            _w.Call("LoadVarient", new object[] { variant.ServiceGuid, "Dettol Soap" }, f => { matching |= f is MatchingItems; f.DialogResult = DialogResult.Cancel; return false; });
+            Assert.True(matching);
+        }
+
+        [Fact]
         public void ServiceVariantWithAComponentIsSavedShownAgainAndSold()
         {
-            _w.Set("txtDeptName", "Clinic");
-            _w.Set("txtDeptHead", "Dr Anbu");
-            _w.Do("BtnDeptAdd_Click");
+            Department clinic = AddDepartment("Clinic", "Dr Anbu");
             var db = Db();
-            Department clinic = new DepartmentServices(ref db).GetDepartments(_w.Shop.StoreGuid, false).First(d => d.DepartmentName == "Clinic");
             Customer doctor = _w.Shop.Person("Dr Anbu", "anbu");
             doctor.IsStaff = true;
             doctor.DepartmentGuid1 = clinic.DepartmentGuid;

@@ -149,6 +149,7 @@ namespace SELVAZO.Tests
             var before = sheets.GetBalancesheet(_shop.StoreGuid, false, year);
             before.TLS = 500;
             before.Var1 = "70";
+            before.CustomerEquity = 45000;
             sheets.Insert(before, false);
 
             var sheduler = new Sheduler(new System.Collections.Generic.List<HSNTax>(), _shop.StoreGuid, false);
@@ -166,6 +167,7 @@ namespace SELVAZO.Tests
             var backup = new BalancesheetBackupServices(ref db).GetBalancesheet(_shop.StoreGuid, false, year, DateTime.Now.Day.ToString() + DateTime.Now.Month);
             Assert.Equal(500m, backup.TLS);
             Assert.Equal("70", backup.Var1);
+            Assert.Equal(45000m, decimal.Parse(backup.Var3));
         }
 
         [Fact]

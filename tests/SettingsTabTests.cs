@@ -42,6 +42,8 @@ namespace SELVAZO.Tests
             _w.Get<RadioButton>("radioA4").Checked = true;
             _w.Get<RadioButton>("rbQrCode").Checked = true;
             _w.Set("txtFont", "10");
+            _w.Get<CheckBox>("chkRemoveSelvazo").Checked = true;
+            _w.Set("cmbWeighingMachine", "ESSAE");
             string logo = Shop.TempFile(".png");
             using (var picture = new System.Drawing.Bitmap(40, 20))
                 picture.Save(logo);
@@ -57,11 +59,25 @@ namespace SELVAZO.Tests
             Assert.Equal("PAID", saved.WaterMarkText);
             Assert.True(saved.IsA4 && saved.IsTextWaterMark && saved.IsQrCode);
             Assert.Equal(10f, GeneralHelper.FontSize(saved.Var4));
+            Assert.True(saved.RemoveSelvazoLogo);
+            Assert.Equal("ESSAE", saved.Var3);
 
             var sale = _w.Shop.Sale(Shop.Item("Neem Soap", 118, 1));
             var customers = _w.Shop.Customers;
             string text = Shop.PdfText(_w.Form.InvoiceGST(ref sale, ref customers, ref saved, false));
             Assert.Contains("12 BAZAAR STREET", text);
+
+            var again = new FrmCustomer();
+            try
+            {
+                Window.Start(again, new System.Collections.Generic.List<bool>(), new[] { "txtEmail=" + _w.Shop.Admin.Email, "txtPassword=pw" });
+                Assert.True(((CheckBox)Window.Find(again, "chkRemoveSelvazo")).Checked);
+                Assert.Equal("ESSAE", Window.Find(again, "cmbWeighingMachine").Text);
+            }
+            finally
+            {
+                again.Close();
+            }
         }
 
         [Fact]

@@ -54,13 +54,16 @@ namespace SELVAZO.Tests
         public void SignInRefusesAWrongPasswordCtrlOLocksAndAClickSignsInAgain()
         {
             var shop = new Shop();
+            Customer plain = shop.Person("Latha", "latha");
+            plain.Password = "";
+            shop.Customers.Insert(plain);
             var form = new FrmCustomer();
             try
             {
                 var tabs = new System.Collections.Generic.List<bool>();
-                var messages = Window.Start(form, tabs, new[] { "txtEmail=" + shop.Admin.Email, "txtPassword=nope" }, new[] { "txtPassword=pw" });
-                Assert.Contains(messages, m => m.Contains("Wrong e-mail or password"));
-                Assert.Equal(new[] { false, false }, tabs);
+                var messages = Window.Start(form, tabs, new[] { "txtEmail=" + plain.Email, "txtPassword=" }, new[] { "txtEmail=" + shop.Admin.Email, "txtPassword=nope" }, new[] { "txtPassword=pw" });
+                Assert.Equal(2, messages.Count(m => m.Contains("Wrong e-mail or password")));
+                Assert.Equal(new[] { false, false, false }, tabs);
                 Assert.True(Window.Find(form, "tabControl1").Enabled);
                 Assert.Equal(shop.Settings.CFY.ToString(), Window.Find(form, "txtCurrentFinancialYear").Text);
                 Assert.True(((ComboBox)Window.Find(form, "cmbHSNNo")).Items.Count > 1);

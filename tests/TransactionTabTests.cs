@@ -166,15 +166,21 @@ namespace SELVAZO.Tests
         {
             NewTransaction();
             Scan("SOAP1x2");
+            _w.Set("cmbTxnPaymentMethod", "Cash");
             _w.Get<CheckBox>("chkPaymentpending").Checked = true;
+            _w.Set("txtPartialPayment", "36");
             _w.Do("btnSave_Click");
             Transaction sale = Saved();
             Assert.True(sale.PaymentPending);
-            Assert.Equal(236m, sale.PendingAmount);
-            Assert.Equal(236m, Sheet().Receivables);
+            Assert.Equal(200m, sale.PendingAmount);
+            Assert.Equal(200m, Sheet().Receivables);
+            Assert.Equal(36m, Sheet().Cash);
 
+            _w.Get<ComboBox>("cmbTxnPaymentMethod").SelectedItem = null;
             _w.Call("EditTransaction", new object[] { sale.InvoiceNo });
             Assert.False(_w.Get<Button>("btnAddServiceItems").Enabled);
+            Assert.Equal("Cash", _w.Get<ComboBox>("cmbTxnPaymentMethod").Text);
+            _w.Set("txtPartialPayment", "");
             _w.Get<CheckBox>("chkPaymentpending").Checked = false;
             Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("Transaction updated successfully"));
             Assert.False(Saved().PaymentPending);
@@ -233,8 +239,41 @@ namespace SELVAZO.Tests
             Assert.Equal(eNoteType.SalesReturn, note.eNoteType);
             Assert.False(string.IsNullOrEmpty(note.DCInvoiceNo));
             Assert.Equal(118m, note.Amount);
+            Assert.Equal(eBusinessType.CDResidual, new Gstr1Services(ref db).GetGSTRInvoiceDC(note.DCInvoiceNo).Single().eBusinessType);
             Assert.Equal(18m, StockOf(_soap));
             Assert.Equal(354m - 118m, Sheet().Cash);
+        }
+
+        [Fact]
+        public void SaleOfAServiceAndAProductMovesOnlyTheProductsStock()
+        {
+            var visit = new ServiceVarient { StoreGuid = _w.Shop.StoreGuid, Name = "Home Delivery", SimpleName = "Home Delivery", BarCode = "DELIVERY", MRP = 30, SP = 30, HSN = "9968", QuantityDesc = "Nos", eServiceId = eServiceType.Services, eServiceCategoryId = eServiceCategory.Incomes, ProviderGuid = _w.Shop.Admin.CustomerGuid };
+            new ServiceVarientServices(ref _w.Shop.Db).Insert(visit);
+            NewTransaction();
+            Scan("DELIVERY");
+            Scan("RICE1x2");
+            Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("Transaction saved successfully"));
+            Assert.Equal(8m, StockOf(_rice));
+            Assert.Equal(0m, StockOf(visit));
+        }
+
+        [Fact]
+        public void SaleAfterAScheduledInvoiceKeepsBothStockMoves()
+        {
+            NewTransaction();
+            Scan("RICE1");
+            Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("Transaction saved successfully"));
+            _w.Shop.Customer.SheduledTransaction.Add(new SaleOrPurchase { SaleOrPurchaseGuid = Guid.NewGuid(), StoreGuid = _w.Shop.StoreGuid, ServiceVarientGuid = _rice.ServiceVarientGuid, Name = _rice.Name, IsSale = true, SheduledDate = DateTime.Now.Date, ePaymentCycleId = 0 });
+            _w.Shop.Customers.Insert(_w.Shop.Customer);
+            typeof(Sheduler).GetMethod("ProcessTimerEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(new Sheduler(new System.Collections.Generic.List<HSNTax>(), _w.Shop.StoreGuid, false), null);
+            Assert.Equal(8m, StockOf(_rice));
+
+            NewTransaction();
+            _w.Set("txtTxnRefNo", "UPI-2");
+            Scan("RICE1x2");
+            Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("Transaction saved successfully"));
+            Assert.Equal(6m, StockOf(_rice));
+            Assert.Equal(6m * _rice.MPP + 20m * _soap.MPP, Sheet().CurrentAsset);
         }
 
         [Fact]

@@ -1113,7 +1113,7 @@ namespace SELVAZO
             this.lblProviderGuid.Name = "lblProviderGuid";
             this.lblProviderGuid.Size = new System.Drawing.Size(41, 13);
             this.lblProviderGuid.TabIndex = 203;
-            this.lblProviderGuid.Text = "label14";
+            this.lblProviderGuid.Text = "";
             this.lblProviderGuid.Visible = false;
             // 
             // txtAssociateProvider

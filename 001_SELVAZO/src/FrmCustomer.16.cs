@@ -216,6 +216,8 @@ namespace SELVAZO
                     _balancesheet.TLS = modifybalance.TLS;
                     _balancesheet.TLP = modifybalance.TLP;
                     _balancesheet.TLRS = modifybalance.TLRS;
+                    _balancesheet.Var1 = modifybalance.RetainedEarning.ToString();
+                    _balancesheet.Var2 = modifybalance.Suspenseaccount.ToString();
                     // Current and fixed assets come from the closing sheet, not from the dialog,
                     // so they carry into the next year unchanged.
                     _balancesheet.CurrentAsset = _BalanceSheet.CurrentAsset;

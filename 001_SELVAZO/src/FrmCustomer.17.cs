@@ -132,6 +132,9 @@ namespace SELVAZO
                             }
                             else
                             {
+                                // Paying off moves only what is still pending: a part paid
+                                // earlier is already in cash.
+                                _PartialAmt = _trasaction.PendingAmount;
                                 _trasaction.PendingAmount = 0;
                             }
                    

@@ -39,7 +39,11 @@ namespace SELVAZO
             _PowerCustomer = _customerServices.GetPowerCustomer();
             _StorePowerCustomer = _Store == null ? _PowerCustomer : _customerServices.GetCustomer(_Store.StorePowerAdmin.ToString(), "") ?? _PowerCustomer;
             if (_globalSettings == null || _globalSettings.StoreGuid != _StoreGUID)
+            {
                 InitFeature();
+                // The Settings page shows the store signed in, even when it is open already.
+                InitializeSettings();
+            }
             tabControl1.Enabled = true;
             if (_sheduler == null)
             {
@@ -499,6 +503,7 @@ namespace SELVAZO
             }
             txtAmount.Text = trn.Amount.ToString();
             txtTaxTotal.Text = GeneralHelper.Round(trn.OrderItems.Sum(i => i.TTA)).ToString();
+            cmbTxnPaymentMethod.Text = trn.PaymentMethod == (int)ePaymentMethod.Cash ? "Cash" : trn.PaymentMethod == (int)ePaymentMethod.Cheque ? "CHQ" : "Electronic";
             _OldPendingValue = trn.PendingAmount;
             chkPaymentpending.Checked = trn.PaymentPending;
             txtPendingAmt.Text = trn.PaymentPending ? trn.PendingAmount.ToString() : "";
@@ -713,6 +718,8 @@ namespace SELVAZO
         private void btnCustomerSearch_Click(object sender, EventArgs e)
         {
             _CustomerEdit = new Customer();
+            cImagePath = "";
+            ImageTaken = null;
             UpdateDataGridView(true);
             if (grdCustomer.Rows.Count == 1)
                 grdCustomer_CellClick(grdCustomer, new DataGridViewCellEventArgs(0, 0));
@@ -1068,6 +1075,8 @@ namespace SELVAZO
             _BalanceSheet.TLS = backup.TLS;
             _BalanceSheet.TLP = backup.TLP;
             _BalanceSheet.TLRS = backup.TLRS;
+            _BalanceSheet.Var1 = backup.Var1;
+            _BalanceSheet.Var2 = backup.Var2;
             _BalanceSheet.LastModified = "";
             _BalanceSheet.LastEditedby = _Operator.Name + " On " + DateTime.Now.ToShortDateString();
             _balancesheetServices.Insert(_BalanceSheet, _Superceded);

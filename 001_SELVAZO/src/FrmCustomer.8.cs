@@ -439,6 +439,8 @@ namespace SELVAZO
                 radioPOS.Checked = setting.IsA7;
                 rbQrCode.Checked = setting.IsQrCode;
                 rbLinear.Checked = !setting.IsQrCode;
+                chkRemoveSelvazo.Checked = setting.RemoveSelvazoLogo;
+                cmbWeighingMachine.Text = setting.Var3 ?? "NONE";
                 txtFilePathBackupOrigin.Text = setting.Var1;
                 txtFilePathBackupDest.Text = setting.Var2;
                 txtlogowidth.Text = setting.LogoWidth.ToString();

@@ -297,13 +297,13 @@ namespace SELVAZO
                             balancesheetBackup.TLRS = balancesheet.TLRS;
                             balancesheetBackup.IncomeFromComm = balancesheet.IncomeFromComm;
                             balancesheetBackup.Var1 = balancesheet.Var1;
-                            balancesheetBackup.Var3 = balancesheet.Var3;
+                            balancesheetBackup.Var3 = balancesheet.CustomerEquity.ToString();
                             balancesheetBackup.DateMonth = DateMonth;
                             balancesheetBackup.StoreGuid = _StoreGuid;
                             balancesheetBackup.FinanicialYear = CurrentFinancialYear;
 
                             decimal FlPaid = 0;
-                            // Var3 (equity) and Var1 (retained earning) are copied above from the sheet.
+                            // Var3 (the owner's equity) and Var1 (retained earning) are copied above from the sheet.
                             decimal.TryParse(balancesheetBackup.Var3, out FlPaid);
                             decimal BadDebts = 0;
                             decimal.TryParse(balancesheetBackup.Var1, out BadDebts);

@@ -71,7 +71,7 @@ namespace SELVAZO
             string email = txtEmail.Text.Trim().ToLower();
             if (_firstRun && !CreateStore(email))
                 return;
-            if (!_customers.CheckLoginDetail(email, txtPassword.Text))
+            if (!_customers.CheckLoginDetail(email, txtPassword.Text) || !_customers.CheckIfPasswordExist(email, ""))
             {
                 MessageBox.Show("Wrong e-mail or password");
                 txtPassword.Text = "";

@@ -992,13 +992,11 @@ namespace SELVAZO
                     }
                 }
             }
-            // Only the first line's TrackInventory flag decides stock adjustment for the whole
-            // transaction.
+            // Stock is adjusted when any line tracks inventory; AdjustStock moves only those lines.
             bool flag5 = false;
             foreach (OrderItems items3 in _trasaction.OrderItems)
             {
-                flag5 = items3.TrackInventory;
-                break;
+                flag5 |= items3.TrackInventory;
             }
             // Hawker transactions never change stock or GSTR.
             if (_trasaction.eBusinessType != eBusinessType.Hawkers)
@@ -1042,14 +1040,14 @@ namespace SELVAZO
         /// <summary>
         /// Moves stock for each line. Sales lower it and purchases raise it. CreditP and DebitP
         /// reverse the direction, and cancelling reverses it again. Each variant is saved after its
-        /// change, and lines with no variant are skipped.
+        /// change, and lines with no variant or that track no inventory are skipped.
         /// </summary>
         public static void AdjustStock(ref Transaction _trasaction, ref AdminServices _OfferingService, ref ServiceVarientServices _varientServices, Guid StoreGUID, bool _Superceded)
         {
             foreach (OrderItems items in _trasaction.OrderItems)
             {
                 ServiceVarient varient = _varientServices.GetServicesVarient(items.ServiceVarientGuid.ToString(), StoreGUID, _Superceded);
-                if (varient != null)
+                if (varient != null && items.TrackInventory)
                 {
                     if (_trasaction.IsSales)
                     {

@@ -699,7 +699,8 @@ namespace SELVAZO.CORE {
             // here.
             this.DCInvoiceDate = Trn.DCDateCreated; 
             this.DCInvoiceNo = Trn.DCInvoiceNo;
-            this.eBusinessType = Trn.eBusinessType;
+            // A debit/credit note or return is filed under the notes, whatever its invoice's type.
+            this.eBusinessType = Trn.eNoteType == eNoteType.None ? Trn.eBusinessType : eBusinessType.CDResidual;
             this.eGSTIN = Trn.eComGSTN;
             this.GSTIN = Trn.GSTN;
             this.POS = Trn.POS;

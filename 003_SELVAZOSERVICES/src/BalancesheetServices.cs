@@ -36,8 +36,9 @@ namespace SELVAZO.SERVICES
                 bs.Superseded = bSuperseded;
                 if (bs.BalancesheetGuid != Guid.Empty)
                 {
-                    // Postings saved since the sheet was read are kept; this save adds its own changes.
-                    _balancesheetReositery.Merge(bs);
+                    // Postings saved since the sheet was read are kept; this save adds its own
+                    // changes. Assets and capital are valued whole from the stock each time.
+                    _balancesheetReositery.Merge(bs, nameof(bs.CurrentAsset), nameof(bs.FixedAsset), nameof(bs.Capital));
                     _balancesheetReositery.Update(bs);
                 }
                 else

@@ -302,15 +302,15 @@ namespace SELVAZO.SERVICES
                             continue;
                         }
 
-                        // The service is found or created with type and category None under the
+                        // The offering is found or created as a product (current asset) under the
                         // default department, before the HSN checks, so a row rejected later can
-                        // still leave a new service behind.
-                        Service Service = _offeringServices.GetService(Name, eServiceType.None, defaultDeptGuid, eServiceCategory.None);
+                        // still leave a new offering behind.
+                        Service Service = _offeringServices.GetService(Name, eServiceType.Product, defaultDeptGuid, eServiceCategory.Current_Asset);
                         if (Service == null)
                         {
                             Service = new Service();
-                            Service.eServiceId = eServiceType.None;
-                            Service.eServiceCategoryId = eServiceCategory.None;                                
+                            Service.eServiceId = eServiceType.Product;
+                            Service.eServiceCategoryId = eServiceCategory.Current_Asset;                                
                             Service.ServiceName = Name;
                             Service.DepartmentGuid = defaultDeptGuid;
                             Service.StoreGuid = _StoreGuid;
@@ -416,7 +416,9 @@ namespace SELVAZO.SERVICES
                         }
 
                         // Insert also receives an existing variant; only rows reaching here count
-                        // as imported.
+                        // as imported. A new one joins its offering's variants, as the window adds it.
+                        if (varient.ServiceVarientGuid == Guid.Empty)
+                            Service.ServiceVarients.Add(varient);
                         _varientServices.Insert(varient, false);
                         iRow++;
                         insert++;

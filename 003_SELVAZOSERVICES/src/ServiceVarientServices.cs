@@ -25,7 +25,11 @@ namespace SELVAZO.SERVICES
         }
         public IList<ServiceVarient> GetServicesVarients(Guid StorGuid ,bool bSuperseded = false)
         {
-            return _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid).ToList();
+            // Stock moved through another context (the scheduler's) since a variant was read is kept.
+            var varients = _servicesVarientServices.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid).ToList();
+            foreach (ServiceVarient varient in varients)
+                _servicesVarientServices.Merge(varient);
+            return varients;
         }
         public IList<ServiceVarient> GetServicesVarients(Guid StorGuid,bool bProduct,bool bServices)
         {
@@ -331,6 +335,7 @@ namespace SELVAZO.SERVICES
                         // GetAllServiceVarientsIfExist.
                         sr.Name = sr.Name + "\\SS";
                     }
+                    _servicesVarientServices.Merge(sr);
                     _servicesVarientServices.Update(sr);
                 }
                 else

@@ -63,9 +63,10 @@ namespace SELVAZO.DATA
 
         /// <summary>
         /// Brings a tracked entity up to its stored row, keeping what was changed on it since it
-        /// was read: amounts by their difference, other values as set.
+        /// was read: amounts by their difference, other values (and the amounts named in
+        /// totals, which are worked out whole) as set.
         /// </summary>
-        public void Merge(T entity)
+        public void Merge(T entity, params string[] totals)
         {
             var entry = _context.Entry(entity);
             var stored = entry.State == EntityState.Detached ? null : entry.GetDatabaseValues();
@@ -75,7 +76,7 @@ namespace SELVAZO.DATA
             {
                 string name = property.Metadata.Name;
                 object original = entry.OriginalValues[name];
-                if (property.CurrentValue is decimal current)
+                if (property.CurrentValue is decimal current && !totals.Contains(name))
                     property.CurrentValue = (decimal)stored[name] + current - (decimal)original;
                 else if (Equals(property.CurrentValue, original))
                     property.CurrentValue = stored[name];
