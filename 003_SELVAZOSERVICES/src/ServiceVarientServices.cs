@@ -176,7 +176,10 @@ namespace SELVAZO.SERVICES
                     ;
                 }
             }
-            return serviceVarientsQ.FirstOrDefault();
+            ServiceVarient varient = serviceVarientsQ.FirstOrDefault();
+            if (varient != null)
+                _servicesVarientServices.Merge(varient);
+            return varient;
         }
         public IList<ServiceVarient> GetServicesVarientUsingBarCode(string IdOrBarCode,  Guid storeGuid,bool bSuperceded)
         {
