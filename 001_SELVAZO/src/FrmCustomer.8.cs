@@ -440,7 +440,7 @@ namespace SELVAZO
                 rbQrCode.Checked = setting.IsQrCode;
                 rbLinear.Checked = !setting.IsQrCode;
                 chkRemoveSelvazo.Checked = setting.RemoveSelvazoLogo;
-                cmbWeighingMachine.Text = setting.Var3 ?? "NONE";
+                cmbWeighingMachine.Text = string.IsNullOrEmpty(setting.Var3) ? "NONE" : setting.Var3;
                 txtFilePathBackupOrigin.Text = setting.Var1;
                 txtFilePathBackupDest.Text = setting.Var2;
                 txtlogowidth.Text = setting.LogoWidth.ToString();
