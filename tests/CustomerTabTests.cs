@@ -47,6 +47,18 @@ namespace SELVAZO.Tests
             return email;
         }
 
+        /// <summary>Fills the bank boxes and adds (or updates) the account on the customer shown, then saves them.</summary>
+        private void Bank(string account, string neft, string address, string name)
+        {
+            _w.Set("txtBankaccount", account);
+            _w.Set("txtBankNEFT", neft);
+            _w.Set("txtBankACHolderName", "Ravi Kumar");
+            _w.Set("richtxtBankaddress", address);
+            _w.Set("txtBankname", name);
+            _w.Do("btnBankAddUpdate_Click");
+            _w.Do("btnCreateDatabase_Click");
+        }
+
         private void Select(string email)
         {
             _w.Set("txtEmail", email);
@@ -202,26 +214,14 @@ namespace SELVAZO.Tests
         public void BankDetailsAreAddedAndRemovedWithTheCustomer()
         {
             Select(_w.Shop.Customer.Email);
-            _w.Set("txtBankaccount", "0012345678");
-            _w.Set("txtBankNEFT", "SBIN0000123");
-            _w.Set("txtBankACHolderName", "Ravi Kumar");
-            _w.Set("richtxtBankaddress", "Mount Road");
-            _w.Set("txtBankname", "State Bank");
-            _w.Do("btnBankAddUpdate_Click");
-            _w.Do("btnCreateDatabase_Click");
+            Bank("0012345678", "SBIN0000123", "Mount Road", "State Bank");
             BankDeatail bank = Stored(_w.Shop.Customer.Email).BankDeatails.Single();
             Assert.Equal("SBIN0000123", bank.BankNEFT);
 
             Select(_w.Shop.Customer.Email);
             var accounts = _w.Get<ComboBox>("cmbAccount");
             accounts.SelectedIndex = accounts.Items.Count - 1;
-            _w.Set("txtBankaccount", "0099887766");
-            _w.Set("txtBankNEFT", "HDFC0000456");
-            _w.Set("txtBankACHolderName", "Ravi Kumar");
-            _w.Set("richtxtBankaddress", "Anna Salai");
-            _w.Set("txtBankname", "HDFC");
-            _w.Do("btnBankAddUpdate_Click");
-            _w.Do("btnCreateDatabase_Click");
+            Bank("0099887766", "HDFC0000456", "Anna Salai", "HDFC");
             BankDeatail hdfc = Stored(_w.Shop.Customer.Email).BankDeatails.Single(b => b.BankName == "HDFC");
 
             Select(_w.Shop.Customer.Email);

@@ -79,6 +79,14 @@ namespace SELVAZO.Tests
             Assert.Equal("Dr Anbu", pharmacy.DepartmentHead);
         }
 
+        /// <summary>Whether opening the offering in the variant form lists its variants in "Matching items".</summary>
+        private bool ShowsMatchingItems(Guid offering, string name)
+        {
+            bool matching = false;
+            _w.Call("LoadVarient", new object[] { offering, name }, f => { matching |= f is MatchingItems; f.DialogResult = DialogResult.Cancel; return false; });
+            return matching;
+        }
+
         /// <summary>A department added through the tab.</summary>
         private Department AddDepartment(string name, string head)
         {
@@ -130,9 +138,7 @@ namespace SELVAZO.Tests
             Assert.Equal("1006", variant.HSN);
             Assert.Equal(rice.ServiceGuid, new AdminServices(ref db).GetService(rice.ServiceGuid.ToString(), _w.Shop.StoreGuid, false).ServiceGuid);
 
-            bool matching = false;
-            _w.Call("LoadVarient", new object[] { rice.ServiceGuid, "Sona Rice" }, f => { matching |= f is MatchingItems; f.DialogResult = DialogResult.Cancel; return false; });
-            Assert.True(matching);
+            Assert.True(ShowsMatchingItems(rice.ServiceGuid, "Sona Rice"));
         }
 
         [Fact]
@@ -207,9 +213,7 @@ namespace SELVAZO.Tests
             Assert.Equal(15m, variant.Quantity);
             Assert.Equal(eServiceType.Product, variant.eServiceId);
 
-            bool matching = false;
-            _w.Call("LoadVarient", new object[] { variant.ServiceGuid, "Dettol Soap" }, f => { matching |= f is MatchingItems; f.DialogResult = DialogResult.Cancel; return false; });
-            Assert.True(matching);
+            Assert.True(ShowsMatchingItems(variant.ServiceGuid, "Dettol Soap"));
         }
 
         [Fact]
