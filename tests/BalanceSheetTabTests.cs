@@ -162,6 +162,7 @@ namespace SELVAZO.Tests
             var last = (Balancesheet)_w.Field("_BalanceSheet");
             last.FinanicialYear = year - 1;
             last.Cash = 900;
+            last.CustomerEquity = 45000;
             ((BalancesheetServices)_w.Field("_balancesheetServices")).Insert(last);
             _w.SetField("_BalanceSheet", null);
 
@@ -187,6 +188,7 @@ namespace SELVAZO.Tests
             Assert.True(db.Set<Balancesheet>().Single(b => b.StoreGuid == _w.Shop.StoreGuid && b.FinanicialYear == year - 1).Closed);
             Assert.Equal(1200m, Sheet(year).Cash);
             Assert.Equal(300m, decimal.Parse(Sheet(year).Var1));
+            Assert.Equal(45000m, Sheet(year).CustomerEquity);
             Assert.False(Sheet(year).Closed);
             Assert.Equal(year, new GlobalSettingsServices(ref db).GetSettings(_w.Shop.StoreGuid).CFY);
             Assert.Equal(year.ToString(), _w.Get<TextBox>("txtCurrentFinancialYear").Text);

@@ -218,10 +218,11 @@ namespace SELVAZO
                     _balancesheet.TLRS = modifybalance.TLRS;
                     _balancesheet.Var1 = modifybalance.RetainedEarning.ToString();
                     _balancesheet.Var2 = modifybalance.Suspenseaccount.ToString();
-                    // Current and fixed assets come from the closing sheet, not from the dialog,
-                    // so they carry into the next year unchanged.
+                    // Current and fixed assets and the owner's equity come from the closing sheet,
+                    // not from the dialog, so they carry into the next year unchanged.
                     _balancesheet.CurrentAsset = _BalanceSheet.CurrentAsset;
                     _balancesheet.FixedAsset = _BalanceSheet.FixedAsset;
+                    _balancesheet.CustomerEquity = _BalanceSheet.CustomerEquity;
 
                 }
                 var endDate = dateTimePicker3.Value.ToString("MMdd");
