@@ -87,10 +87,10 @@ namespace SELVAZO
                             counter++;
                             excelWorksheet.Cells[count, counter].Value = prod.IsExpiaryProduct;
                             counter++;
-                            excelWorksheet.Cells[count, counter].NumberFormat = "dd-mm-yyyy";
-                            // The date is written as a dd-MM-yyyy string rather than a DateTime,
-                            // so the cell holds text; the NumberFormat set above sets the display
-                            // pattern but may not convert that text into a real date.
+                            excelWorksheet.Cells[count, counter].NumberFormat = "@";
+                            // The date is written as a dd-MM-yyyy string into a text cell, so Excel
+                            // keeps it as the text the import reads instead of parsing it as a
+                            // date, which may swap day and month.
                             string s = prod.ExpiaryDate.ToString("dd-MM-yyyy");
                             excelWorksheet.Cells[count, counter].Value = s;
                             counter++;
