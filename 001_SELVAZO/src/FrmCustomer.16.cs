@@ -35,6 +35,10 @@ namespace SELVAZO
             }
 
             _globalSettings = _globalSettingsServices.GetSettings(_StoreGUID);
+            if (_globalSettings == null)
+            {
+                return;
+            }
             _Initial = _globalSettings.Initial;
             CurrentFinancialYear = CORE.GeneralHelper.GetFinancialYear(_globalSettings.FinancialYearStartMMDD, _globalSettings.FinancialYearEndMMDD);
 
