@@ -262,7 +262,7 @@ namespace SELVAZO
                 btnBankAddUpdate.Enabled = true;
                 btnDeleteBank.Enabled = true;
                 // Both the communication and the non-communication branch write to the same
-                // fields, so the last address in the list is the one shown.
+                // fields; a communication address is shown only when no permanent address exists.
                 foreach (Address ad in InCust.Adresses)
                 {
                     if (!ad.IsCommunication)
@@ -273,7 +273,7 @@ namespace SELVAZO
                         txtPermantArea.Text = ad.Area;
                     }
 
-                    else
+                    else if (!InCust.Adresses.Any(a => !a.IsCommunication))
                     {
                         richTxtAddress.Text = ad.AddressLine;
                         txtPermantPinCode.Text = ad.PinCode;
