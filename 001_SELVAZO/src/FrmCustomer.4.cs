@@ -484,14 +484,19 @@ namespace SELVAZO
 
             foreach (OrderItems d in _trn.OrderItems)
             {
-                // The result is used without a null check, so a line whose employee no longer
-                // exists throws at CustomerUID.
+                // A line whose employee no longer exists is counted in the total but not listed.
                 Customer Emp = _customerServices.GetCustomerBasic(d.ServiceVarientGuid.ToString());
 
 
                 // Created lazily, so EmpSalary is null until the first salary line is loaded or
                 // added.
                 if (EmpSalary == null) EmpSalary = new Dictionary<Guid, string>();
+
+                if (Emp == null)
+                {
+                    _price += d.TP;
+                    continue;
+                }
 
                 string castteammma = "Employee ID >" + Emp.CustomerUID + " > Total Pay > " + d.TP.ToString();
                 EmpSalary.Add(Emp.CustomerGuid, castteammma.ToUpper());
