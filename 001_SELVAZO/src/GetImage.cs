@@ -95,7 +95,8 @@ namespace SELVAZO
             {
                 btnbrowse.Enabled = true;
                 txtImage.Enabled = true;
-                webcam.Stop();
+                if (webcam != null)
+                    webcam.Stop();
                 imgVideo.Image = null;
                 imgCapture.Image = null;
                 bntCapture.Enabled = false;
