@@ -60,7 +60,7 @@ namespace SELVAZO
 
 
             // If the main window cannot be asked to close, the process is killed and waited for.
-            if (!proc.CloseMainWindow())
+            if (!proc.HasExited && !proc.CloseMainWindow())
             {
                 proc.Kill();
                 proc.WaitForExit();
@@ -77,13 +77,15 @@ namespace SELVAZO
             {
                 using (var printDialog = new PrintDialog())
                 {
+                    printDialog.PrinterSettings.PrinterName = PrinterName;
                     if (printDialog.ShowDialog() == DialogResult.OK)
                     {
-                        // With the shell default, the "print" verb goes to the handler registered
+                        // With the shell default, the "printto" verb goes to the handler registered
                         // for the file's type.
                         ProcessStartInfo info = new ProcessStartInfo
                         {
-                            Verb = "print",
+                            Verb = "printto",
+                            Arguments = "\"" + printDialog.PrinterSettings.PrinterName + "\"",
                             CreateNoWindow = true,
                             FileName = Filepath,
                             WindowStyle = ProcessWindowStyle.Hidden,
