@@ -143,6 +143,7 @@ namespace SELVAZO.CORE {
             this.DepartmentGuid = In.DepartmentGuid;
             this.ProviderGuid = In.ProviderGuid;
             this.eServiceId = In.eServiceId;
+            this.eServiceCategoryId = In.eServiceCategoryId;
             this.ServiceSKUOrBarCode = In.ServiceSKUOrBarCode;
             this.ServiceName = In.ServiceName;
             this.PurchaseDiscount = In.PurchaseDiscount;
@@ -179,6 +180,8 @@ namespace SELVAZO.CORE {
             this.UTA_Tax4Cess1 = In.UTA_Tax4Cess1;
             this.UTA_Tax4Cess2 = In.UTA_Tax4Cess2;
             this.UTA = In.UTA;
+            this.GSTCess = In.GSTCess;
+            this.Tax = In.Tax;
 
             this.TP = In.TP;
             this.TD = In.TD;
