@@ -624,7 +624,7 @@ namespace SELVAZO.SERVICES
         public bool CheckIfPasswordExist(string Id, string initial)
         {
             //check password existance
-            if (string.IsNullOrEmpty(GetCustomer(Id, initial).Password))
+            if (string.IsNullOrEmpty(GetCustomer(Id, initial)?.Password))
             {
                 return false;
             }
@@ -634,7 +634,7 @@ namespace SELVAZO.SERVICES
         public bool CheckLoginDetail(string UserId, string pwd)
         {
             var login = _customerReositery.Table
-                .Where(c => c.Email == UserId.ToString().Trim())
+                .Where(c => c.Email == UserId.ToString().Trim().ToLower())
                 .Select(p => new { p.Email, p.Password }).FirstOrDefault();
             if (login == null)
                 return false;
