@@ -101,7 +101,9 @@ namespace SELVAZO.Tests
                 object[][] rows = {
                     new object[] { "Neem Soap", 40, 38, 40, "3401", "3401", "NS1", "", "", "", "", 10, "Pcs", false, "01-01-2030", _shop.Admin.Email },
                     new object[] { "Rice", 60, 55, 60, "none", "none", "R1", "", "", "", "", 5, "Kg", true, "31-12-2027", "" },
-                    new object[] { "Bad Date", 1, 1, 1, "none", "none", "", "", "", "", "", 1, "Pcs", false, "2027/12/31", "" } };
+                    new object[] { "Bad Date", 1, 1, 1, "none", "none", "", "", "", "", "", 1, "Pcs", false, "2027/12/31", "" },
+                    new object[] { "Salt", 20, 18, 20, "none", "none", "S1", "", "", "", "", 7, "Kg", false, "", "" },
+                    new object[] { "Bad Price", "twenty", 1, 1, "none", "none", "", "", "", "", "", 1, "Pcs", false, "", "" } };
                 for (int r = 0; r < rows.Length; r++)
                     for (int c = 0; c < head.Length; c++) ws.Cells[r + 2, c + 1].Value = rows[r][c];
                 p.Save();
@@ -114,15 +116,16 @@ namespace SELVAZO.Tests
             var shown = Dialogs.Answer(() => { using (var s = File.OpenRead(xlsx)) import.ImportProductsFromXlsxSimple(s, ref hsn); });
 
             var stock = variants.GetServicesVarients(_shop.StoreGuid);
-            Assert.Equal(2, stock.Count);
+            Assert.Equal(3, stock.Count);
             Assert.Equal(10, stock.Single(v => v.HSN == "3401").Quantity);
             Assert.Equal(_shop.Admin.CustomerGuid, stock.Single(v => v.HSN == "3401").SupplierGuid);
             Assert.Contains("Bad DateReason:-date format is not correct", import.FailedItem());
-            Assert.Contains("2 record imported", string.Join("|", shown));
+            Assert.Contains("Row 6 Reason:-value format is not correct", import.FailedItem());
+            Assert.Contains("3 record imported", string.Join("|", shown));
 
             Dialogs.Answer(() => { using (var s = File.OpenRead(xlsx)) import.ImportProductsFromXlsxSimple(s, ref hsn); });
             stock = new ServiceVarientServices(ref _shop.Db).GetServicesVarients(_shop.StoreGuid);
-            Assert.Equal(2, stock.Count);
+            Assert.Equal(3, stock.Count);
             Assert.Equal(20, stock.Single(v => v.HSN == "3401").Quantity);
             Assert.Equal("Neem Soap", stock.Single(v => v.HSN == "3401").SimpleName);
             Assert.Equal("NS1", stock.Single(v => v.HSN == "3401").BarCode);

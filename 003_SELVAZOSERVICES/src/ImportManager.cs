@@ -284,10 +284,11 @@ namespace SELVAZO.SERVICES
                             if (GetColumnIndex(properties, "ExpiaryDate", worksheet) > 0)
                                 strExpiaryDate = ConvertColumnToString(worksheet.Cells[iRow, GetColumnIndex(properties, "ExpiaryDate", worksheet)].Value);
 
-                            // Every row must have a dd-MM-yyyy expiry date, for example
-                            // 05-03-2025, even when HasExpiry is false; a missing or differently
-                            // formatted date fails the row.
-                            ExpiaryDate = DateTime.ParseExact(strExpiaryDate, "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
+                            // A given expiry date must be dd-MM-yyyy, for example 05-03-2025;
+                            // it may be left blank only when HasExpiry is false, and a
+                            // differently formatted date fails the row.
+                            if (HasExpiry || !String.IsNullOrEmpty(strExpiaryDate))
+                                ExpiaryDate = DateTime.ParseExact(strExpiaryDate, "dd-MM-yyyy", System.Globalization.CultureInfo.InvariantCulture);
                             SetProceed = true;
                         }
                         catch
@@ -426,8 +427,9 @@ namespace SELVAZO.SERVICES
                     }
                     catch
                     {
-                        // Any other exception skips the row without adding it to the failed list,
-                        // so the summary can under-report failures.
+                        // Any other exception skips the row and adds it to the failed list by
+                        // row number.
+                        _failedItem.Add("Row " + iRow + " Reason:-value format is not correct");
                         iRow++;
                     }
 
