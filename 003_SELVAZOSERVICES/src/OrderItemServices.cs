@@ -33,8 +33,7 @@ namespace SELVAZO.SERVICES
         }
 
          /// <summary>
-         /// If Id is neither a Guid nor an integer, the query stays unfiltered and returns the
-         /// first item of any kind.
+         /// If Id is neither a Guid nor an integer, no item is looked up and null is returned.
          /// </summary>
          public OrderItems GetOrderItem(string Id)
         {
@@ -50,6 +49,8 @@ var Prod= _OrderItemReositery.Table;
             
                     if(int.TryParse(Id,out iId))
                     Prod = Prod.Where(c => c.Id == iId);
+                    else
+                    return null;
 
             }
 
