@@ -26,7 +26,9 @@ namespace SELVAZO.Tests
         {
             var trn = _shop.Sale(Shop.Item("Neem Soap", 40, 2), Shop.Item("Coconut Oil", 150, 1));
             var pdf = new PdfService(_shop.Settings);
-            string text = Shop.PdfText(Write(s => pdf.PrintInvoice(trn, ref _shop.Customers, s)));
+            string path = Write(s => pdf.PrintInvoice(trn, ref _shop.Customers, s));
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(File.ReadAllText(path), "%PDF-"));
+            string text = Shop.PdfText(path);
             Assert.Contains("12 BAZAAR STREET", text.ToUpper());
             Assert.Contains("RAVI KUMAR", text.ToUpper());
             Assert.Contains("NEEM SOAP", text.ToUpper());
@@ -180,6 +182,11 @@ namespace SELVAZO.Tests
             // The stamped mark is drawn, not extractable text: each copy carries more content.
             Assert.True(new FileInfo(text).Length > new FileInfo(plain).Length);
             Assert.True(new FileInfo(image).Length > new FileInfo(text).Length);
+
+            _shop.Settings.Logo = null;
+            string bare = Shop.TempFile(".pdf");
+            pdf.AddImageWatermark(plain, bare);
+            Assert.Contains("NEEM SOAP", Shop.PdfText(bare).ToUpper());
         }
 
         [Fact]

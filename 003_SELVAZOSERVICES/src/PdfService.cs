@@ -246,8 +246,8 @@ namespace SELVAZO.SERVICES
                         waterMark.AddImage(image);
                     }
 
-                    pdfStamper.Close();
                 }
+                pdfStamper.Close();
             }
             catch
             { }
@@ -313,8 +313,8 @@ namespace SELVAZO.SERVICES
         /// <summary>
         /// Lays out a provisional item table in the configured page size and font. The tallest and
         /// shortest cell heights and the summed row heights come back through the ref parameters,
-        /// and the print methods use them to size their filler rows. The pages are written into
-        /// stream, and a null stream throws here before the caller's own check.
+        /// and the print methods use them to size their filler rows. The pages are written into a
+        /// scratch memory stream, and a null stream throws here before the caller's own check.
         /// </summary>
         public virtual void MaxRowWidth(ref float fMinHeigh, ref float fMaxHeight, ref float fHeightUsed, Stream stream, Transaction _Transaction, bool bGst = false, int languageId = 0)
         {
@@ -328,7 +328,7 @@ namespace SELVAZO.SERVICES
                 font.Size = 7.5f;
             }
             Document document = GetDocument(Rc);
-            PdfWriter writer = PdfWriter.GetInstance(document, stream);
+            PdfWriter writer = PdfWriter.GetInstance(document, new MemoryStream());
             // The page event is attached before document.Open so its handlers run from the first
             // page on.
             HeaderFooter _Header = new HeaderFooter(Rc, font, null, null, _globalSetting, true, false);
@@ -847,11 +847,11 @@ namespace SELVAZO.SERVICES
 
             document.Add(_tableHead);
             // Reached only when the customer is not the operator, because the customer was nulled
-            // above in that case. Name and Email must then be non-null.
+            // above in that case. Name must then be non-null.
             if (_customer != null)
             {
                 string _name = _customer.Name.ToString();
-                string _email = _customer.Email.ToString();
+                string _email = _customer.Email;
                 PdfPTable _table11 = new PdfPTable(1);
                 _table11.WidthPercentage = 100;
 
@@ -985,9 +985,9 @@ namespace SELVAZO.SERVICES
 
             bool IsIGST = false;
             // IGST applies when the store location and the transaction's POS differ after trimming
-            // and lower-casing. " Mumbai" and "mumbai" count as the same place. Both values must
-            // be non-null here.
-            if (_globalSetting.storeLocation.ToLower().Trim() != _Transaction.POS.ToLower().Trim())
+            // and lower-casing. " Mumbai" and "mumbai" count as the same place. The store location
+            // must be non-null here; without a POS the note stays within the same place.
+            if (!string.IsNullOrEmpty(_Transaction.POS) && _globalSetting.storeLocation.ToLower().Trim() != _Transaction.POS.ToLower().Trim())
             {
                 IsIGST = true;
             }
@@ -1238,7 +1238,7 @@ namespace SELVAZO.SERVICES
             if(_customer != null)
             {
                 string _name = _customer.Name.ToString();
-                string _email = _customer.Email.ToString();
+                string _email = _customer.Email;
 
                 PdfPTable _table11 = new PdfPTable(1);
                 _table11.WidthPercentage = 100;
@@ -3401,13 +3401,13 @@ namespace SELVAZO.SERVICES
                         // Rows whose cells are all null or empty are skipped, including the grid's
                         // blank new row. sLno still advances for them, so numbers follow grid row
                         // positions.
-                        if (!RowIsEmpty(row.Cells) && cell.Value != null)
+                        if (!RowIsEmpty(row.Cells))
                         {
                             if (i == 0)
                             {
                                 _table.AddCell(new Phrase(sLno.ToString(), font));
                             }
-                            _table.AddCell(new Phrase(cell.Value.ToString(), font));
+                            _table.AddCell(new Phrase(cell.Value != null ? cell.Value.ToString() : "", font));
                             i++;
                         }
                     }
@@ -3547,7 +3547,7 @@ namespace SELVAZO.SERVICES
 
             #region Bill Date
             string _BillDate = DateTime.Now.Date.ToString();
-            string _BillTime = _patient.Email.ToString();
+            string _BillTime = _patient.Email;
 
             #endregion
             #region Patient_Information
