@@ -654,7 +654,7 @@ namespace SELVAZO
                     OrderItems item = new OrderItems(sold) { OrderItemGuid = Guid.NewGuid(), Quantity = decimal.Parse(sold.Var1), Var1 = "" };
                     ServiceVarient sv = _varientServices.GetServicesVarient(item.ServiceVarientGuid.ToString(), _StoreGUID, _Superceded);
                     if (sv != null)
-                        TransactionHelper.TaxOnOrderItem(note.POS != _globalSettings.storeLocation, ref _ListOfHSNTax, ref note, ref sv, ref item, ref _taxServices);
+                        TransactionHelper.TaxOnOrderItem(!string.IsNullOrEmpty(note.POS) && note.POS != _globalSettings.storeLocation, ref _ListOfHSNTax, ref note, ref sv, ref item, ref _taxServices);
                     note.OrderItems.Add(item);
                 }
                 if (note.OrderItems.Count == 0)
