@@ -8,84 +8,82 @@ namespace SELVAZO
     {
               private void BSforFYXLS(Worksheet workSheet)
         {
-            // Despite its name, this variable holds the row index, because Cells takes the row
-            // first and the column second.
-            int col = 1;
+            int row = 1;
 
             // The title is merged across columns A to F, which is the full width of both sides of
             // the sheet.
-            workSheet.Range[workSheet.Cells[col, 1], workSheet.Cells[col, 6]].Merge();
-            workSheet.Cells[col, 1].Value = "BALANCE SHEET";
-            col++;
+            workSheet.Range[workSheet.Cells[row, 1], workSheet.Cells[row, 6]].Merge();
+            workSheet.Cells[row, 1].Value = "BALANCE SHEET";
+            row++;
 
             // The asset side uses A:B for labels and C for amounts.
-            workSheet.Range[workSheet.Cells[col, 1], workSheet.Cells[col, 2]].Merge();
-            workSheet.Cells[col, 1].Value = "Asset";
-            workSheet.Cells[col, 3] = "Amount";
+            workSheet.Range[workSheet.Cells[row, 1], workSheet.Cells[row, 2]].Merge();
+            workSheet.Cells[row, 1].Value = "Asset";
+            workSheet.Cells[row, 3] = "Amount";
 
-            col = 3;
-            workSheet.Cells[col, 1] = "Cash";
-            workSheet.Cells[col, 3] = _BalanceSheet.Cash;
-            col++;
+            row = 3;
+            workSheet.Cells[row, 1] = "Cash";
+            workSheet.Cells[row, 3] = _BalanceSheet.Cash;
+            row++;
            
             
-            workSheet.Cells[col, 1] = "Cash in Bank";
-            workSheet.Cells[col, 3] = _BalanceSheet.BankBalance;
-            col++;
-            workSheet.Cells[col, 1] = "CHQ Amount";
-            workSheet.Cells[col, 3] = _BalanceSheet.CHQAmount;
+            workSheet.Cells[row, 1] = "Cash in Bank";
+            workSheet.Cells[row, 3] = _BalanceSheet.BankBalance;
+            row++;
+            workSheet.Cells[row, 1] = "CHQ Amount";
+            workSheet.Cells[row, 3] = _BalanceSheet.CHQAmount;
 
-            col++;
-            workSheet.Cells[col, 1] = "Fixed Assets";
-            workSheet.Cells[col, 3] = _BalanceSheet.FixedAsset;
-            col++;
+            row++;
+            workSheet.Cells[row, 1] = "Fixed Assets";
+            workSheet.Cells[row, 3] = _BalanceSheet.FixedAsset;
+            row++;
 
-            workSheet.Cells[col, 1] = "Current Assets";
-            workSheet.Cells[col, 3] = _BalanceSheet.CurrentAsset;
-            col++;
+            workSheet.Cells[row, 1] = "Current Assets";
+            workSheet.Cells[row, 3] = _BalanceSheet.CurrentAsset;
+            row++;
 
-            workSheet.Cells[col, 1] = "Receivable(Including Sundary Debtor)";
-            workSheet.Cells[col, 3] = _BalanceSheet.Receivables;
-            col++;
+            workSheet.Cells[row, 1] = "Receivable(Including Sundary Debtor)";
+            workSheet.Cells[row, 3] = _BalanceSheet.Receivables;
+            row++;
 
-            workSheet.Cells[col, 1] = "Income from commision";
-            workSheet.Cells[col, 3] = _BalanceSheet.IncomeFromComm;
+            workSheet.Cells[row, 1] = "Income from commision";
+            workSheet.Cells[row, 3] = _BalanceSheet.IncomeFromComm;
 
             // Resetting to row 2 lines the liabilities header up with the asset header, so both
             // sides share rows.
-            col = 2;
+            row = 2;
 
             // The liabilities side uses D:E for labels and F for amounts, mirroring the asset
             // layout.
-            workSheet.Range[workSheet.Cells[col, 4], workSheet.Cells[col, 5]].Merge();
-            workSheet.Cells[col, 4].Value = "Liabilities";
-            workSheet.Cells[col, 6] = "Amount";
+            workSheet.Range[workSheet.Cells[row, 4], workSheet.Cells[row, 5]].Merge();
+            workSheet.Cells[row, 4].Value = "Liabilities";
+            workSheet.Cells[row, 6] = "Amount";
 
 
-            col = 3;
-            workSheet.Cells[col, 4] = "General Libalities";
-            workSheet.Cells[col, 6] = _BalanceSheet.Libalities;
-            col++;
+            row = 3;
+            workSheet.Cells[row, 4] = "General Libalities";
+            workSheet.Cells[row, 6] = _BalanceSheet.Libalities;
+            row++;
 
-            workSheet.Cells[col, 4] = "General expenses";
-            workSheet.Cells[col, 6] = _BalanceSheet.Expenses;
-            col++;
+            workSheet.Cells[row, 4] = "General expenses";
+            workSheet.Cells[row, 6] = _BalanceSheet.Expenses;
+            row++;
 
 
-            workSheet.Cells[col, 4] = "Tax Liabilities(Purchase)";
-            workSheet.Cells[col, 6] = _BalanceSheet.TLP;
+            workSheet.Cells[row, 4] = "Tax Liabilities(Purchase)";
+            workSheet.Cells[row, 6] = _BalanceSheet.TLP;
             
-            col++;
-            workSheet.Cells[col, 4] = "Tax Liabilities(Sale)";
-            workSheet.Cells[col, 6] = _BalanceSheet.TLS;
+            row++;
+            workSheet.Cells[row, 4] = "Tax Liabilities(Sale)";
+            workSheet.Cells[row, 6] = _BalanceSheet.TLS;
 
-            col++;
-            workSheet.Cells[col, 4] = "Tax Liabilities(Reverse charges)";
-            workSheet.Cells[col, 6] = _BalanceSheet.TLRS;
+            row++;
+            workSheet.Cells[row, 4] = "Tax Liabilities(Reverse charges)";
+            workSheet.Cells[row, 6] = _BalanceSheet.TLRS;
 
-            col++;
-            workSheet.Cells[col, 4] = "Sale expenses";
-            workSheet.Cells[col, 6] = _BalanceSheet.SaleExpenses;
+            row++;
+            workSheet.Cells[row, 4] = "Sale expenses";
+            workSheet.Cells[row, 6] = _BalanceSheet.SaleExpenses;
 
             // The totals sit on fixed row 15, independent of how many rows were written above.
             workSheet.Range[workSheet.Cells[15, 1], workSheet.Cells[15, 2]].Merge();

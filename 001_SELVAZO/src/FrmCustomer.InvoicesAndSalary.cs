@@ -498,8 +498,8 @@ namespace SELVAZO
                     continue;
                 }
 
-                string castteammma = "Employee ID >" + Emp.CustomerUID + " > Total Pay > " + d.TP.ToString();
-                EmpSalary.Add(Emp.CustomerGuid, castteammma.ToUpper());
+                string salaryLine = "Employee ID >" + Emp.CustomerUID + " > Total Pay > " + d.TP.ToString();
+                EmpSalary.Add(Emp.CustomerGuid, salaryLine.ToUpper());
                 _price += d.TP;
 
             }
@@ -570,8 +570,8 @@ namespace SELVAZO
                                 MessageBox.Show("Employee salary has not been fixed yet");
                                 return;
                             }
-                            string castteammma = "Employee ID >" + Emp.CustomerUID + " > Total Pay > " + _totalpay.ToString();
-                            EmpSalary.Add(Emp.CustomerGuid, castteammma.ToUpper());
+                            string salaryLine = "Employee ID >" + Emp.CustomerUID + " > Total Pay > " + _totalpay.ToString();
+                            EmpSalary.Add(Emp.CustomerGuid, salaryLine.ToUpper());
                             _price += _totalpay;
                             // The list entry, the price and the order line are added together, so
                             // EmpSalary, _price and OrderItems stay in step.

@@ -27,10 +27,10 @@ namespace SELVAZO
             {
                 if (txtSettlement.Text.Contains("-"))
                 {
-                    var resSettlmentmarktq = txtSettlement.Text.Replace("-", "");
+                    var unsignedSettlement = txtSettlement.Text.Replace("-", "");
                     // A lone "-" or "+" leaves nothing to parse, so the result stays 0 and no
                     // message is shown.
-                    if (!string.IsNullOrEmpty(resSettlmentmarktq) && !decimal.TryParse(resSettlmentmarktq, out result))
+                    if (!string.IsNullOrEmpty(unsignedSettlement) && !decimal.TryParse(unsignedSettlement, out result))
                     {
                         MessageBox.Show("Input string is not in correct form.");
                         txtSettlement.Text = "";
@@ -41,8 +41,8 @@ namespace SELVAZO
                 }
                 else
                 {
-                    var resSettlmentmarktq = txtSettlement.Text.Replace("+", "");
-                    if (!string.IsNullOrEmpty(resSettlmentmarktq) && !decimal.TryParse(resSettlmentmarktq, out result))
+                    var unsignedSettlement = txtSettlement.Text.Replace("+", "");
+                    if (!string.IsNullOrEmpty(unsignedSettlement) && !decimal.TryParse(unsignedSettlement, out result))
                     {
                         MessageBox.Show("Input string is not in correct form.");
                         txtSettlement.Text = "";

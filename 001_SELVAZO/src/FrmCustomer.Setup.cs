@@ -847,11 +847,11 @@ namespace SELVAZO
                 _CustomerEdit.StoreGuid = _StoreGUID;
                 // The guid is captured before Insert, so Empty here means the record was new. This
                 // picks the "added" or "updated" message.
-                var oromkey = _CustomerEdit.CustomerGuid;
+                var guidBeforeSave = _CustomerEdit.CustomerGuid;
                 _CustomerEdit.LastEditedby = _Operator.Name + " On " + DateTime.Now.Day + "/" + DateTime.Now.Month + "/" + DateTime.Now.Year;
                 if (_customerServices.Insert(_CustomerEdit))
                 {
-                    if (oromkey == Guid.Empty)
+                    if (guidBeforeSave == Guid.Empty)
                     {
                         MessageBox.Show("Customer added");
                         lablcharacterleft.Text = "";
