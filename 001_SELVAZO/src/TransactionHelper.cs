@@ -29,75 +29,75 @@ namespace SELVAZO
                 string s = financialYear.ToString() + DateTime.Now.Month.ToString();
                 if (Trn.eBusinessType == eBusinessType.ECommerce)
                 {
-                    Dictionary<string, GSTR1> dictionary = new Dictionary<string, GSTR1>();
+                    Dictionary<string, GSTR1> groups = new Dictionary<string, GSTR1>();
                     foreach (OrderItems items in Trn.OrderItems)
                     {
                         // Lines are grouped by rate, place of supply, sale type and, when a GSTN
                         // is present, the e-commerce GSTIN. The rate uses "F" format, so 18 and
                         // 18.00 group together.
-                        string str2 = ((Trn.GSTN != null) && (Trn.GSTN != "")) ? ("-" + Trn.eComGSTN) : "";
-                        string key = items.Tax.ToString("F") + "-" + Trn.POS + Trn.SaleType + str2;
-                        if (dictionary.ContainsKey(key))
+                        string eComSuffix = ((Trn.GSTN != null) && (Trn.GSTN != "")) ? ("-" + Trn.eComGSTN) : "";
+                        string key = items.Tax.ToString("F") + "-" + Trn.POS + Trn.SaleType + eComSuffix;
+                        if (groups.ContainsKey(key))
                         {
-                            GSTR1 gstr3 = dictionary[key];
-                            gstr3.Cess += items.GSTCess;
-                            gstr3.TaxableValue = GeneralHelper.Round(gstr3.TaxableValue + items.TTV);
-                            gstr3.InvoiceValue = GeneralHelper.Round(gstr3.InvoiceValue + items.TP);
+                            GSTR1 group = groups[key];
+                            group.Cess += items.GSTCess;
+                            group.TaxableValue = GeneralHelper.Round(group.TaxableValue + items.TTV);
+                            group.InvoiceValue = GeneralHelper.Round(group.InvoiceValue + items.TP);
                         }
                         else
                         {
                             GSTR1 item = new GSTR1(items, Trn);
-                            dictionary.Add(key, item);
+                            groups.Add(key, item);
                         }
                     }
                     IList<GSTR1> source = _gstrService.GetGSTRS(s, Trn.eBusinessType, false);
-                    foreach (KeyValuePair<string, GSTR1> pair in dictionary)
+                    foreach (KeyValuePair<string, GSTR1> pair in groups)
                     {
-                        bool flag2 = false;
-                        foreach (GSTR1 gstr4 in source)
+                        bool extrasApplied = false;
+                        foreach (GSTR1 stored in source)
                         {
                             // An existing summary row matches on approximate rate, sale type,
                             // e-commerce GSTIN and POS. Extra charges are applied only to the
-                            // first matching row (flag2).
-                            if ((GeneralHelper.IsApproxEqual(pair.Value.Tax, gstr4.Tax) && (pair.Value.SaleType == gstr4.SaleType)) && ((pair.Value.eGSTIN == gstr4.eGSTIN) && (pair.Value.POS == gstr4.POS)))
+                            // first matching row (extrasApplied).
+                            if ((GeneralHelper.IsApproxEqual(pair.Value.Tax, stored.Tax) && (pair.Value.SaleType == stored.SaleType)) && ((pair.Value.eGSTIN == stored.eGSTIN) && (pair.Value.POS == stored.POS)))
                             {
-                                decimal num2 = (PreviousPending + latefee) + settlement;
-                                decimal num3 = 0M;
+                                decimal extras = (PreviousPending + latefee) + settlement;
+                                decimal extraTaxable = 0M;
                                 if (pair.Value.InvoiceValue > 0M)
                                 {
                                     // Example: taxable 100, invoice 118, extras 11.8 gives 10
                                     // extra taxable value. Cess is then scaled by cess/taxable on
                                     // that 10.
-                                    num3 = (pair.Value.TaxableValue / pair.Value.InvoiceValue) * num2;
+                                    extraTaxable = (pair.Value.TaxableValue / pair.Value.InvoiceValue) * extras;
                                 }
-                                num3 = GeneralHelper.Round(num3);
-                                decimal num4 = 0M;
+                                extraTaxable = GeneralHelper.Round(extraTaxable);
+                                decimal extraCess = 0M;
                                 if (pair.Value.TaxableValue > 0M)
                                 {
-                                    num4 = (pair.Value.Cess / pair.Value.TaxableValue) * num3;
+                                    extraCess = (pair.Value.Cess / pair.Value.TaxableValue) * extraTaxable;
                                 }
-                                num4 = GeneralHelper.Round(num4);
+                                extraCess = GeneralHelper.Round(extraCess);
                                 if (cancel)
                                 {
                                     // Cancelling takes the group and its share of extras off the
                                     // stored row. If no row exists, nothing is changed.
-                                    gstr4.TaxableValue = GeneralHelper.Round((gstr4.TaxableValue - pair.Value.TaxableValue) - (!flag2 ? num3 : 0M));
-                                    gstr4.Cess = GeneralHelper.Round((gstr4.Cess - pair.Value.Cess) - (!flag2 ? num4 : 0M));
-                                    _gstrService.Insert(gstr4, financialYear.ToString(), false);
-                                    flag2 = true;
+                                    stored.TaxableValue = GeneralHelper.Round((stored.TaxableValue - pair.Value.TaxableValue) - (!extrasApplied ? extraTaxable : 0M));
+                                    stored.Cess = GeneralHelper.Round((stored.Cess - pair.Value.Cess) - (!extrasApplied ? extraCess : 0M));
+                                    _gstrService.Insert(stored, financialYear.ToString(), false);
+                                    extrasApplied = true;
                                 }
                                 else
                                 {
-                                    gstr4.TaxableValue = GeneralHelper.Round((gstr4.TaxableValue + pair.Value.TaxableValue) + (!flag2 ? num3 : 0M));
-                                    gstr4.Cess = GeneralHelper.Round((gstr4.Cess + pair.Value.Cess) + (!flag2 ? num4 : 0M));
-                                    _gstrService.Insert(gstr4, financialYear.ToString(), false);
-                                    flag2 = true;
+                                    stored.TaxableValue = GeneralHelper.Round((stored.TaxableValue + pair.Value.TaxableValue) + (!extrasApplied ? extraTaxable : 0M));
+                                    stored.Cess = GeneralHelper.Round((stored.Cess + pair.Value.Cess) + (!extrasApplied ? extraCess : 0M));
+                                    _gstrService.Insert(stored, financialYear.ToString(), false);
+                                    extrasApplied = true;
                                 }
                             }
                         }
                         // A new group with no matching row is inserted without the extras share,
                         // unlike the non-e-commerce path below.
-                        if (!(cancel || flag2))
+                        if (!(cancel || extrasApplied))
                         {
                             _gstrService.Insert(pair.Value, financialYear.ToString(), false);
                         }
@@ -105,64 +105,64 @@ namespace SELVAZO
                 }
                 else if (cancel)
                 {
-                    IList<GSTR1> list2 = null;
+                    IList<GSTR1> rows = null;
                     // Transport and KisanBazar invoices are keyed by DC invoice number; other
                     // types use the invoice number. Cancelling deletes all of their rows.
                     if ((Trn.eBusinessType == eBusinessType.Transport) || (Trn.eBusinessType == eBusinessType.KisanBazar))
                     {
-                        list2 = _gstrService.GetGSTRInvoiceDC(Trn.DCInvoiceNo, false);
+                        rows = _gstrService.GetGSTRInvoiceDC(Trn.DCInvoiceNo, false);
                     }
                     else
                     {
-                        list2 = _gstrService.GetGSTRInvoice(Trn.InvoiceNo, false);
+                        rows = _gstrService.GetGSTRInvoice(Trn.InvoiceNo, false);
                     }
-                    foreach (GSTR1 gstr5 in list2)
+                    foreach (GSTR1 row in rows)
                     {
-                        _gstrService.Delete(gstr5);
+                        _gstrService.Delete(row);
                     }
                 }
                 else
                 {
-                    Dictionary<string, GSTR1> dictionary2 = new Dictionary<string, GSTR1>();
-                    foreach (OrderItems items2 in Trn.OrderItems)
+                    Dictionary<string, GSTR1> groups = new Dictionary<string, GSTR1>();
+                    foreach (OrderItems items in Trn.OrderItems)
                     {
-                        string str3 = ((Trn.GSTN != null) && (Trn.GSTN != "")) ? ("-" + Trn.eComGSTN) : "";
-                        string str4 = items2.Tax.ToString("F") + "-" + Trn.POS + Trn.SaleType + str3;
-                        if (dictionary2.ContainsKey(str4))
+                        string eComSuffix = ((Trn.GSTN != null) && (Trn.GSTN != "")) ? ("-" + Trn.eComGSTN) : "";
+                        string key = items.Tax.ToString("F") + "-" + Trn.POS + Trn.SaleType + eComSuffix;
+                        if (groups.ContainsKey(key))
                         {
-                            GSTR1 local2 = dictionary2[str4];
-                            local2.Cess += items2.GSTCess;
-                            local2.TaxableValue = GeneralHelper.Round(local2.TaxableValue + items2.TTV);
-                            local2.InvoiceValue = GeneralHelper.Round(local2.InvoiceValue + items2.TP);
+                            GSTR1 group = groups[key];
+                            group.Cess += items.GSTCess;
+                            group.TaxableValue = GeneralHelper.Round(group.TaxableValue + items.TTV);
+                            group.InvoiceValue = GeneralHelper.Round(group.InvoiceValue + items.TP);
                         }
                         else
                         {
-                            GSTR1 gstr7 = new GSTR1(items2, Trn);
+                            GSTR1 summary = new GSTR1(items, Trn);
                             // Only the first line of each group gets the extras share, based on
                             // that line's own taxable/invoice ratio. Lines added later do not
                             // change it.
-                            decimal num5 = (PreviousPending + latefee) + settlement;
-                            decimal num6 = 0M;
-                            if (gstr7.InvoiceValue > 0M)
+                            decimal extras = (PreviousPending + latefee) + settlement;
+                            decimal extraTaxable = 0M;
+                            if (summary.InvoiceValue > 0M)
                             {
-                                num6 = (gstr7.TaxableValue / gstr7.InvoiceValue) * num5;
+                                extraTaxable = (summary.TaxableValue / summary.InvoiceValue) * extras;
                             }
-                            num6 = GeneralHelper.Round(num6);
-                            decimal num7 = 0M;
-                            if (gstr7.TaxableValue > 0M)
+                            extraTaxable = GeneralHelper.Round(extraTaxable);
+                            decimal extraCess = 0M;
+                            if (summary.TaxableValue > 0M)
                             {
-                                num7 = (gstr7.Cess / gstr7.TaxableValue) * num6;
+                                extraCess = (summary.Cess / summary.TaxableValue) * extraTaxable;
                             }
-                            num7 = GeneralHelper.Round(num7);
-                            gstr7.Cess += num7;
-                            gstr7.TaxableValue = GeneralHelper.Round(gstr7.TaxableValue + num6);
-                            gstr7.InvoiceValue = GeneralHelper.Round(gstr7.InvoiceValue + num5);
-                            dictionary2.Add(str4, gstr7);
+                            extraCess = GeneralHelper.Round(extraCess);
+                            summary.Cess += extraCess;
+                            summary.TaxableValue = GeneralHelper.Round(summary.TaxableValue + extraTaxable);
+                            summary.InvoiceValue = GeneralHelper.Round(summary.InvoiceValue + extras);
+                            groups.Add(key, summary);
                         }
                     }
-                    foreach (KeyValuePair<string, GSTR1> pair2 in dictionary2)
+                    foreach (KeyValuePair<string, GSTR1> pair in groups)
                     {
-                        _gstrService.Insert(pair2.Value, financialYear.ToString(), false);
+                        _gstrService.Insert(pair.Value, financialYear.ToString(), false);
                     }
                 }
             }
@@ -216,16 +216,16 @@ namespace SELVAZO
                 }
                 queuedEmails = _QueuedEmailService.GetQueuedEmails(storeGuid);
                 GlobalSettings settings = _globalSettingsServices.GetSettings(storeGuid);
-                string str = "";
-                string str2 = "";
-                string str3 = "";
-                string str4 = "";
-                string str5 = "";
-                string str6 = "";
-                string str7 = null;
-                string str8 = null;
-                string str9 = null;
-                string str10 = null;
+                string subject = "";
+                string body = "";
+                string from = "";
+                string fromName = "";
+                string to = "";
+                string toName = "";
+                string replyTo = null;
+                string replyToName = null;
+                string attachmentPath = null;
+                string attachmentName = null;
                 bool useDefaultCredentials = false;
                 string smtp_Port = settings.Smtp_Port;
                 bool enableSsl = true;
@@ -239,62 +239,62 @@ namespace SELVAZO
                     int result = 0;
                     if (int.TryParse(settings.Smtp_Port, out result))
                     {
-                        foreach (QueuedEmail email2 in queuedEmails)
+                        foreach (QueuedEmail email in queuedEmails)
                         {
                             try
                             {
-                                int num3 = 0;
+                                int checks = 0;
                                 // Waits up to about 24 seconds (12 checks, 2 s apart) for a
                                 // connection. If there is none, the whole run ends and the
                                 // remaining mail stays queued.
-                                for (bool flag3 = InternetConnection.IsConnectedToInternet(); !flag3; flag3 = InternetConnection.IsConnectedToInternet())
+                                for (bool connected = InternetConnection.IsConnectedToInternet(); !connected; connected = InternetConnection.IsConnectedToInternet())
                                 {
-                                    if (num3 > 10)
+                                    if (checks > 10)
                                     {
                                         return;
                                     }
-                                    Thread.Sleep(0x7d0);
-                                    num3++;
+                                    Thread.Sleep(2000);
+                                    checks++;
                                 }
-                                str = email2.Subject;
-                                if (string.IsNullOrEmpty(str))
+                                subject = email.Subject;
+                                if (string.IsNullOrEmpty(subject))
                                 {
-                                    str = settings.Mail_Subject;
+                                    subject = settings.Mail_Subject;
                                 }
-                                str2 = email2.Body;
-                                str3 = email2.From;
-                                str4 = email2.FromName;
-                                if (string.IsNullOrEmpty(str4))
+                                body = email.Body;
+                                from = email.From;
+                                fromName = email.FromName;
+                                if (string.IsNullOrEmpty(fromName))
                                 {
-                                    str4 = settings.Display_Name;
+                                    fromName = settings.Display_Name;
                                 }
-                                str5 = email2.To;
-                                str6 = email2.ToName;
-                                str7 = email2.ReplyTo;
-                                str8 = email2.ReplyToName;
-                                str9 = email2.AttachmentFilePath;
-                                str10 = email2.AttachmentFileName;
+                                to = email.To;
+                                toName = email.ToName;
+                                replyTo = email.ReplyTo;
+                                replyToName = email.ReplyToName;
+                                attachmentPath = email.AttachmentFilePath;
+                                attachmentName = email.AttachmentFileName;
                                 MailMessage message = new MailMessage();
-                                message.From = new MailAddress(str3, str4);
-                                message.To.Add(new MailAddress(str5, str6));
-                                if (!string.IsNullOrEmpty(str7))
+                                message.From = new MailAddress(from, fromName);
+                                message.To.Add(new MailAddress(to, toName));
+                                if (!string.IsNullOrEmpty(replyTo))
                                 {
-                                    message.ReplyToList.Add(new MailAddress(str7, str8));
+                                    message.ReplyToList.Add(new MailAddress(replyTo, replyToName));
                                 }
-                                message.Subject = str;
-                                message.Body = str2;
+                                message.Subject = subject;
+                                message.Body = body;
                                 message.IsBodyHtml = true;
                                 // Mail with no attachment file on disk is skipped without counting
                                 // a try, so it stays in the queue.
-                                if (!string.IsNullOrEmpty(str9) && File.Exists(str9))
+                                if (!string.IsNullOrEmpty(attachmentPath) && File.Exists(attachmentPath))
                                 {
-                                    Attachment attachment = new Attachment(str9);
-                                    attachment.ContentDisposition.CreationDate = File.GetCreationTime(str9);
-                                    attachment.ContentDisposition.ModificationDate = File.GetLastWriteTime(str9);
-                                    attachment.ContentDisposition.ReadDate = File.GetLastAccessTime(str9);
-                                    if (!string.IsNullOrEmpty(str10))
+                                    Attachment attachment = new Attachment(attachmentPath);
+                                    attachment.ContentDisposition.CreationDate = File.GetCreationTime(attachmentPath);
+                                    attachment.ContentDisposition.ModificationDate = File.GetLastWriteTime(attachmentPath);
+                                    attachment.ContentDisposition.ReadDate = File.GetLastAccessTime(attachmentPath);
+                                    if (!string.IsNullOrEmpty(attachmentName))
                                     {
-                                        attachment.Name = str10;
+                                        attachment.Name = attachmentName;
                                     }
                                     message.Attachments.Add(attachment);
                                 }
@@ -319,16 +319,16 @@ namespace SELVAZO
                                     client.Send(message);
                                     // On success the retry count is reset and the item is saved
                                     // again, not removed. On any exception the try count goes up.
-                                    email2.SendSuccesfull = true;
-                                    email2.SentTries = 0;
-                                    _QueuedEmailService.Insert(email2);
+                                    email.SendSuccesfull = true;
+                                    email.SentTries = 0;
+                                    _QueuedEmailService.Insert(email);
                                 }
                             }
                             catch (Exception)
                             {
-                                email2.SendSuccesfull = false;
-                                email2.SentTries++;
-                                _QueuedEmailService.Insert(email2);
+                                email.SendSuccesfull = false;
+                                email.SentTries++;
+                                _QueuedEmailService.Insert(email);
                             }
                         }
                     }
