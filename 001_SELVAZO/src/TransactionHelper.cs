@@ -343,33 +343,33 @@ namespace SELVAZO
         /// </summary>
         public static void UpdateBalanceSheet(ref Customer _Store_PowerCustomer, ref Transaction _trasaction, ref Balancesheet _BalanceSheet, ref AdminServices offeringservice, ref ServiceVarientServices _varientServices, Gstr1Services _gstrService, GlobalSettings _gs, bool binsert, Guid StoreGuid, bool _Superceded, bool TransactionUpdateStatus, decimal PartialAmount)
         {
-            BankDeatail item = null;
-            bool flag = false;
-            // num is the full amount settled including extras. num2 is the extras alone, spread
-            // later in proportion.
-            decimal num = ((_trasaction.Amount + _trasaction.PreviousPending) + _trasaction.Latefee) + _trasaction.Settlement;
-            decimal num2 = (_trasaction.PreviousPending + _trasaction.Latefee) + _trasaction.Settlement;
+            BankDeatail bank = null;
+            bool nonCash = false;
+            // settled is the full amount settled including extras. extras is the extras alone,
+            // spread later in proportion.
+            decimal settled = ((_trasaction.Amount + _trasaction.PreviousPending) + _trasaction.Latefee) + _trasaction.Settlement;
+            decimal extras = (_trasaction.PreviousPending + _trasaction.Latefee) + _trasaction.Settlement;
             // Payment methods 1 and 2 are treated as non-cash. They use the bank record when one
             // is found and the cheque amount when not.
             if ((_trasaction.PaymentMethod == 1) || (_trasaction.PaymentMethod == 2))
             {
-                flag = true;
-                item = GeneralHelper.GetBankDetail(ref _Store_PowerCustomer);
+                nonCash = true;
+                bank = GeneralHelper.GetBankDetail(ref _Store_PowerCustomer);
             }
-            bool flag2 = false;
+            bool isCreditNote = false;
             if (_trasaction.eNoteType== eNoteType.Credit || _trasaction.eNoteType== eNoteType.CreditP)
             {
-                flag2 = true;
+                isCreditNote = true;
             }
-            bool flag3 = false;
+            bool isDebitNote = false;
             if (_trasaction.eNoteType == eNoteType.Debit || _trasaction.eNoteType == eNoteType.DebitP)
             {
-                flag3 = true;
+                isDebitNote = true;
             }
-            decimal num3 = 0M;
-            decimal num4 = 0M;
-            decimal num5 = 0M;
-            decimal num6 = 0M;
+            decimal commission = 0M;
+            decimal saleExpense = 0M;
+            decimal lineTotal = 0M;
+            decimal serviceExpense = 0M;
             // Purchase service lines add up to expense. For plain debit and credit notes the
             // transaction amount is taken once in place of line totals.
             if (_trasaction.IsSales != true)
@@ -380,25 +380,25 @@ namespace SELVAZO
                     {
                         if ((_trasaction.eNoteType == eNoteType.Debit) || (_trasaction.eNoteType == eNoteType.Credit))
                         {
-                            num6 += _trasaction.Amount;
+                            serviceExpense += _trasaction.Amount;
                             break;
                         }
-                        num6 += items.TP;
+                        serviceExpense += items.TP;
                     }
                 }
             }
-            decimal num8 = 0M;
+            decimal expenseExtras = 0M;
             if (_trasaction.Amount > 0M)
             {
                 // Share of extras for expenses: an expense of 500 on an amount of 1000 with 20 of
                 // extras gives 10. PE, when positive, takes the place of the line total.
-                num8 = GeneralHelper.Round((((_trasaction.PE > 0M) ? _trasaction.PE : num6) / _trasaction.Amount) * num2);
+                expenseExtras = GeneralHelper.Round((((_trasaction.PE > 0M) ? _trasaction.PE : serviceExpense) / _trasaction.Amount) * extras);
             }
-            foreach (OrderItems items2 in _trasaction.OrderItems)
+            foreach (OrderItems items in _trasaction.OrderItems)
             {
-                num4 += items2.TE;
-                num3 += items2.TISC;
-                num5 += items2.TTTP;
+                saleExpense += items.TE;
+                commission += items.TISC;
+                lineTotal += items.TTTP;
             }
             // Cancel branch: reverses what an insert posted, with the signs flipped. Credit and
             // debit notes add back what they had taken off.
@@ -406,98 +406,98 @@ namespace SELVAZO
             {
                 if (_trasaction.Cancel)
                 {
-                    decimal num9 = 0M;
+                    decimal lineExtras = 0M;
                     if (_trasaction.Amount > 0M)
                     {
-                        num9 = GeneralHelper.Round((((_trasaction.PTL > 0M) ? _trasaction.PTL : num5) / _trasaction.Amount) * num2);
+                        lineExtras = GeneralHelper.Round((((_trasaction.PTL > 0M) ? _trasaction.PTL : lineTotal) / _trasaction.Amount) * extras);
                     }
-                    decimal num10 = 0M;
+                    decimal saleExpenseExtras = 0M;
                     if (_trasaction.Amount > 0M)
                     {
-                        num10 = GeneralHelper.Round((((_trasaction.PSE > 0M) ? _trasaction.PSE : num4) / _trasaction.Amount) * num2);
+                        saleExpenseExtras = GeneralHelper.Round((((_trasaction.PSE > 0M) ? _trasaction.PSE : saleExpense) / _trasaction.Amount) * extras);
                     }
                     _BalanceSheet.Settlement -= _trasaction.Settlement;
                     _BalanceSheet.LateFee -= _trasaction.Latefee;
                     if (_trasaction.IsSales)
                     {
-                        if (flag2)
+                        if (isCreditNote)
                         {
                             if (_trasaction.ReverseCharges)
                             {
-                                _BalanceSheet.TLRS += num5 + num9;
-                                _BalanceSheet.SaleExpenses += num4 + num10;
-                                _BalanceSheet.IncomeFromComm += num3;
+                                _BalanceSheet.TLRS += lineTotal + lineExtras;
+                                _BalanceSheet.SaleExpenses += saleExpense + saleExpenseExtras;
+                                _BalanceSheet.IncomeFromComm += commission;
                             }
                             else if (_trasaction.IsSales)
                             {
-                                _BalanceSheet.TLS += num5 + num9;
-                                _BalanceSheet.SaleExpenses += num4 + num10;
-                                _BalanceSheet.IncomeFromComm += num3;
+                                _BalanceSheet.TLS += lineTotal + lineExtras;
+                                _BalanceSheet.SaleExpenses += saleExpense + saleExpenseExtras;
+                                _BalanceSheet.IncomeFromComm += commission;
                             }
                             else
                             {
-                                _BalanceSheet.TLP += num5 + num9;
-                                _BalanceSheet.SaleExpenses += num4 + num10;
-                                _BalanceSheet.IncomeFromComm += num3;
+                                _BalanceSheet.TLP += lineTotal + lineExtras;
+                                _BalanceSheet.SaleExpenses += saleExpense + saleExpenseExtras;
+                                _BalanceSheet.IncomeFromComm += commission;
                             }
                         }
                         else if (_trasaction.ReverseCharges)
                         {
-                            _BalanceSheet.TLRS -= num5 + num9;
-                            _BalanceSheet.SaleExpenses -= num4 + num10;
-                            _BalanceSheet.IncomeFromComm -= num3;
+                            _BalanceSheet.TLRS -= lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses -= saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm -= commission;
                         }
                         else if (_trasaction.IsSales)
                         {
-                            _BalanceSheet.TLS -= num5 + num9;
-                            _BalanceSheet.SaleExpenses -= num4 + num10;
-                            _BalanceSheet.IncomeFromComm -= num3;
+                            _BalanceSheet.TLS -= lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses -= saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm -= commission;
                         }
                         else
                         {
-                            _BalanceSheet.TLP -= num5 + num9;
-                            _BalanceSheet.SaleExpenses -= num4 + num10;
-                            _BalanceSheet.IncomeFromComm -= num3;
+                            _BalanceSheet.TLP -= lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses -= saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm -= commission;
                         }
                     }
-                    else if (flag3)
+                    else if (isDebitNote)
                     {
                         if (_trasaction.ReverseCharges)
                         {
-                            _BalanceSheet.TLRS += num5 + num9;
-                            _BalanceSheet.SaleExpenses += num4 + num10;
-                            _BalanceSheet.IncomeFromComm += num3;
+                            _BalanceSheet.TLRS += lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses += saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm += commission;
                         }
                         else if (_trasaction.IsSales)
                         {
-                            _BalanceSheet.TLS += num5 + num9;
-                            _BalanceSheet.SaleExpenses += num4 + num10;
-                            _BalanceSheet.IncomeFromComm += num3;
+                            _BalanceSheet.TLS += lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses += saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm += commission;
                         }
                         else
                         {
-                            _BalanceSheet.TLP += num5 + num9;
-                            _BalanceSheet.SaleExpenses += num4 + num10;
-                            _BalanceSheet.IncomeFromComm += num3;
+                            _BalanceSheet.TLP += lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses += saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm += commission;
                         }
                     }
                     else if (_trasaction.ReverseCharges)
                     {
-                        _BalanceSheet.TLRS -= num5 + num9;
-                        _BalanceSheet.SaleExpenses -= num4 + num10;
-                        _BalanceSheet.IncomeFromComm -= num3;
+                        _BalanceSheet.TLRS -= lineTotal + lineExtras;
+                        _BalanceSheet.SaleExpenses -= saleExpense + saleExpenseExtras;
+                        _BalanceSheet.IncomeFromComm -= commission;
                     }
                     else if (_trasaction.IsSales)
                     {
-                        _BalanceSheet.TLS -= num5 + num9;
-                        _BalanceSheet.SaleExpenses -= num4 + num10;
-                        _BalanceSheet.IncomeFromComm -= num3;
+                        _BalanceSheet.TLS -= lineTotal + lineExtras;
+                        _BalanceSheet.SaleExpenses -= saleExpense + saleExpenseExtras;
+                        _BalanceSheet.IncomeFromComm -= commission;
                     }
                     else
                     {
-                        _BalanceSheet.TLP -= num5 + num9;
-                        _BalanceSheet.SaleExpenses -= num4 + num10;
-                        _BalanceSheet.IncomeFromComm -= num3;
+                        _BalanceSheet.TLP -= lineTotal + lineExtras;
+                        _BalanceSheet.SaleExpenses -= saleExpense + saleExpenseExtras;
+                        _BalanceSheet.IncomeFromComm -= commission;
                     }
                 }
                 if (_trasaction.IsSales)
@@ -506,7 +506,7 @@ namespace SELVAZO
                     {
                         if (_trasaction.PaymentPending)
                         {
-                            if (flag2)
+                            if (isCreditNote)
                             {
                                 _BalanceSheet.Libalities -= _trasaction.PendingAmount;
                             }
@@ -514,106 +514,106 @@ namespace SELVAZO
                             {
                                 _BalanceSheet.Receivables -= _trasaction.PendingAmount;
                             }
-                            if (item == null)
+                            if (bank == null)
                             {
-                                if (flag)
+                                if (nonCash)
                                 {
-                                    _BalanceSheet.CHQAmount -= num - _trasaction.PendingAmount;
+                                    _BalanceSheet.CHQAmount -= settled - _trasaction.PendingAmount;
                                 }
                                 else
                                 {
-                                    _BalanceSheet.Cash -= num - _trasaction.PendingAmount;
+                                    _BalanceSheet.Cash -= settled - _trasaction.PendingAmount;
                                 }
                             }
                             else
                             {
-                                item.BankBalance -= num - _trasaction.PendingAmount;
-                                _BalanceSheet.BankBalance = item.BankBalance;
+                                bank.BankBalance -= settled - _trasaction.PendingAmount;
+                                _BalanceSheet.BankBalance = bank.BankBalance;
                             }
                         }
                         else
                         {
                             // A credit note reverses the direction of the cash flow.
-                            int num11 = 1;
-                            if (flag2)
+                            int direction = 1;
+                            if (isCreditNote)
                             {
-                                num11 = -1;
+                                direction = -1;
                             }
-                            if (item == null)
+                            if (bank == null)
                             {
-                                if (flag)
+                                if (nonCash)
                                 {
-                                    _BalanceSheet.CHQAmount -= num * num11;
+                                    _BalanceSheet.CHQAmount -= settled * direction;
                                 }
                                 else
                                 {
-                                    _BalanceSheet.Cash -= num * num11;
+                                    _BalanceSheet.Cash -= settled * direction;
                                 }
                             }
                             else
                             {
                                 // Only the bank leg leaves out PartialAmount.
-                                item.BankBalance -= (num - PartialAmount) * num11;
-                                _BalanceSheet.BankBalance = item.BankBalance;
+                                bank.BankBalance -= (settled - PartialAmount) * direction;
+                                _BalanceSheet.BankBalance = bank.BankBalance;
                             }
                         }
                     }
                     else
                     {
-                        int num12 = 1;
-                        int num13 = 1;
-                        decimal num14 = num;
+                        int direction = 1;
+                        int unit = 1;
+                        decimal moved = settled;
                         // A pending payment moves the paid part between receivables or liabilities
                         // and cash. PartialAmount, when set, replaces the full amount.
                         if (_trasaction.PaymentPending)
                         {
                             if (PartialAmount > 0M)
                             {
-                                num14 = -PartialAmount;
+                                moved = -PartialAmount;
                             }
-                            if (flag2)
+                            if (isCreditNote)
                             {
-                                _BalanceSheet.Libalities += num14;
-                                num12 = num13;
+                                _BalanceSheet.Libalities += moved;
+                                direction = unit;
                             }
                             else
                             {
-                                _BalanceSheet.Receivables += num14;
-                                num12 = -1 * num13;
+                                _BalanceSheet.Receivables += moved;
+                                direction = -1 * unit;
                             }
                         }
                         else
                         {
                             if (PartialAmount > 0M)
                             {
-                                num14 = PartialAmount;
+                                moved = PartialAmount;
                             }
-                            if (flag2)
+                            if (isCreditNote)
                             {
-                                _BalanceSheet.Libalities -= num14;
-                                num12 = -1 * num13;
+                                _BalanceSheet.Libalities -= moved;
+                                direction = -1 * unit;
                             }
                             else
                             {
-                                _BalanceSheet.Receivables -= num14;
-                                num12 = num13;
+                                _BalanceSheet.Receivables -= moved;
+                                direction = unit;
                             }
                         }
-                        if (item == null)
+                        if (bank == null)
                         {
-                            if (flag)
+                            if (nonCash)
                             {
-                                _BalanceSheet.CHQAmount += num14 * num12;
+                                _BalanceSheet.CHQAmount += moved * direction;
                             }
                             else
                             {
-                                _BalanceSheet.Cash += num14 * num12;
+                                _BalanceSheet.Cash += moved * direction;
                             }
                         }
                         else
                         {
-                            item.BankBalance += num14 * num12;
-                            _BalanceSheet.BankBalance = item.BankBalance;
+                            bank.BankBalance += moved * direction;
+                            _BalanceSheet.BankBalance = bank.BankBalance;
                         }
                     }
                 }
@@ -621,18 +621,18 @@ namespace SELVAZO
                 {
                     // This divides by Amount with no zero check, unlike the earlier share
                     // calculation.
-                    num8 = GeneralHelper.Round((num6 / _trasaction.Amount) * num2);
-                    if (flag3)
+                    expenseExtras = GeneralHelper.Round((serviceExpense / _trasaction.Amount) * extras);
+                    if (isDebitNote)
                     {
-                        _BalanceSheet.Expenses += num6 + num8;
+                        _BalanceSheet.Expenses += serviceExpense + expenseExtras;
                     }
                     else
                     {
-                        _BalanceSheet.Expenses -= num6 + num8;
+                        _BalanceSheet.Expenses -= serviceExpense + expenseExtras;
                     }
                     if (_trasaction.PaymentPending)
                     {
-                        if (flag3)
+                        if (isDebitNote)
                         {
                             _BalanceSheet.Receivables -= _trasaction.PendingAmount;
                         }
@@ -640,116 +640,116 @@ namespace SELVAZO
                         {
                             _BalanceSheet.Libalities -= _trasaction.PendingAmount;
                         }
-                        if (item == null)
+                        if (bank == null)
                         {
-                            if (flag)
+                            if (nonCash)
                             {
-                                _BalanceSheet.CHQAmount += num - _trasaction.PendingAmount;
+                                _BalanceSheet.CHQAmount += settled - _trasaction.PendingAmount;
                             }
                             else
                             {
-                                _BalanceSheet.Cash += num - _trasaction.PendingAmount;
+                                _BalanceSheet.Cash += settled - _trasaction.PendingAmount;
                             }
                         }
                         else
                         {
-                            item.BankBalance += num - _trasaction.PendingAmount;
-                            _BalanceSheet.BankBalance = item.BankBalance;
+                            bank.BankBalance += settled - _trasaction.PendingAmount;
+                            _BalanceSheet.BankBalance = bank.BankBalance;
                         }
                     }
                     else
                     {
-                        int num15 = 1;
-                        if (flag3)
+                        int direction = 1;
+                        if (isDebitNote)
                         {
-                            num15 = -1;
+                            direction = -1;
                         }
-                        if (item == null)
+                        if (bank == null)
                         {
-                            if (flag)
+                            if (nonCash)
                             {
-                                _BalanceSheet.CHQAmount += num * num15;
+                                _BalanceSheet.CHQAmount += settled * direction;
                             }
                             else
                             {
-                                _BalanceSheet.Cash += num * num15;
+                                _BalanceSheet.Cash += settled * direction;
                             }
                         }
                         else
                         {
-                            item.BankBalance += num * num15;
-                            _BalanceSheet.BankBalance = item.BankBalance;
+                            bank.BankBalance += settled * direction;
+                            _BalanceSheet.BankBalance = bank.BankBalance;
                         }
                     }
                 }
                 else
                 {
-                    int num16 = 1;
-                    int num17 = 1;
-                    decimal num18 = num;
+                    int direction = 1;
+                    int unit = 1;
+                    decimal moved = settled;
                     if (_trasaction.PaymentPending)
                     {
                         if (PartialAmount > 0M)
                         {
-                            num18 = -PartialAmount;
+                            moved = -PartialAmount;
                         }
-                        if (flag3)
+                        if (isDebitNote)
                         {
-                            _BalanceSheet.Receivables += num18;
-                            num16 = -1 * num17;
+                            _BalanceSheet.Receivables += moved;
+                            direction = -1 * unit;
                         }
                         else
                         {
-                            _BalanceSheet.Libalities += num18;
-                            num16 = num17;
+                            _BalanceSheet.Libalities += moved;
+                            direction = unit;
                         }
                     }
                     else
                     {
                         if (PartialAmount > 0M)
                         {
-                            num18 = PartialAmount;
+                            moved = PartialAmount;
                         }
-                        if (flag3)
+                        if (isDebitNote)
                         {
-                            _BalanceSheet.Receivables -= num18;
-                            num16 = num17;
+                            _BalanceSheet.Receivables -= moved;
+                            direction = unit;
                         }
                         else
                         {
-                            _BalanceSheet.Libalities -= num18;
-                            num16 = -1 * num17;
+                            _BalanceSheet.Libalities -= moved;
+                            direction = -1 * unit;
                         }
                     }
-                    if (item == null)
+                    if (bank == null)
                     {
-                        if (flag)
+                        if (nonCash)
                         {
-                            _BalanceSheet.CHQAmount += num18 * num16;
+                            _BalanceSheet.CHQAmount += moved * direction;
                         }
                         else
                         {
-                            _BalanceSheet.Cash += num18 * num16;
+                            _BalanceSheet.Cash += moved * direction;
                         }
                     }
                     else
                     {
-                        item.BankBalance += num18 * num16;
-                        _BalanceSheet.BankBalance = item.BankBalance;
+                        bank.BankBalance += moved * direction;
+                        _BalanceSheet.BankBalance = bank.BankBalance;
                     }
                 }
             }
             else
             {
-                decimal num19 = 0M;
+                decimal lineExtras = 0M;
                 if (_trasaction.Amount > 0M)
                 {
-                    num19 = GeneralHelper.Round((((_trasaction.PTL > 0M) ? _trasaction.PTL : num5) / _trasaction.Amount) * num2);
+                    lineExtras = GeneralHelper.Round((((_trasaction.PTL > 0M) ? _trasaction.PTL : lineTotal) / _trasaction.Amount) * extras);
                 }
-                decimal num20 = 0M;
+                decimal saleExpenseExtras = 0M;
                 if (_trasaction.Amount > 0M)
                 {
-                    num20 = GeneralHelper.Round((((_trasaction.PSE > 0M) ? _trasaction.PSE : num4) / _trasaction.Amount) * num2);
+                    saleExpenseExtras = GeneralHelper.Round((((_trasaction.PSE > 0M) ? _trasaction.PSE : saleExpense) / _trasaction.Amount) * extras);
                 }
                 // Insert branch: sales go to the TLS/TLRS totals, or the reverse of them for
                 // credit notes. Purchases go to expenses and the TLP totals.
@@ -757,44 +757,44 @@ namespace SELVAZO
                 _BalanceSheet.LateFee += _trasaction.Latefee;
                 if (_trasaction.IsSales)
                 {
-                    if (flag2)
+                    if (isCreditNote)
                     {
                         if (_trasaction.ReverseCharges)
                         {
-                            _BalanceSheet.TLRS -= num5 + num19;
-                            _BalanceSheet.SaleExpenses -= num4 + num20;
-                            _BalanceSheet.IncomeFromComm -= num3;
+                            _BalanceSheet.TLRS -= lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses -= saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm -= commission;
                         }
                         else if (_trasaction.IsSales)
                         {
-                            _BalanceSheet.TLS -= num5 + num19;
-                            _BalanceSheet.SaleExpenses -= num4 + num20;
-                            _BalanceSheet.IncomeFromComm -= num3;
+                            _BalanceSheet.TLS -= lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses -= saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm -= commission;
                         }
                         else
                         {
-                            _BalanceSheet.TLP -= num5 + num19;
-                            _BalanceSheet.SaleExpenses -= num4 + num20;
-                            _BalanceSheet.IncomeFromComm -= num3;
+                            _BalanceSheet.TLP -= lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses -= saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm -= commission;
                         }
                     }
                     else if (_trasaction.ReverseCharges)
                     {
-                        _BalanceSheet.TLRS += num5 + num19;
-                        _BalanceSheet.SaleExpenses += num4 + num20;
-                        _BalanceSheet.IncomeFromComm += num3;
+                        _BalanceSheet.TLRS += lineTotal + lineExtras;
+                        _BalanceSheet.SaleExpenses += saleExpense + saleExpenseExtras;
+                        _BalanceSheet.IncomeFromComm += commission;
                     }
                     else if (_trasaction.IsSales)
                     {
-                        _BalanceSheet.TLS += num5 + num19;
-                        _BalanceSheet.SaleExpenses += num4 + num20;
-                        _BalanceSheet.IncomeFromComm += num3;
+                        _BalanceSheet.TLS += lineTotal + lineExtras;
+                        _BalanceSheet.SaleExpenses += saleExpense + saleExpenseExtras;
+                        _BalanceSheet.IncomeFromComm += commission;
                     }
                     else
                     {
-                        _BalanceSheet.TLP += num5 + num19;
-                        _BalanceSheet.SaleExpenses += num4 + num20;
-                        _BalanceSheet.IncomeFromComm += num3;
+                        _BalanceSheet.TLP += lineTotal + lineExtras;
+                        _BalanceSheet.SaleExpenses += saleExpense + saleExpenseExtras;
+                        _BalanceSheet.IncomeFromComm += commission;
                     }
                     // Unpaid sales are booked to receivables (liabilities for credit notes) less
                     // any partial payment, which moves cash at once: in for sales, out for credit
@@ -802,21 +802,21 @@ namespace SELVAZO
                     if (_trasaction.PaymentPending)
                     {
                         decimal paid = PartialAmount;
-                        if (flag2)
+                        if (isCreditNote)
                         {
-                            _BalanceSheet.Libalities += num - PartialAmount;
+                            _BalanceSheet.Libalities += settled - PartialAmount;
                             paid = -PartialAmount;
                         }
                         else
                         {
-                            _BalanceSheet.Receivables += num - PartialAmount;
+                            _BalanceSheet.Receivables += settled - PartialAmount;
                         }
-                        if (item != null)
+                        if (bank != null)
                         {
-                            item.BankBalance += paid;
-                            _BalanceSheet.BankBalance = item.BankBalance;
+                            bank.BankBalance += paid;
+                            _BalanceSheet.BankBalance = bank.BankBalance;
                         }
-                        else if (flag)
+                        else if (nonCash)
                         {
                             _BalanceSheet.CHQAmount += paid;
                         }
@@ -825,104 +825,104 @@ namespace SELVAZO
                             _BalanceSheet.Cash += paid;
                         }
                     }
-                    else if (item == null)
+                    else if (bank == null)
                     {
-                        if (flag2)
+                        if (isCreditNote)
                         {
-                            if (flag)
+                            if (nonCash)
                             {
-                                _BalanceSheet.CHQAmount -= num;
+                                _BalanceSheet.CHQAmount -= settled;
                             }
                             else
                             {
-                                _BalanceSheet.Cash -= num;
+                                _BalanceSheet.Cash -= settled;
                             }
                         }
-                        else if (flag)
+                        else if (nonCash)
                         {
-                            _BalanceSheet.CHQAmount += num;
+                            _BalanceSheet.CHQAmount += settled;
                         }
                         else
                         {
-                            _BalanceSheet.Cash += num;
+                            _BalanceSheet.Cash += settled;
                         }
                     }
-                    else if (flag2)
+                    else if (isCreditNote)
                     {
-                        item.BankBalance -= num;
-                        _BalanceSheet.BankBalance = item.BankBalance;
+                        bank.BankBalance -= settled;
+                        _BalanceSheet.BankBalance = bank.BankBalance;
                     }
                     else
                     {
-                        item.BankBalance += num;
-                        _BalanceSheet.BankBalance = item.BankBalance;
+                        bank.BankBalance += settled;
+                        _BalanceSheet.BankBalance = bank.BankBalance;
                     }
                 }
                 else
                 {
-                    if (flag3)
+                    if (isDebitNote)
                     {
-                        _BalanceSheet.Expenses -= num6 + num8;
+                        _BalanceSheet.Expenses -= serviceExpense + expenseExtras;
                         if (_trasaction.ReverseCharges)
                         {
-                            _BalanceSheet.TLRS -= num5 + num19;
-                            _BalanceSheet.SaleExpenses -= num4 + num20;
-                            _BalanceSheet.IncomeFromComm -= num3;
+                            _BalanceSheet.TLRS -= lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses -= saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm -= commission;
                         }
                         else if (_trasaction.IsSales)
                         {
-                            _BalanceSheet.TLS -= num5 + num19;
-                            _BalanceSheet.SaleExpenses -= num4 + num20;
-                            _BalanceSheet.IncomeFromComm -= num3;
+                            _BalanceSheet.TLS -= lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses -= saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm -= commission;
                         }
                         else
                         {
-                            _BalanceSheet.TLP -= num5 + num19;
-                            _BalanceSheet.SaleExpenses -= num4 + num20;
-                            _BalanceSheet.IncomeFromComm -= num3;
+                            _BalanceSheet.TLP -= lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses -= saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm -= commission;
                         }
                     }
                     else
                     {
-                        _BalanceSheet.Expenses += num6 + num8;
+                        _BalanceSheet.Expenses += serviceExpense + expenseExtras;
                         if (_trasaction.ReverseCharges)
                         {
-                            _BalanceSheet.TLRS += num5 + num19;
-                            _BalanceSheet.SaleExpenses += num4 + num20;
-                            _BalanceSheet.IncomeFromComm += num3;
+                            _BalanceSheet.TLRS += lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses += saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm += commission;
                         }
                         else if (_trasaction.IsSales)
                         {
-                            _BalanceSheet.TLS += num5 + num19;
-                            _BalanceSheet.SaleExpenses += num4 + num20;
-                            _BalanceSheet.IncomeFromComm += num3;
+                            _BalanceSheet.TLS += lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses += saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm += commission;
                         }
                         else
                         {
-                            _BalanceSheet.TLP += num5 + num19;
-                            _BalanceSheet.SaleExpenses += num4 + num20;
-                            _BalanceSheet.IncomeFromComm += num3;
+                            _BalanceSheet.TLP += lineTotal + lineExtras;
+                            _BalanceSheet.SaleExpenses += saleExpense + saleExpenseExtras;
+                            _BalanceSheet.IncomeFromComm += commission;
                         }
                     }
                     if (_trasaction.PaymentPending)
                     {
-                        if (flag3)
+                        if (isDebitNote)
                         {
-                            _BalanceSheet.Receivables += num - PartialAmount;
+                            _BalanceSheet.Receivables += settled - PartialAmount;
                         }
                         else
                         {
-                            _BalanceSheet.Libalities += num - PartialAmount;
+                            _BalanceSheet.Libalities += settled - PartialAmount;
                         }
                         // On a pending purchase a partial payment still moves cash at once: in for
                         // debit notes, out otherwise.
                         if (PartialAmount > 0M)
                         {
-                            if (flag3)
+                            if (isDebitNote)
                             {
-                                if (item == null)
+                                if (bank == null)
                                 {
-                                    if (flag)
+                                    if (nonCash)
                                     {
                                         _BalanceSheet.CHQAmount += PartialAmount;
                                     }
@@ -933,13 +933,13 @@ namespace SELVAZO
                                 }
                                 else
                                 {
-                                    item.BankBalance += PartialAmount;
-                                    _BalanceSheet.BankBalance = item.BankBalance;
+                                    bank.BankBalance += PartialAmount;
+                                    _BalanceSheet.BankBalance = bank.BankBalance;
                                 }
                             }
-                            else if (item == null)
+                            else if (bank == null)
                             {
-                                if (flag)
+                                if (nonCash)
                                 {
                                     _BalanceSheet.CHQAmount += -PartialAmount;
                                 }
@@ -950,58 +950,58 @@ namespace SELVAZO
                             }
                             else
                             {
-                                item.BankBalance += -PartialAmount;
-                                _BalanceSheet.BankBalance = item.BankBalance;
+                                bank.BankBalance += -PartialAmount;
+                                _BalanceSheet.BankBalance = bank.BankBalance;
                             }
                         }
                     }
-                    else if (flag3)
+                    else if (isDebitNote)
                     {
-                        if (item == null)
+                        if (bank == null)
                         {
-                            if (flag)
+                            if (nonCash)
                             {
-                                _BalanceSheet.CHQAmount += num;
+                                _BalanceSheet.CHQAmount += settled;
                             }
                             else
                             {
-                                _BalanceSheet.Cash += num;
+                                _BalanceSheet.Cash += settled;
                             }
                         }
                         else
                         {
-                            item.BankBalance += num;
-                            _BalanceSheet.BankBalance = item.BankBalance;
+                            bank.BankBalance += settled;
+                            _BalanceSheet.BankBalance = bank.BankBalance;
                         }
                     }
-                    else if (item == null)
+                    else if (bank == null)
                     {
-                        if (flag)
+                        if (nonCash)
                         {
-                            _BalanceSheet.CHQAmount -= num;
+                            _BalanceSheet.CHQAmount -= settled;
                         }
                         else
                         {
-                            _BalanceSheet.Cash -= num;
+                            _BalanceSheet.Cash -= settled;
                         }
                     }
                     else
                     {
-                        item.BankBalance -= num;
-                        _BalanceSheet.BankBalance = item.BankBalance;
+                        bank.BankBalance -= settled;
+                        _BalanceSheet.BankBalance = bank.BankBalance;
                     }
                 }
             }
             // Stock is adjusted when any line tracks inventory; AdjustStock moves only those lines.
-            bool flag5 = false;
-            foreach (OrderItems items3 in _trasaction.OrderItems)
+            bool tracksStock = false;
+            foreach (OrderItems items in _trasaction.OrderItems)
             {
-                flag5 |= items3.TrackInventory;
+                tracksStock |= items.TrackInventory;
             }
             // Hawker transactions never change stock or GSTR.
             if (_trasaction.eBusinessType != eBusinessType.Hawkers)
             {
-                if (flag5 && (binsert || _trasaction.Cancel))
+                if (tracksStock && (binsert || _trasaction.Cancel))
                 {
                     AdjustStock(ref _trasaction, ref offeringservice, ref _varientServices, StoreGuid, _Superceded);
                 }
@@ -1010,31 +1010,31 @@ namespace SELVAZO
                     UpdateGstr(ref _gstrService, ref _trasaction, ref _gs, TransactionUpdateStatus, _trasaction.Latefee, _trasaction.Settlement, _trasaction.PreviousPending);
                 }
             }
-            decimal num21 = 0M;
-            decimal num22 = 0M;
+            decimal currentAsset = 0M;
+            decimal fixedAsset = 0M;
             // Assets are rebuilt from all store variants: products at Quantity × MPP, and fixed
             // assets at Quantity × the largest of MPP, AP and DP.
             foreach (ServiceVarient varient in _varientServices.GetServicesVarients(StoreGuid, _Superceded))
             {
                 if (varient.eServiceCategoryId == eServiceCategory.Product)
                 {
-                    num21 += varient.Quantity * varient.MPP;
+                    currentAsset += varient.Quantity * varient.MPP;
                 }
                 if (varient.eServiceCategoryId == eServiceCategory.FixedAsset)
                 {
-                    num22 += varient.Quantity * Math.Max(varient.MPP, Math.Max(varient.AP, varient.DP));
+                    fixedAsset += varient.Quantity * Math.Max(varient.MPP, Math.Max(varient.AP, varient.DP));
                 }
             }
-            _BalanceSheet.FixedAsset = num22;
-            _BalanceSheet.CurrentAsset = num21;
+            _BalanceSheet.FixedAsset = fixedAsset;
+            _BalanceSheet.CurrentAsset = currentAsset;
             decimal result = 0M;
             // Var2 holds an extra amount taken off the check figure. If it does not parse, it
             // counts as 0.
             decimal.TryParse(_BalanceSheet.Var2, out result);
             // Var1 stores assets plus cash and receivables, minus liabilities, the TLP/TLRS/TLS
             // totals, sale expenses, equity and Var2, as text.
-            decimal num24 = ((((((((_BalanceSheet.FixedAsset + _BalanceSheet.CurrentAsset) + _BalanceSheet.BankBalance) + _BalanceSheet.Cash) + _BalanceSheet.CHQAmount) + _BalanceSheet.Receivables) - _BalanceSheet.Libalities) - _BalanceSheet.TLP) - _BalanceSheet.TLRS - _BalanceSheet.TLS - _BalanceSheet.SaleExpenses - _BalanceSheet.CustomerEquity - result);
-            _BalanceSheet.Var1 = num24.ToString();
+            decimal retainedEarning = ((((((((_BalanceSheet.FixedAsset + _BalanceSheet.CurrentAsset) + _BalanceSheet.BankBalance) + _BalanceSheet.Cash) + _BalanceSheet.CHQAmount) + _BalanceSheet.Receivables) - _BalanceSheet.Libalities) - _BalanceSheet.TLP) - _BalanceSheet.TLRS - _BalanceSheet.TLS - _BalanceSheet.SaleExpenses - _BalanceSheet.CustomerEquity - result);
+            _BalanceSheet.Var1 = retainedEarning.ToString();
         }
 
         /// <summary>
@@ -1097,98 +1097,98 @@ namespace SELVAZO
 
         public static void TaxOnOrderItem(bool IsIGSTApplicable, ref List<HSNTax> _ListHSN, ref Transaction _trasaction, ref ServiceVarient sv, ref OrderItems oitem, ref TaxServices _taxService)
         {
-            decimal num = 0M;
+            decimal taxRate = 0M;
             decimal iGST = 0M;
             decimal sGST = 0M;
             decimal cGST = 0M;
             decimal taxOnCess = 0M;
-            decimal num9 = 0M;
+            decimal hsnCess = 0M;
             decimal cessPercent = 0M;
             // On sales the quantity is cut down to the paid units under the buy-N-get-N offer.
             // Purchases always use the full quantity.
-            decimal num10 = _trasaction.IsSales ? GeneralHelper.QuantityBuyNGetN(oitem.Quantity, oitem.BuyN, oitem.GetN) : oitem.Quantity;
-            decimal num11 = num10;
-            oitem.TaxableQuantity = num11;
+            decimal pricedQuantity = _trasaction.IsSales ? GeneralHelper.QuantityBuyNGetN(oitem.Quantity, oitem.BuyN, oitem.GetN) : oitem.Quantity;
+            decimal taxedQuantity = pricedQuantity;
+            oitem.TaxableQuantity = taxedQuantity;
             if (_trasaction.IsSales)
             {
                 // When tax is levied on free units, tax is counted on the full quantity while the
-                // price is still counted on the paid units only. num10 is the priced count and
-                // num11 the taxed count.
+                // price is still counted on the paid units only. pricedQuantity is the priced count
+                // and taxedQuantity the taxed count.
                 if (oitem.LewyTaxOnByNGetN)
                 {
-                    num11 = oitem.Quantity;
+                    taxedQuantity = oitem.Quantity;
                 }
-                if (num10 != oitem.Quantity)
+                if (pricedQuantity != oitem.Quantity)
                 {
                     oitem.BuyNGetNOfferApplied = true;
                 }
-                oitem.TaxableQuantity = num11;
+                oitem.TaxableQuantity = taxedQuantity;
             }
-            bool flag2 = false;
-            bool flag5 = false;
+            bool hasHsn = false;
+            bool compareCess = false;
             // An item with a real HSN code takes its rates from the HSN list, and the store tax
             // slots are ignored. The text "none" in any case counts as having no HSN.
             if (!string.IsNullOrEmpty(oitem.HSN) && (oitem.HSN.ToString().ToLower() != "none"))
             {
-                GeneralHelper.FindHSNTax(_ListHSN, oitem.HSN, ref sGST, ref iGST, ref cGST, ref num9);
-                flag2 = true;
-                // flag2 is always true at this point, so this block runs for every HSN item.
-                if (flag2)
+                GeneralHelper.FindHSNTax(_ListHSN, oitem.HSN, ref sGST, ref iGST, ref cGST, ref hsnCess);
+                hasHsn = true;
+                // hasHsn is always true at this point, so this block runs for every HSN item.
+                if (hasHsn)
                 {
                     if (oitem.QuantityDesc.ToLower() == "pcs")
                     {
                         if (oitem.HSN.Equals("24021010"))
                         {
                             // Per-unit cess is quantity × rate / 1000, so 2,000 pieces at 4170
-                            // give 8,340. flag5 marks the codes where this is later compared with
+                            // give 8,340. compareCess marks the codes where this is later compared with
                             // the percentage cess.
-                            taxOnCess = num11 * 4170 / 1000.0M;
-                            flag5 = true;
+                            taxOnCess = taxedQuantity * 4170 / 1000.0M;
+                            compareCess = true;
                         }
                         if (oitem.HSN.Equals("24021020"))
                         {
-                            taxOnCess = num11 * 4170 / 1000.0M;
-                            flag5 = true;
+                            taxOnCess = taxedQuantity * 4170 / 1000.0M;
+                            compareCess = true;
                         }
                         if (oitem.HSN.Equals("24022010"))
                         {
-                            taxOnCess = num11 * 1591 / 1000.0M;
+                            taxOnCess = taxedQuantity * 1591 / 1000.0M;
                         }
                         if (oitem.HSN.Equals("24022020"))
                         {
-                            taxOnCess = num11 * 2876 / 1000.0M;
+                            taxOnCess = taxedQuantity * 2876 / 1000.0M;
                         }
                         if (oitem.HSN.Equals("24022030"))
                         {
-                            taxOnCess = num11 * 1591 / 1000.0M;
+                            taxOnCess = taxedQuantity * 1591 / 1000.0M;
                         }
                         if (oitem.HSN.Equals("24022040"))
                         {
-                            taxOnCess = num11 * 2126 / 1000.0M;
+                            taxOnCess = taxedQuantity * 2126 / 1000.0M;
                         }
                         if (oitem.HSN.Equals("24022050"))
                         {
-                            taxOnCess = num11 * 2876 / 1000.0M;
+                            taxOnCess = taxedQuantity * 2876 / 1000.0M;
                         }
                         // These two codes get a per-unit cess only when the HSN table also gives a
                         // percentage cess.
-                        if (oitem.HSN.Equals("24022090") && (num9 > 0M))
+                        if (oitem.HSN.Equals("24022090") && (hsnCess > 0M))
                         {
-                            taxOnCess = num11 * 4170 / 1000.0M;
+                            taxOnCess = taxedQuantity * 4170 / 1000.0M;
                         }
-                        if (oitem.HSN.Equals("24029010") && (num9 > 0M))
+                        if (oitem.HSN.Equals("24029010") && (hsnCess > 0M))
                         {
-                            taxOnCess = num11 * 4006 / 1000.0M;
+                            taxOnCess = taxedQuantity * 4006 / 1000.0M;
                         }
                         if (oitem.HSN.Equals("24029020"))
                         {
-                            taxOnCess = num11 * 4006 / 1000.0M;
-                            flag5 = true;
+                            taxOnCess = taxedQuantity * 4006 / 1000.0M;
+                            compareCess = true;
                         }
                         if (oitem.HSN.Equals("24029090"))
                         {
-                            taxOnCess = num11 * 4006 / 1000.0M;
-                            flag5 = true;
+                            taxOnCess = taxedQuantity * 4006 / 1000.0M;
+                            compareCess = true;
                         }
                     }
                     if (oitem.QuantityDesc.ToLower() == "ton")
@@ -1197,21 +1197,21 @@ namespace SELVAZO
                         {
                             // For these codes the per-unit cess is charged per ton: 3 tons give
                             // 1,200.
-                            taxOnCess = num11 * 400;
+                            taxOnCess = taxedQuantity * 400;
                         }
                         if (oitem.HSN.Equals("2702"))
                         {
-                            taxOnCess = num11 * 400;
+                            taxOnCess = taxedQuantity * 400;
                         }
                         if (oitem.HSN.Equals("2703"))
                         {
-                            taxOnCess = num11 * 400;
+                            taxOnCess = taxedQuantity * 400;
                         }
                     }
                 }
                 // Inter-state supply puts IGST in slot 1 and cess in slot 2. Intra-state puts SGST
                 // in slot 1, CGST in slot 2 and cess in slot 3. The cess percent is not added to
-                // num, so it stays out of the base rate.
+                // taxRate, so it stays out of the base rate.
                 if (IsIGSTApplicable)
                 {
                     if (iGST > 0)
@@ -1223,13 +1223,13 @@ namespace SELVAZO
                         oitem.Tax1Cess2 = 0;
                         oitem.Tax1Cess1Name = "";
                         oitem.Tax1Cess2Name = "";
-                        num += oitem.Percent1;
+                        taxRate += oitem.Percent1;
                     }
-                    if (num9 > 0)
+                    if (hsnCess > 0)
                     {
                         oitem.Tax2Name = "Cess";
                         oitem.Tax2TypeName = "Cess";
-                        oitem.Percent2 = num9;
+                        oitem.Percent2 = hsnCess;
                         oitem.Tax2Cess1 = 0;
                         oitem.Tax2Cess2 = 0;
                         oitem.Tax2Cess1Name = "";
@@ -1247,7 +1247,7 @@ namespace SELVAZO
                         oitem.Tax1Cess2 = 0;
                         oitem.Tax1Cess1Name = "";
                         oitem.Tax1Cess2Name = "";
-                        num += oitem.Percent1;
+                        taxRate += oitem.Percent1;
                     }
                     if (cGST > 0)
                     {
@@ -1258,13 +1258,13 @@ namespace SELVAZO
                         oitem.Tax2Cess2 = 0;
                         oitem.Tax2Cess1Name = "";
                         oitem.Tax2Cess2Name = "";
-                        num += oitem.Percent2;
+                        taxRate += oitem.Percent2;
                     }
-                    if (num9 > 0)
+                    if (hsnCess > 0)
                     {
                         oitem.Tax3Name = "Cess";
                         oitem.Tax3TypeName = "Cess";
-                        oitem.Percent3 = num9;
+                        oitem.Percent3 = hsnCess;
                         oitem.Tax3Cess1 = 0;
                         oitem.Tax3Cess2 = 0;
                         oitem.Tax3Cess1Name = "";
@@ -1279,17 +1279,17 @@ namespace SELVAZO
                 // purchases, and the other way round.
                 if (sv.Tax1 != Guid.Empty)
                 {
-                    Tax tax = _taxService.GetTax(sv.Tax1.ToString());
-                    if (_trasaction.IsSales == tax.OnSale)
+                    Tax tax1 = _taxService.GetTax(sv.Tax1.ToString());
+                    if (_trasaction.IsSales == tax1.OnSale)
                     {
-                        oitem.Tax1Name = tax.Name;
-                        oitem.Tax1TypeName = tax.TypeName;
-                        oitem.Percent1 = tax.Percent;
-                        oitem.Tax1Cess1 = tax.Cess1Percent;
-                        oitem.Tax1Cess2 = tax.Cess2percent;
-                        oitem.Tax1Cess1Name = tax.Cess1;
-                        oitem.Tax1Cess2Name = tax.Cess2;
-                        num += (tax.Percent + tax.Cess1Percent) + tax.Cess2percent;
+                        oitem.Tax1Name = tax1.Name;
+                        oitem.Tax1TypeName = tax1.TypeName;
+                        oitem.Percent1 = tax1.Percent;
+                        oitem.Tax1Cess1 = tax1.Cess1Percent;
+                        oitem.Tax1Cess2 = tax1.Cess2percent;
+                        oitem.Tax1Cess1Name = tax1.Cess1;
+                        oitem.Tax1Cess2Name = tax1.Cess2;
+                        taxRate += (tax1.Percent + tax1.Cess1Percent) + tax1.Cess2percent;
                     }
                 }
                 if (sv.Tax2 != Guid.Empty)
@@ -1304,7 +1304,7 @@ namespace SELVAZO
                         oitem.Tax2Cess2 = tax2.Cess2percent;
                         oitem.Tax2Cess1Name = tax2.Cess1;
                         oitem.Tax2Cess2Name = tax2.Cess2;
-                        num += (tax2.Percent + tax2.Cess1Percent) + tax2.Cess2percent;
+                        taxRate += (tax2.Percent + tax2.Cess1Percent) + tax2.Cess2percent;
                     }
                 }
                 if (sv.Tax3 != Guid.Empty)
@@ -1319,7 +1319,7 @@ namespace SELVAZO
                         oitem.Tax3Cess2 = tax3.Cess2percent;
                         oitem.Tax3Cess1Name = tax3.Cess1;
                         oitem.Tax3Cess2Name = tax3.Cess2;
-                        num += (tax3.Percent + tax3.Cess1Percent) + tax3.Cess2percent;
+                        taxRate += (tax3.Percent + tax3.Cess1Percent) + tax3.Cess2percent;
                     }
                 }
                 if (sv.Tax4 != Guid.Empty)
@@ -1334,117 +1334,117 @@ namespace SELVAZO
                         oitem.Tax4Cess2 = tax4.Cess2percent;
                         oitem.Tax4Cess1Name = tax4.Cess1;
                         oitem.Tax4Cess2Name = tax4.Cess2;
-                        num += (tax4.Percent + tax4.Cess1Percent) + tax4.Cess2percent;
+                        taxRate += (tax4.Percent + tax4.Cess1Percent) + tax4.Cess2percent;
                     }
                 }
                 if (sv.Tax1P != Guid.Empty)
                 {
-                    Tax tax5 = _taxService.GetTax(sv.Tax1P.ToString());
-                    if (_trasaction.IsSales == tax5.OnSale)
+                    Tax tax1P = _taxService.GetTax(sv.Tax1P.ToString());
+                    if (_trasaction.IsSales == tax1P.OnSale)
                     {
-                        oitem.Tax1Name = tax5.Name;
-                        oitem.Tax1TypeName = tax5.TypeName;
-                        oitem.Percent1 = tax5.Percent;
-                        oitem.Tax1Cess1 = tax5.Cess1Percent;
-                        oitem.Tax1Cess2 = tax5.Cess2percent;
-                        oitem.Tax1Cess1Name = tax5.Cess1;
-                        oitem.Tax1Cess2Name = tax5.Cess2;
-                        num += (tax5.Percent + tax5.Cess1Percent) + tax5.Cess2percent;
+                        oitem.Tax1Name = tax1P.Name;
+                        oitem.Tax1TypeName = tax1P.TypeName;
+                        oitem.Percent1 = tax1P.Percent;
+                        oitem.Tax1Cess1 = tax1P.Cess1Percent;
+                        oitem.Tax1Cess2 = tax1P.Cess2percent;
+                        oitem.Tax1Cess1Name = tax1P.Cess1;
+                        oitem.Tax1Cess2Name = tax1P.Cess2;
+                        taxRate += (tax1P.Percent + tax1P.Cess1Percent) + tax1P.Cess2percent;
                     }
                 }
                 if (sv.Tax2P != Guid.Empty)
                 {
-                    Tax tax6 = _taxService.GetTax(sv.Tax2P.ToString());
-                    if (_trasaction.IsSales == tax6.OnSale)
+                    Tax tax2P = _taxService.GetTax(sv.Tax2P.ToString());
+                    if (_trasaction.IsSales == tax2P.OnSale)
                     {
-                        oitem.Tax2Name = tax6.Name;
-                        oitem.Tax2TypeName = tax6.TypeName;
-                        oitem.Percent2 = tax6.Percent;
-                        oitem.Tax2Cess1 = tax6.Cess1Percent;
-                        oitem.Tax2Cess2 = tax6.Cess2percent;
-                        oitem.Tax2Cess1Name = tax6.Cess1;
-                        oitem.Tax2Cess2Name = tax6.Cess2;
-                        num += (tax6.Percent + tax6.Cess1Percent) + tax6.Cess2percent;
+                        oitem.Tax2Name = tax2P.Name;
+                        oitem.Tax2TypeName = tax2P.TypeName;
+                        oitem.Percent2 = tax2P.Percent;
+                        oitem.Tax2Cess1 = tax2P.Cess1Percent;
+                        oitem.Tax2Cess2 = tax2P.Cess2percent;
+                        oitem.Tax2Cess1Name = tax2P.Cess1;
+                        oitem.Tax2Cess2Name = tax2P.Cess2;
+                        taxRate += (tax2P.Percent + tax2P.Cess1Percent) + tax2P.Cess2percent;
                     }
                 }
                 if (sv.Tax3P != Guid.Empty)
                 {
-                    Tax tax7 = _taxService.GetTax(sv.Tax3P.ToString());
-                    if (_trasaction.IsSales == tax7.OnSale)
+                    Tax tax3P = _taxService.GetTax(sv.Tax3P.ToString());
+                    if (_trasaction.IsSales == tax3P.OnSale)
                     {
-                        oitem.Tax3Name = tax7.Name;
-                        oitem.Tax3TypeName = tax7.TypeName;
-                        oitem.Percent3 = tax7.Percent;
-                        oitem.Tax3Cess1 = tax7.Cess1Percent;
-                        oitem.Tax3Cess2 = tax7.Cess2percent;
-                        oitem.Tax3Cess1Name = tax7.Cess1;
-                        oitem.Tax3Cess2Name = tax7.Cess2;
-                        num += (tax7.Percent + tax7.Cess1Percent) + tax7.Cess2percent;
+                        oitem.Tax3Name = tax3P.Name;
+                        oitem.Tax3TypeName = tax3P.TypeName;
+                        oitem.Percent3 = tax3P.Percent;
+                        oitem.Tax3Cess1 = tax3P.Cess1Percent;
+                        oitem.Tax3Cess2 = tax3P.Cess2percent;
+                        oitem.Tax3Cess1Name = tax3P.Cess1;
+                        oitem.Tax3Cess2Name = tax3P.Cess2;
+                        taxRate += (tax3P.Percent + tax3P.Cess1Percent) + tax3P.Cess2percent;
                     }
                 }
                 if (sv.Tax4P != Guid.Empty)
                 {
-                    Tax tax8 = _taxService.GetTax(sv.Tax4P.ToString());
-                    if (_trasaction.IsSales == tax8.OnSale)
+                    Tax tax4P = _taxService.GetTax(sv.Tax4P.ToString());
+                    if (_trasaction.IsSales == tax4P.OnSale)
                     {
-                        oitem.Tax4Name = tax8.Name;
-                        oitem.Tax4TypeName = tax8.TypeName;
-                        oitem.Percent4 = tax8.Percent;
-                        oitem.Tax4Cess1 = tax8.Cess1Percent;
-                        oitem.Tax4Cess2 = tax8.Cess2percent;
-                        oitem.Tax4Cess1Name = tax8.Cess1;
-                        oitem.Tax4Cess2Name = tax8.Cess2;
-                        num += (tax8.Percent + tax8.Cess1Percent) + tax8.Cess2percent;
+                        oitem.Tax4Name = tax4P.Name;
+                        oitem.Tax4TypeName = tax4P.TypeName;
+                        oitem.Percent4 = tax4P.Percent;
+                        oitem.Tax4Cess1 = tax4P.Cess1Percent;
+                        oitem.Tax4Cess2 = tax4P.Cess2percent;
+                        oitem.Tax4Cess1Name = tax4P.Cess1;
+                        oitem.Tax4Cess2Name = tax4P.Cess2;
+                        taxRate += (tax4P.Percent + tax4P.Cess1Percent) + tax4P.Cess2percent;
                     }
                 }
             }
-            // oitem.Tax holds the rate before any cess from the search. num may still grow below,
+            // oitem.Tax holds the rate before any cess from the search. taxRate may still grow below,
             // so unit-price back-calculation can use a larger rate than oitem.Tax.
-            oitem.Tax = num;
-            if ((taxOnCess > 0M) && flag2)
+            oitem.Tax = taxRate;
+            if ((taxOnCess > 0M) && hasHsn)
             {
-                decimal num22 = (oitem.SP > 0M) ? oitem.SP : oitem.MRP;
-                decimal num23 = (num22 * num10) / 4M;
-                decimal num24 = 0M;
+                decimal price = (oitem.SP > 0M) ? oitem.SP : oitem.MRP;
+                decimal trialGross = (price * pricedQuantity) / 4M;
+                decimal net = 0M;
                 if (_trasaction.bTaxInclusive)
                 {
                     // Tax-inclusive cess is found by search: start at a quarter of the gross price
                     // and step up by 5 until the rebuilt gross (net + GST + cess) lands within 5
                     // of the price (SP, or MRP when SP is 0) × taxable count, stopping after
                     // 1,000,000 steps at most.
-                    for (int i = 0; i < 0xf4240; i++)
+                    for (int i = 0; i < 1000000; i++)
                     {
-                        num24 = num23 - ((num23 * oitem.Discount) / 100M);
-                        // When flag5 is set, cess is the larger of the percentage cess and the
+                        net = trialGross - ((trialGross * oitem.Discount) / 100M);
+                        // When compareCess is set, cess is the larger of the percentage cess and the
                         // per-unit amount; otherwise it is the per-unit amount plus 5% of the net.
-                        decimal num25 = flag5 ? Math.Max((num24 * num9) / 100, taxOnCess) : (taxOnCess + (((num24 * 5) / 100)));
-                        decimal num26 = (num24 + ((num24 * num) / 100M)) + num25;
-                        num23 += 5M;
-                        if (Math.Abs((decimal)(num26 - (num22 * num10))) <= 5M)
+                        decimal cess = compareCess ? Math.Max((net * hsnCess) / 100, taxOnCess) : (taxOnCess + (((net * 5) / 100)));
+                        decimal rebuiltGross = (net + ((net * taxRate) / 100M)) + cess;
+                        trialGross += 5M;
+                        if (Math.Abs((decimal)(rebuiltGross - (price * pricedQuantity))) <= 5M)
                         {
                             break;
                         }
                     }
                     // The cess percent is taken from whatever net the search ended on: (gross −
                     // GST − net) × 100 / net. A net of 0 here throws a divide-by-zero.
-                    cessPercent = GeneralHelper.Round(((((num22 * num10) - ((num24 * num) / 100M)) - num24) * 100M) / num24);
+                    cessPercent = GeneralHelper.Round(((((price * pricedQuantity) - ((net * taxRate) / 100M)) - net) * 100M) / net);
                     // A result above the total tax rate or below zero is replaced by the HSN table
-                    // cess rate num9.
+                    // cess rate hsnCess.
                     if ((cessPercent > oitem.Tax) || (cessPercent < 0M))
                     {
-                        cessPercent = num9;
+                        cessPercent = hsnCess;
                     }
                     // Under IGST the cess sits in slot 2; otherwise it goes in slot 3, after SGST
                     // and CGST.
                     if ((iGST > 0M) && IsIGSTApplicable)
                     {
                         oitem.Percent2 = cessPercent;
-                        num += oitem.Percent2;
+                        taxRate += oitem.Percent2;
                     }
                     else
                     {
                         oitem.Percent3 = cessPercent;
-                        num += oitem.Percent3;
+                        taxRate += oitem.Percent3;
                     }
                 }
             }
@@ -1456,12 +1456,12 @@ namespace SELVAZO
                     {
                         // Tax-inclusive: unit price = discounted gross × 100 / (100 + rate). For
                         // example, SP 118, no discount, 18% gives 100.
-                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * (oitem.SP - ((oitem.SP * oitem.Discount) / 100M))) / (100M + num))) : GeneralHelper.Round(oitem.SP - ((oitem.SP * oitem.Discount) / 100M));
+                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * (oitem.SP - ((oitem.SP * oitem.Discount) / 100M))) / (100M + taxRate))) : GeneralHelper.Round(oitem.SP - ((oitem.SP * oitem.Discount) / 100M));
                         oitem.UD = GeneralHelper.Round((decimal)((oitem.SP * oitem.Discount) / 100M));
                     }
                     else
                     {
-                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * (oitem.MRP - ((oitem.MRP * oitem.Discount) / 100M))) / (100M + num))) : GeneralHelper.Round(oitem.MRP - ((oitem.MRP * oitem.Discount) / 100M));
+                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * (oitem.MRP - ((oitem.MRP * oitem.Discount) / 100M))) / (100M + taxRate))) : GeneralHelper.Round(oitem.MRP - ((oitem.MRP * oitem.Discount) / 100M));
                         oitem.UD = GeneralHelper.Round((decimal)((oitem.MRP * oitem.Discount) / 100M));
                     }
                 }
@@ -1469,19 +1469,19 @@ namespace SELVAZO
                 {
                     // Without seller discount the unit price is taken from the undiscounted gross;
                     // the discount is carried only in UD.
-                    oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * oitem.SP) / (100M + num))) : oitem.SP;
+                    oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * oitem.SP) / (100M + taxRate))) : oitem.SP;
                     oitem.UD = GeneralHelper.Round((decimal)((oitem.SP * oitem.Discount) / 100M));
                 }
                 else
                 {
-                    oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * oitem.MRP) / (100M + num))) : oitem.MRP;
+                    oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * oitem.MRP) / (100M + taxRate))) : oitem.MRP;
                     oitem.UD = GeneralHelper.Round((decimal)((oitem.MRP * oitem.Discount) / 100M));
                 }
             }
             else
             {
                 // Purchases price on MPP and ignore SP and MRP.
-                oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * oitem.MPP) / (100M + num))) : oitem.MPP;
+                oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * oitem.MPP) / (100M + taxRate))) : oitem.MPP;
                 oitem.UD = GeneralHelper.Round((decimal)((oitem.MPP * oitem.Discount) / 100M));
             }
             if (oitem.Percent1 > 0M)
@@ -1515,39 +1515,39 @@ namespace SELVAZO
                 oitem.UTA_Tax4Cess2 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax4Cess2) / 100M));
             }
             oitem.UTA = GeneralHelper.Round((decimal)(((((((((((((oitem.UTA_Tax1 + oitem.UTA_Tax2) + oitem.UTA_Tax3) + oitem.UTA_Tax4) + oitem.UTA_Tax1Cess1) + oitem.UTA_Tax2Cess1) + oitem.UTA_Tax3Cess1) + oitem.UTA_Tax4Cess1) + oitem.UTA_Tax1Cess2) + oitem.UTA_Tax2Cess2) + oitem.UTA_Tax3Cess2) + oitem.UTA_Tax4Cess2))));
-            decimal num27 = (oitem.SP > 0M) ? oitem.SP : oitem.MRP;
-            num27 = _trasaction.IsSales ? num27 : oitem.MPP;
+            decimal unitPrice = (oitem.SP > 0M) ? oitem.SP : oitem.MRP;
+            unitPrice = _trasaction.IsSales ? unitPrice : oitem.MPP;
             // Tax-inclusive prices reset UP to gross minus rounded tax (and discount), so that UP
             // + UTA (+ UD) adds up exactly to the gross again.
             if (_trasaction.bTaxInclusive)
             {
                 if (oitem.DiscountByseller)
                 {
-                    oitem.UP = (num27 - oitem.UD) - oitem.UTA;
+                    oitem.UP = (unitPrice - oitem.UD) - oitem.UTA;
                 }
                 else
                 {
-                    oitem.UP = num27 - oitem.UTA;
+                    oitem.UP = unitPrice - oitem.UTA;
                 }
             }
             if (_trasaction.IsSales)
             {
-                string str5 = GeneralHelper.QuantityBuyNGetNMessage(oitem.Quantity, oitem.BuyN, oitem.GetN);
-                if (!string.IsNullOrEmpty(str5))
+                string offerMessage = GeneralHelper.QuantityBuyNGetNMessage(oitem.Quantity, oitem.BuyN, oitem.GetN);
+                if (!string.IsNullOrEmpty(offerMessage))
                 {
                     // This shows a modal warning box during the calculation, so the method must
                     // run on the UI thread.
-                    MessageBox.Show(str5, "Warning");
+                    MessageBox.Show(offerMessage, "Warning");
                 }
                 // The total discount counts the unit discount on every unit, the price of free
                 // units, and the tax of untaxed free units.
-                oitem.TD = (GeneralHelper.Round(oitem.UD * oitem.Quantity) + ((oitem.Quantity - num10) * oitem.UP)) + ((oitem.Quantity - num11) * oitem.UTA);
-                oitem.TTA = GeneralHelper.Round((decimal)(oitem.UTA * num11));
+                oitem.TD = (GeneralHelper.Round(oitem.UD * oitem.Quantity) + ((oitem.Quantity - pricedQuantity) * oitem.UP)) + ((oitem.Quantity - taxedQuantity) * oitem.UTA);
+                oitem.TTA = GeneralHelper.Round((decimal)(oitem.UTA * taxedQuantity));
                 if (oitem.DiscountByseller)
                 {
                     // Seller-discount totals exclude UD because UP already has the discount taken
                     // out.
-                    oitem.TP = GeneralHelper.Round((decimal)(((oitem.UP + oitem.UTA) * oitem.Quantity) - (((oitem.Quantity - num10) * oitem.UP) + ((oitem.Quantity - num11) * oitem.UTA))));
+                    oitem.TP = GeneralHelper.Round((decimal)(((oitem.UP + oitem.UTA) * oitem.Quantity) - (((oitem.Quantity - pricedQuantity) * oitem.UP) + ((oitem.Quantity - taxedQuantity) * oitem.UTA))));
                 }
                 else
                 {
@@ -1556,13 +1556,13 @@ namespace SELVAZO
             }
             else
             {
-                oitem.TD = (GeneralHelper.Round(oitem.UD * num10) + ((oitem.Quantity - num10) * oitem.UP)) + ((oitem.Quantity - num11) * oitem.UTA);
-                oitem.TTA = GeneralHelper.Round((decimal)(oitem.UTA * num10));
+                oitem.TD = (GeneralHelper.Round(oitem.UD * pricedQuantity) + ((oitem.Quantity - pricedQuantity) * oitem.UP)) + ((oitem.Quantity - taxedQuantity) * oitem.UTA);
+                oitem.TTA = GeneralHelper.Round((decimal)(oitem.UTA * pricedQuantity));
                 oitem.TP = GeneralHelper.Round((decimal)(((oitem.UP + oitem.UTA) * oitem.Quantity) - oitem.TD));
             }
             // GST cess is worked out on the taxed quantity with the final cess percent. It stays 0
             // unless the tax-inclusive search ran.
-            oitem.GSTCess = GeneralHelper.Round((decimal)(((oitem.UP * num11) * cessPercent) / 100M));
+            oitem.GSTCess = GeneralHelper.Round((decimal)(((oitem.UP * taxedQuantity) * cessPercent) / 100M));
             if (oitem.SaleCommisionIsIncome)
             {
                 // Commission on the line total is booked either as income (TISC) or as expense
@@ -1573,11 +1573,11 @@ namespace SELVAZO
             {
                 oitem.TE = (oitem.TP * oitem.SaleCommision) / 100M;
             }
-            decimal num29 = (oitem.TE * num) / 100M;
+            decimal taxOnExpense = (oitem.TE * taxRate) / 100M;
             // The taxable value leaves out the commission expense, and the tax on that expense is
             // taken out of total tax.
-            oitem.TTV = (oitem.UP * num11) - oitem.TE;
-            oitem.TTTP = oitem.TTA - num29;
+            oitem.TTV = (oitem.UP * taxedQuantity) - oitem.TE;
+            oitem.TTTP = oitem.TTA - taxOnExpense;
         }
     }
 }
