@@ -1420,7 +1420,7 @@ namespace SELVAZO
                         decimal cess = compareCess ? Math.Max((net * hsnCess) / 100, taxOnCess) : (taxOnCess + (((net * 5) / 100)));
                         decimal rebuiltGross = (net + ((net * taxRate) / 100M)) + cess;
                         trialGross += 5M;
-                        if (Math.Abs((decimal)(rebuiltGross - (price * pricedQuantity))) <= 5M)
+                        if (Math.Abs(rebuiltGross - (price * pricedQuantity)) <= 5M)
                         {
                             break;
                         }
@@ -1456,65 +1456,65 @@ namespace SELVAZO
                     {
                         // Tax-inclusive: unit price = discounted gross × 100 / (100 + rate). For
                         // example, SP 118, no discount, 18% gives 100.
-                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * (oitem.SP - ((oitem.SP * oitem.Discount) / 100M))) / (100M + taxRate))) : GeneralHelper.Round(oitem.SP - ((oitem.SP * oitem.Discount) / 100M));
-                        oitem.UD = GeneralHelper.Round((decimal)((oitem.SP * oitem.Discount) / 100M));
+                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((100M * (oitem.SP - ((oitem.SP * oitem.Discount) / 100M))) / (100M + taxRate)) : GeneralHelper.Round(oitem.SP - ((oitem.SP * oitem.Discount) / 100M));
+                        oitem.UD = GeneralHelper.Round((oitem.SP * oitem.Discount) / 100M);
                     }
                     else
                     {
-                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * (oitem.MRP - ((oitem.MRP * oitem.Discount) / 100M))) / (100M + taxRate))) : GeneralHelper.Round(oitem.MRP - ((oitem.MRP * oitem.Discount) / 100M));
-                        oitem.UD = GeneralHelper.Round((decimal)((oitem.MRP * oitem.Discount) / 100M));
+                        oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((100M * (oitem.MRP - ((oitem.MRP * oitem.Discount) / 100M))) / (100M + taxRate)) : GeneralHelper.Round(oitem.MRP - ((oitem.MRP * oitem.Discount) / 100M));
+                        oitem.UD = GeneralHelper.Round((oitem.MRP * oitem.Discount) / 100M);
                     }
                 }
                 else if (oitem.SP > 0M)
                 {
                     // Without seller discount the unit price is taken from the undiscounted gross;
                     // the discount is carried only in UD.
-                    oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * oitem.SP) / (100M + taxRate))) : oitem.SP;
-                    oitem.UD = GeneralHelper.Round((decimal)((oitem.SP * oitem.Discount) / 100M));
+                    oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((100M * oitem.SP) / (100M + taxRate)) : oitem.SP;
+                    oitem.UD = GeneralHelper.Round((oitem.SP * oitem.Discount) / 100M);
                 }
                 else
                 {
-                    oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * oitem.MRP) / (100M + taxRate))) : oitem.MRP;
-                    oitem.UD = GeneralHelper.Round((decimal)((oitem.MRP * oitem.Discount) / 100M));
+                    oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((100M * oitem.MRP) / (100M + taxRate)) : oitem.MRP;
+                    oitem.UD = GeneralHelper.Round((oitem.MRP * oitem.Discount) / 100M);
                 }
             }
             else
             {
                 // Purchases price on MPP and ignore SP and MRP.
-                oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((decimal)((100M * oitem.MPP) / (100M + taxRate))) : oitem.MPP;
-                oitem.UD = GeneralHelper.Round((decimal)((oitem.MPP * oitem.Discount) / 100M));
+                oitem.UP = _trasaction.bTaxInclusive ? GeneralHelper.Round((100M * oitem.MPP) / (100M + taxRate)) : oitem.MPP;
+                oitem.UD = GeneralHelper.Round((oitem.MPP * oitem.Discount) / 100M);
             }
             if (oitem.Percent1 > 0M)
             {
                 oitem.UTA_Tax1Name = oitem.Tax1Name;
                 // Each slot's tax and its two cesses are worked out on the unit price and rounded
                 // separately. UTA is their total.
-                oitem.UTA_Tax1 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Percent1) / 100M));
-                oitem.UTA_Tax1Cess1 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax1Cess1) / 100M));
-                oitem.UTA_Tax1Cess2 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax1Cess2) / 100M));
+                oitem.UTA_Tax1 = GeneralHelper.Round((oitem.UP * oitem.Percent1) / 100M);
+                oitem.UTA_Tax1Cess1 = GeneralHelper.Round((oitem.UP * oitem.Tax1Cess1) / 100M);
+                oitem.UTA_Tax1Cess2 = GeneralHelper.Round((oitem.UP * oitem.Tax1Cess2) / 100M);
             }
             if (oitem.Percent2 > 0M)
             {
                 oitem.UTA_Tax2Name = oitem.Tax2Name;
-                oitem.UTA_Tax2 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Percent2) / 100M));
-                oitem.UTA_Tax2Cess1 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax2Cess1) / 100M));
-                oitem.UTA_Tax2Cess2 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax2Cess2) / 100M));
+                oitem.UTA_Tax2 = GeneralHelper.Round((oitem.UP * oitem.Percent2) / 100M);
+                oitem.UTA_Tax2Cess1 = GeneralHelper.Round((oitem.UP * oitem.Tax2Cess1) / 100M);
+                oitem.UTA_Tax2Cess2 = GeneralHelper.Round((oitem.UP * oitem.Tax2Cess2) / 100M);
             }
             if (oitem.Percent3 > 0M)
             {
                 oitem.UTA_Tax3Name = oitem.Tax3Name;
-                oitem.UTA_Tax3 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Percent3) / 100M));
-                oitem.UTA_Tax3Cess1 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax3Cess1) / 100M));
-                oitem.UTA_Tax3Cess2 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax3Cess2) / 100M));
+                oitem.UTA_Tax3 = GeneralHelper.Round((oitem.UP * oitem.Percent3) / 100M);
+                oitem.UTA_Tax3Cess1 = GeneralHelper.Round((oitem.UP * oitem.Tax3Cess1) / 100M);
+                oitem.UTA_Tax3Cess2 = GeneralHelper.Round((oitem.UP * oitem.Tax3Cess2) / 100M);
             }
             if (oitem.Percent4 > 0M)
             {
                 oitem.UTA_Tax4Name = oitem.Tax4Name;
-                oitem.UTA_Tax4 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Percent4) / 100M));
-                oitem.UTA_Tax4Cess1 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax4Cess1) / 100M));
-                oitem.UTA_Tax4Cess2 = GeneralHelper.Round((decimal)((oitem.UP * oitem.Tax4Cess2) / 100M));
+                oitem.UTA_Tax4 = GeneralHelper.Round((oitem.UP * oitem.Percent4) / 100M);
+                oitem.UTA_Tax4Cess1 = GeneralHelper.Round((oitem.UP * oitem.Tax4Cess1) / 100M);
+                oitem.UTA_Tax4Cess2 = GeneralHelper.Round((oitem.UP * oitem.Tax4Cess2) / 100M);
             }
-            oitem.UTA = GeneralHelper.Round((decimal)(((((((((((((oitem.UTA_Tax1 + oitem.UTA_Tax2) + oitem.UTA_Tax3) + oitem.UTA_Tax4) + oitem.UTA_Tax1Cess1) + oitem.UTA_Tax2Cess1) + oitem.UTA_Tax3Cess1) + oitem.UTA_Tax4Cess1) + oitem.UTA_Tax1Cess2) + oitem.UTA_Tax2Cess2) + oitem.UTA_Tax3Cess2) + oitem.UTA_Tax4Cess2))));
+            oitem.UTA = GeneralHelper.Round(((((((((((((oitem.UTA_Tax1 + oitem.UTA_Tax2) + oitem.UTA_Tax3) + oitem.UTA_Tax4) + oitem.UTA_Tax1Cess1) + oitem.UTA_Tax2Cess1) + oitem.UTA_Tax3Cess1) + oitem.UTA_Tax4Cess1) + oitem.UTA_Tax1Cess2) + oitem.UTA_Tax2Cess2) + oitem.UTA_Tax3Cess2) + oitem.UTA_Tax4Cess2)));
             decimal unitPrice = (oitem.SP > 0M) ? oitem.SP : oitem.MRP;
             unitPrice = _trasaction.IsSales ? unitPrice : oitem.MPP;
             // Tax-inclusive prices reset UP to gross minus rounded tax (and discount), so that UP
@@ -1542,27 +1542,27 @@ namespace SELVAZO
                 // The total discount counts the unit discount on every unit, the price of free
                 // units, and the tax of untaxed free units.
                 oitem.TD = (GeneralHelper.Round(oitem.UD * oitem.Quantity) + ((oitem.Quantity - pricedQuantity) * oitem.UP)) + ((oitem.Quantity - taxedQuantity) * oitem.UTA);
-                oitem.TTA = GeneralHelper.Round((decimal)(oitem.UTA * taxedQuantity));
+                oitem.TTA = GeneralHelper.Round(oitem.UTA * taxedQuantity);
                 if (oitem.DiscountByseller)
                 {
                     // Seller-discount totals exclude UD because UP already has the discount taken
                     // out.
-                    oitem.TP = GeneralHelper.Round((decimal)(((oitem.UP + oitem.UTA) * oitem.Quantity) - (((oitem.Quantity - pricedQuantity) * oitem.UP) + ((oitem.Quantity - taxedQuantity) * oitem.UTA))));
+                    oitem.TP = GeneralHelper.Round(((oitem.UP + oitem.UTA) * oitem.Quantity) - (((oitem.Quantity - pricedQuantity) * oitem.UP) + ((oitem.Quantity - taxedQuantity) * oitem.UTA)));
                 }
                 else
                 {
-                    oitem.TP = GeneralHelper.Round((decimal)(((oitem.UP + oitem.UTA) * oitem.Quantity) - oitem.TD));
+                    oitem.TP = GeneralHelper.Round(((oitem.UP + oitem.UTA) * oitem.Quantity) - oitem.TD);
                 }
             }
             else
             {
                 oitem.TD = (GeneralHelper.Round(oitem.UD * pricedQuantity) + ((oitem.Quantity - pricedQuantity) * oitem.UP)) + ((oitem.Quantity - taxedQuantity) * oitem.UTA);
-                oitem.TTA = GeneralHelper.Round((decimal)(oitem.UTA * pricedQuantity));
-                oitem.TP = GeneralHelper.Round((decimal)(((oitem.UP + oitem.UTA) * oitem.Quantity) - oitem.TD));
+                oitem.TTA = GeneralHelper.Round(oitem.UTA * pricedQuantity);
+                oitem.TP = GeneralHelper.Round(((oitem.UP + oitem.UTA) * oitem.Quantity) - oitem.TD);
             }
             // GST cess is worked out on the taxed quantity with the final cess percent. It stays 0
             // unless the tax-inclusive search ran.
-            oitem.GSTCess = GeneralHelper.Round((decimal)(((oitem.UP * taxedQuantity) * cessPercent) / 100M));
+            oitem.GSTCess = GeneralHelper.Round(((oitem.UP * taxedQuantity) * cessPercent) / 100M);
             if (oitem.SaleCommisionIsIncome)
             {
                 // Commission on the line total is booked either as income (TISC) or as expense
