@@ -372,11 +372,11 @@ namespace SELVAZO.SERVICES
                         if (SalesHSN.ToLower() != "none")
                         {
                             bool foundChar = false;
-                            foreach (HSNTax htexmdl in Listhsn)
+                            foreach (HSNTax hsn in Listhsn)
                             {
                                 // Only the stored number is lower-cased, so a sheet value holding
                                 // capital letters never matches.
-                                if (htexmdl.HSNNO.ToString().ToLower().Equals(SalesHSN))
+                                if (hsn.HSNNO.ToString().ToLower().Equals(SalesHSN))
                                 {
                                     foundChar = true;
                                     break;
@@ -396,9 +396,9 @@ namespace SELVAZO.SERVICES
                         if (PurchaseHSN.ToLower() != "none")
                         {
                             bool foundChar = false;
-                            foreach (HSNTax htexmdl in Listhsn)
+                            foreach (HSNTax hsn in Listhsn)
                             {
-                                if (htexmdl.HSNNO.ToString().ToLower().Equals(PurchaseHSN))
+                                if (hsn.HSNNO.ToString().ToLower().Equals(PurchaseHSN))
                                 {
                                     foundChar = true;
                                     break;

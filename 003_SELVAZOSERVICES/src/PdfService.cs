@@ -1151,42 +1151,42 @@ namespace SELVAZO.SERVICES
 
                     // Within the same place, TTA is split into two rounded halves; otherwise all
                     // of TTA goes to IGST. A TTA of 18 gives 9 and 9, or 18 under IGST alone.
-                    decimal _siterate = GeneralHelper.Round(_itm.TTA / 2);
-                    decimal _sittaxs = GeneralHelper.Round(_itm.TTA / 2);
-                    decimal _sistaxs = GeneralHelper.Round(_itm.TTA);
+                    decimal _sgst = GeneralHelper.Round(_itm.TTA / 2);
+                    decimal _cgst = GeneralHelper.Round(_itm.TTA / 2);
+                    decimal _igst = GeneralHelper.Round(_itm.TTA);
 
                     if (IsIGST)
                     {
-                        _siterate = 0;
-                        _sittaxs = 0;
+                        _sgst = 0;
+                        _cgst = 0;
                     }
                     else
                     {
-                        _sistaxs = 0;
+                        _igst = 0;
                     }
 
-                    _ttv = _siterate;
+                    _ttv = _sgst;
                     // Zero and negative amounts print as blank cells, so only the columns that
                     // apply to the note show figures.
                     _celSlNo = new PdfPCell(new Phrase((_ttv > 0 ? _ttv.ToString() : ""), font));
                     _celSlNo.Border = 0;
                     _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
                     _tableHead.AddCell(_celSlNo);
-                    wtsg = wtsg + _siterate;
+                    wtsg = wtsg + _sgst;
 
-                    _ttv = _sittaxs;
+                    _ttv = _cgst;
                     _celSlNo = new PdfPCell(new Phrase((_ttv > 0 ? _ttv.ToString() : ""), font));
                     _celSlNo.Border = 0;
                     _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
                     _tableHead.AddCell(_celSlNo);
-                    wtcg = wtcg + _sittaxs;
+                    wtcg = wtcg + _cgst;
 
-                    _ttv = _sistaxs;
+                    _ttv = _igst;
                     _celSlNo = new PdfPCell(new Phrase((_ttv > 0 ? _ttv.ToString() : ""), font));
                     _celSlNo.Border = 0;
                     _celSlNo.HorizontalAlignment = Element.ALIGN_CENTER;
                     _tableHead.AddCell(_celSlNo);
-                    wtig = wtig + _sistaxs;
+                    wtig = wtig + _igst;
 
                     wtc = wtc + _itm.GSTCess;
                     _ttv = _itm.GSTCess;
