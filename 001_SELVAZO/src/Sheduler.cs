@@ -351,7 +351,7 @@ namespace SELVAZO
                                     {
                                         // Cycle 0 is keyed on the full scheduled date including
                                         // its own year, so it is raised at most once.
-                                        if (saleOrPurchase.ePaymentCycleId == 0)
+                                        if (saleOrPurchase.ePaymentCycleId == (int)ePaymentCycle.OneTime)
                                         {
                                             SheduledDate = saleOrPurchase.SheduledDate.Day.ToString() + saleOrPurchase.SheduledDate.Month.ToString() + saleOrPurchase.SheduledDate.Year.ToString();
                                             previousTransaction = _transactionService.SheduledTransactionExist(saleOrPurchase.SaleOrPurchaseGuid.ToString(), SheduledDate, _StoreGuid,_Superceded);
@@ -363,7 +363,7 @@ namespace SELVAZO
 
                                         // Cycle 1 waits at least one month since the last
                                         // generation date, and cycle 2 below waits three.
-                                        if (saleOrPurchase.ePaymentCycleId == 1)
+                                        if (saleOrPurchase.ePaymentCycleId == (int)ePaymentCycle.Monthly)
                                         {
                                             int monthgap = GeneralHelper.MonthGapfromNow(saleOrPurchase.InvoiceDateGeneration);
                                             if (monthgap >= 1)
@@ -388,7 +388,7 @@ namespace SELVAZO
                                             }
                                         }
 
-                                        if (saleOrPurchase.ePaymentCycleId == 2)
+                                        if (saleOrPurchase.ePaymentCycleId == (int)ePaymentCycle.Quaterly)
                                         {
                                             int monthgap = GeneralHelper.MonthGapfromNow(saleOrPurchase.InvoiceDateGeneration);
                                             if (monthgap >= 3)

@@ -349,9 +349,9 @@ namespace SELVAZO
             // spread later in proportion.
             decimal settled = ((_trasaction.Amount + _trasaction.PreviousPending) + _trasaction.Latefee) + _trasaction.Settlement;
             decimal extras = (_trasaction.PreviousPending + _trasaction.Latefee) + _trasaction.Settlement;
-            // Payment methods 1 and 2 are treated as non-cash. They use the bank record when one
+            // Electronic and cheque payments are treated as non-cash. They use the bank record when one
             // is found and the cheque amount when not.
-            if ((_trasaction.PaymentMethod == 1) || (_trasaction.PaymentMethod == 2))
+            if ((_trasaction.PaymentMethod == (int)ePaymentMethod.Electronic) || (_trasaction.PaymentMethod == (int)ePaymentMethod.Cheque))
             {
                 nonCash = true;
                 bank = GeneralHelper.GetBankDetail(ref _Store_PowerCustomer);

@@ -45,7 +45,7 @@ namespace SELVAZO.SERVICES
         public IList<Service> GetServices(eServiceType eType, Guid StorGuid, bool bSuperseded = false)
         {
             // Get the service list on the basis of the category like resturant  waiting list  pharmacy.
-            return _AdminServicesRepository.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && (int)c.eServiceId == (int)eType).Include(x => x.ServiceVarients).Where(m => m.Superseded == bSuperseded && m.StoreGuid == StorGuid).ToList();
+            return _AdminServicesRepository.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.eServiceId == eType).Include(x => x.ServiceVarients).Where(m => m.Superseded == bSuperseded && m.StoreGuid == StorGuid).ToList();
         }
 
 
@@ -186,7 +186,7 @@ namespace SELVAZO.SERVICES
         /// </summary>
         public Service GetService(string name, eServiceType eServiceId, Guid deptGuid, eServiceCategory eCategoryType)
         {
-            return _AdminServicesRepository.Table.Where(c => c.ServiceName.ToLower().Trim() == name.ToLower().Trim() && c.DepartmentGuid == deptGuid && (int)c.eServiceId == (int)eServiceId && (int)c.eServiceCategoryId == (int)eCategoryType).FirstOrDefault();
+            return _AdminServicesRepository.Table.Where(c => c.ServiceName.ToLower().Trim() == name.ToLower().Trim() && c.DepartmentGuid == deptGuid && c.eServiceId == eServiceId && c.eServiceCategoryId == eCategoryType).FirstOrDefault();
         }
         /// <summary>
         /// An empty ServiceGuid means a new entry, which gets a fresh Guid and today's local date.
@@ -298,7 +298,7 @@ namespace SELVAZO.SERVICES
         public Service GetProductServiceByName(string name, Guid StorGuid, bool bSuperseded)
         {
             // Finding the product service on the basis of the name
-            return _AdminServicesRepository.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && (int)c.eServiceId==0
+            return _AdminServicesRepository.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.eServiceId == eServiceType.Product
                                                        && c.ServiceName.ToLower().Contains(name.ToLower())).Include(x => x.ServiceVarients).FirstOrDefault();
 
         }
@@ -347,7 +347,7 @@ namespace SELVAZO.SERVICES
                     return null;
                 }
                
-                var list = _AdminServicesRepository.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && (int)c.eServiceId == (int)eServiceType.clinic
+                var list = _AdminServicesRepository.Table.Where(c => c.Superseded == bSuperseded && c.StoreGuid == StorGuid && c.eServiceId == eServiceType.clinic
                         && c.ServiceName.ToLower().Contains(name.ToLower()) && c.DepartmentGuid == _gd).ToList().ToDictionary(c => c.Id, c => c.ServiceName);
                 return list;
             }

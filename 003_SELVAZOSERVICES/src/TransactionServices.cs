@@ -92,14 +92,14 @@ namespace SELVAZO.SERVICES
                         // Matches on the calendar year of DateCreated. For example, year 2023
                         // covers 1 January through 31 December of that year.
                         qy = qy.Where(c => (c.DateCreated.Year == year) && c.PaymentPending == pendingstatus && c.eBusinessType == businessType
-                        && c.CustomerGuid == _ddId && ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4)
+                        && c.CustomerGuid == _ddId && (c.eNoteType == eNoteType.CreditNote || c.eNoteType == eNoteType.DebitNote || c.eNoteType == eNoteType.SalesReturn || c.eNoteType == eNoteType.PurchaseReturn)
                         && c.StoreGuid == StoreGuid && c.Superseded == bSuperseded).Include(x => x.OrderItems).OrderByDescending(l => l.DateCreated);
                     }
                 }
                 else
                 {
                     qy = qy.Where(c => c.DateCreated.Year == year && c.PaymentPending == pendingstatus && c.eBusinessType == businessType && 
-                    ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4) 
+                    (c.eNoteType == eNoteType.CreditNote || c.eNoteType == eNoteType.DebitNote || c.eNoteType == eNoteType.SalesReturn || c.eNoteType == eNoteType.PurchaseReturn) 
                     && c.StoreGuid == StoreGuid && c.Superseded == bSuperseded).Include(x => x.OrderItems).OrderByDescending(l => l.DateCreated);
                 }
             }
@@ -111,14 +111,14 @@ namespace SELVAZO.SERVICES
                     if (Guid.TryParse(CustomerEmailPanAadhar, out _ddId))
                     {
                         qy = qy.Where(c => (c.DateCreated.Year ==year) && c.PaymentPending == pendingstatus && c.eBusinessType == businessType
-                        && c.CustomerGuid == _ddId && ((int)c.eNoteType != 1 && (int)c.eNoteType != 2 && (int)c.eNoteType != 3 && (int)c.eNoteType != 4)
+                        && c.CustomerGuid == _ddId && (c.eNoteType != eNoteType.CreditNote && c.eNoteType != eNoteType.DebitNote && c.eNoteType != eNoteType.SalesReturn && c.eNoteType != eNoteType.PurchaseReturn)
                         && c.StoreGuid == StoreGuid && c.Superseded == bSuperseded).Include(x => x.OrderItems).OrderByDescending(l => l.DateCreated);
                     }
                 }
                 else
                 {
                     qy = qy.Where(c => (c.DateCreated.Year == year) && c.PaymentPending== pendingstatus && c.eBusinessType == businessType 
-                    && ((int)c.eNoteType != 1 && (int)c.eNoteType != 2 && (int)c.eNoteType != 3 && (int)c.eNoteType != 4) 
+                    && (c.eNoteType != eNoteType.CreditNote && c.eNoteType != eNoteType.DebitNote && c.eNoteType != eNoteType.SalesReturn && c.eNoteType != eNoteType.PurchaseReturn) 
                     && c.StoreGuid == StoreGuid && c.Superseded == bSuperseded).Include(x => x.OrderItems).OrderByDescending(l => l.DateCreated);
                 }
             }
@@ -145,14 +145,14 @@ namespace SELVAZO.SERVICES
                     if (Guid.TryParse(CustomerEmailPanAadhar, out _ddId))
                     {
                         qy = qy.Where(c => c.DateCreated >= from.Date && c.DateCreated <= To && c.eBusinessType == businessType && c.CustomerGuid == _ddId && c.PaymentPending == pendingstatus
-                        && ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4)
+                        && (c.eNoteType == eNoteType.CreditNote || c.eNoteType == eNoteType.DebitNote || c.eNoteType == eNoteType.SalesReturn || c.eNoteType == eNoteType.PurchaseReturn)
                         && c.StoreGuid == storeGuid).Include(x => x.OrderItems).OrderByDescending(l => l.DateCreated);
                     }
                 }
                 else
                 {
                     qy = qy.Where(c => c.DateCreated >= from.Date && c.DateCreated <= To && c.eBusinessType == businessType && c.PaymentPending == pendingstatus
-                    && ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4) 
+                    && (c.eNoteType == eNoteType.CreditNote || c.eNoteType == eNoteType.DebitNote || c.eNoteType == eNoteType.SalesReturn || c.eNoteType == eNoteType.PurchaseReturn) 
                     && c.StoreGuid == storeGuid).Include(x => x.OrderItems).OrderByDescending(l => l.DateCreated);
                 }
             }else
@@ -163,14 +163,14 @@ namespace SELVAZO.SERVICES
                     if (Guid.TryParse(CustomerEmailPanAadhar, out _ddId))
                     {
                         qy = qy.Where(c => c.DateCreated >= from.Date && c.DateCreated <= To && c.eBusinessType == businessType && c.CustomerGuid == _ddId && c.PaymentPending == pendingstatus
-                        && ((int)c.eNoteType != 1 && (int)c.eNoteType != 2 && (int)c.eNoteType != 3 && (int)c.eNoteType != 4)
+                        && (c.eNoteType != eNoteType.CreditNote && c.eNoteType != eNoteType.DebitNote && c.eNoteType != eNoteType.SalesReturn && c.eNoteType != eNoteType.PurchaseReturn)
                         && c.StoreGuid == storeGuid).Include(x => x.OrderItems).OrderByDescending(l => l.DateCreated);
                     }
                 }
                 else
                 {
                     qy = qy.Where(c => c.DateCreated >= from.Date && c.DateCreated <= To && c.eBusinessType == businessType && c.PaymentPending==pendingstatus 
-                    && ((int)c.eNoteType != 1 && (int)c.eNoteType != 2 && (int)c.eNoteType != 3 && (int)c.eNoteType != 4) 
+                    && (c.eNoteType != eNoteType.CreditNote && c.eNoteType != eNoteType.DebitNote && c.eNoteType != eNoteType.SalesReturn && c.eNoteType != eNoteType.PurchaseReturn) 
                     && c.StoreGuid == storeGuid).Include(x => x.OrderItems).OrderByDescending(l => l.DateCreated);
                 }
             }
@@ -406,10 +406,10 @@ namespace SELVAZO.SERVICES
             if (Guid.TryParse(GuidIdOrInvoice, out gId))
             {
 
-                return qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.TransactionGuid == gId && ((int)c.eNoteType != 1 && (int)c.eNoteType != 2 && (int)c.eNoteType != 3 && (int)c.eNoteType != 4)).Select(p => new { p.TransactionGuid, p.InvoiceNo }).ToDictionary(c => c.TransactionGuid, c => c.InvoiceNo);
+                return qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.TransactionGuid == gId && (c.eNoteType != eNoteType.CreditNote && c.eNoteType != eNoteType.DebitNote && c.eNoteType != eNoteType.SalesReturn && c.eNoteType != eNoteType.PurchaseReturn)).Select(p => new { p.TransactionGuid, p.InvoiceNo }).ToDictionary(c => c.TransactionGuid, c => c.InvoiceNo);
             }
 
-            return qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.Trim().ToLower() == GuidIdOrInvoice.Trim().ToLower() && ((int)c.eNoteType != 1 && (int)c.eNoteType != 2 && (int)c.eNoteType != 3 && (int)c.eNoteType != 4)).Select(p => new { p.TransactionGuid, p.InvoiceNo }).ToDictionary(c => c.TransactionGuid, c => c.InvoiceNo);
+            return qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.Trim().ToLower() == GuidIdOrInvoice.Trim().ToLower() && (c.eNoteType != eNoteType.CreditNote && c.eNoteType != eNoteType.DebitNote && c.eNoteType != eNoteType.SalesReturn && c.eNoteType != eNoteType.PurchaseReturn)).Select(p => new { p.TransactionGuid, p.InvoiceNo }).ToDictionary(c => c.TransactionGuid, c => c.InvoiceNo);
         }
 
         /// <summary>
@@ -424,10 +424,10 @@ namespace SELVAZO.SERVICES
             if (Guid.TryParse(GuidIdOrInvoice, out gId))
             {
 
-                return qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.TransactionGuid == gId && ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4)).Select(p => new { p.TransactionGuid, p.InvoiceNo }).ToDictionary(c => c.TransactionGuid, c => c.InvoiceNo);
+                return qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.TransactionGuid == gId && (c.eNoteType == eNoteType.CreditNote || c.eNoteType == eNoteType.DebitNote || c.eNoteType == eNoteType.SalesReturn || c.eNoteType == eNoteType.PurchaseReturn)).Select(p => new { p.TransactionGuid, p.InvoiceNo }).ToDictionary(c => c.TransactionGuid, c => c.InvoiceNo);
             }
 
-            return qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.Trim().ToLower() == GuidIdOrInvoice.Trim().ToLower() && ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4)).Select(p => new { p.TransactionGuid, p.InvoiceNo }).ToDictionary(c => c.TransactionGuid, c => c.InvoiceNo);
+            return qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.Trim().ToLower() == GuidIdOrInvoice.Trim().ToLower() && (c.eNoteType == eNoteType.CreditNote || c.eNoteType == eNoteType.DebitNote || c.eNoteType == eNoteType.SalesReturn || c.eNoteType == eNoteType.PurchaseReturn)).Select(p => new { p.TransactionGuid, p.InvoiceNo }).ToDictionary(c => c.TransactionGuid, c => c.InvoiceNo);
         }
 
 
@@ -444,7 +444,7 @@ namespace SELVAZO.SERVICES
             if (Guid.TryParse(Id, out gId))
             {
 
-                qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.TransactionGuid == gId && ((int)c.eNoteType != 1 && (int)c.eNoteType != 2 && (int)c.eNoteType != 3 && (int)c.eNoteType != 4)).Include(x => x.OrderItems);
+                qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.TransactionGuid == gId && (c.eNoteType != eNoteType.CreditNote && c.eNoteType != eNoteType.DebitNote && c.eNoteType != eNoteType.SalesReturn && c.eNoteType != eNoteType.PurchaseReturn)).Include(x => x.OrderItems);
                 return qy.FirstOrDefault();
             }
 
@@ -452,12 +452,12 @@ namespace SELVAZO.SERVICES
 
             if (Int32.TryParse(Id, out iId))
             {
-                qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.Id == iId && ((int)c.eNoteType != 1 && (int)c.eNoteType != 2 && (int)c.eNoteType != 3 && (int)c.eNoteType != 4)).Include(x => x.OrderItems);
+                qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.Id == iId && (c.eNoteType != eNoteType.CreditNote && c.eNoteType != eNoteType.DebitNote && c.eNoteType != eNoteType.SalesReturn && c.eNoteType != eNoteType.PurchaseReturn)).Include(x => x.OrderItems);
                 return qy.FirstOrDefault();
             }
 
 
-            qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.ToLower().Trim() == Id.ToString().ToLower().Trim() && ((int)c.eNoteType != 1 && (int)c.eNoteType != 2 && (int)c.eNoteType != 3 && (int)c.eNoteType != 4)).Include(x => x.OrderItems);
+            qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.ToLower().Trim() == Id.ToString().ToLower().Trim() && (c.eNoteType != eNoteType.CreditNote && c.eNoteType != eNoteType.DebitNote && c.eNoteType != eNoteType.SalesReturn && c.eNoteType != eNoteType.PurchaseReturn)).Include(x => x.OrderItems);
             return qy.FirstOrDefault();
         }
 
@@ -475,7 +475,7 @@ namespace SELVAZO.SERVICES
             if (Guid.TryParse(Id, out gId))
             {
 
-                qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.TransactionGuid == gId && ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4)).Include(x => x.OrderItems);
+                qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.TransactionGuid == gId && (c.eNoteType == eNoteType.CreditNote || c.eNoteType == eNoteType.DebitNote || c.eNoteType == eNoteType.SalesReturn || c.eNoteType == eNoteType.PurchaseReturn)).Include(x => x.OrderItems);
                 return qy.FirstOrDefault();
             }
 
@@ -483,12 +483,12 @@ namespace SELVAZO.SERVICES
 
             if (Int32.TryParse(Id, out iId))
             {
-                qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.Id == iId  && ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4)).Include(x => x.OrderItems);
+                qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.Id == iId  && (c.eNoteType == eNoteType.CreditNote || c.eNoteType == eNoteType.DebitNote || c.eNoteType == eNoteType.SalesReturn || c.eNoteType == eNoteType.PurchaseReturn)).Include(x => x.OrderItems);
                 return qy.FirstOrDefault();
             }
 
 
-            qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.ToLower().Trim() == Id.ToString().ToLower().Trim() && ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4)).Include(x => x.OrderItems);
+            qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && c.InvoiceNo.ToLower().Trim() == Id.ToString().ToLower().Trim() && (c.eNoteType == eNoteType.CreditNote || c.eNoteType == eNoteType.DebitNote || c.eNoteType == eNoteType.SalesReturn || c.eNoteType == eNoteType.PurchaseReturn)).Include(x => x.OrderItems);
             return qy.FirstOrDefault();
         }
 
@@ -506,7 +506,7 @@ namespace SELVAZO.SERVICES
             {
 
                 qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && 
-                ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4)
+                (c.eNoteType == eNoteType.CreditNote || c.eNoteType == eNoteType.DebitNote || c.eNoteType == eNoteType.SalesReturn || c.eNoteType == eNoteType.PurchaseReturn)
                 && c.TransactionGuid == gId).Include(x => x.OrderItems);
                 return qy.ToList();
             }
@@ -516,14 +516,14 @@ namespace SELVAZO.SERVICES
             if (Int32.TryParse(Id, out iId))
             {
                 qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && 
-                ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4)
+                (c.eNoteType == eNoteType.CreditNote || c.eNoteType == eNoteType.DebitNote || c.eNoteType == eNoteType.SalesReturn || c.eNoteType == eNoteType.PurchaseReturn)
                 && c.Id == iId).Include(x => x.OrderItems);
                 return qy.ToList();
             }
 
 
             qy = qy.Where(c => c.StoreGuid == StoreGuid && c.Superseded == bSuperseded && (c.InvoiceNo.ToLower().Trim() == Id.ToString().ToLower().Trim() || c.DCInvoiceNo.ToLower().Trim() == Id.ToString().ToLower().Trim())
-            && ((int)c.eNoteType == 1 || (int)c.eNoteType == 2 || (int)c.eNoteType == 3 || (int)c.eNoteType == 4)).Include(x => x.OrderItems);
+            && (c.eNoteType == eNoteType.CreditNote || c.eNoteType == eNoteType.DebitNote || c.eNoteType == eNoteType.SalesReturn || c.eNoteType == eNoteType.PurchaseReturn)).Include(x => x.OrderItems);
             return qy.ToList();
         }
 
