@@ -153,6 +153,7 @@ namespace SELVAZO.Tests
             sheets.Insert(before, false);
 
             var sheduler = new Sheduler(new System.Collections.Generic.List<HSNTax>(), _shop.StoreGuid, false);
+            sheduler.Dispose();
             var pass = typeof(Sheduler).GetMethod("ProcessTimerEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             pass.Invoke(sheduler, null);
             pass.Invoke(sheduler, null);
@@ -184,6 +185,7 @@ namespace SELVAZO.Tests
             new TransactionServices(ref _shop.Db).Insert(paid, ref insert);
 
             var sheduler = new Sheduler(new System.Collections.Generic.List<HSNTax>(), _shop.StoreGuid, false);
+            sheduler.Dispose();
             typeof(Sheduler).GetMethod("ProcessTimerEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(sheduler, null);
             var db = new SELVAZO.DATA.SelvazoDbContext();
             var trn = Assert.Single(new TransactionServices(ref db).GetCustomerTransactions(_shop.Customer.CustomerGuid, _shop.StoreGuid));

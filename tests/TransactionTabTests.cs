@@ -265,7 +265,11 @@ namespace SELVAZO.Tests
             Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("Transaction saved successfully"));
             _w.Shop.Customer.SheduledTransaction.Add(new SaleOrPurchase { SaleOrPurchaseGuid = Guid.NewGuid(), StoreGuid = _w.Shop.StoreGuid, ServiceVarientGuid = _rice.ServiceVarientGuid, Name = _rice.Name, IsSale = true, SheduledDate = DateTime.Now.Date, ePaymentCycleId = 0 });
             _w.Shop.Customers.Insert(_w.Shop.Customer);
-            typeof(Sheduler).GetMethod("ProcessTimerEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(new Sheduler(new System.Collections.Generic.List<HSNTax>(), _w.Shop.StoreGuid, false), null);
+            var sheduler = new Sheduler(new System.Collections.Generic.List<HSNTax>(), _w.Shop.StoreGuid, false);
+            // A window signed in by an earlier test leaves the shared timer running for the newest
+            // scheduler's store; it is stopped so that only this pass runs.
+            sheduler.Dispose();
+            typeof(Sheduler).GetMethod("ProcessTimerEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(sheduler, null);
             Assert.Equal(8m, StockOf(_rice));
 
             NewTransaction();
