@@ -492,15 +492,12 @@ namespace SELVAZO
                 // added.
                 if (EmpSalary == null) EmpSalary = new Dictionary<Guid, string>();
 
+                _price += d.TP;
                 if (Emp == null)
-                {
-                    _price += d.TP;
                     continue;
-                }
 
                 string salaryLine = "Employee ID >" + Emp.CustomerUID + " > Total Pay > " + d.TP.ToString();
                 EmpSalary.Add(Emp.CustomerGuid, salaryLine.ToUpper());
-                _price += d.TP;
 
             }
             if (EmpSalary.Count > 0)
