@@ -46,8 +46,10 @@ namespace SELVAZO.Tests
             var services = new CustomerServices(ref _db);
             var admin = NewCustomer("Admin", "admin." + _store.ToString("N") + "@shop.in");
             admin.IsAdministrator = admin.IsPowerAdministrator = true;
+            admin.Password = CustomerServices.HashPassword("Secret1");
             Assert.NotEqual(Guid.Empty, services.InsertAdmin(admin));
-            Assert.True(services.CheckLoginDetail(admin.Email, "secret1"));
+            Assert.True(services.CheckLoginDetail(admin.Email, "Secret1"));
+            Assert.False(services.CheckLoginDetail(admin.Email, "secret1"));
             Assert.False(services.CheckLoginDetail(admin.Email, "wrong"));
             Assert.False(services.CheckLoginDetail("nobody@shop.in", "secret1"));
             Assert.True(services.CheckIfPasswordExist(admin.Email, "ST"));

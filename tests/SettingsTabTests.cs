@@ -132,6 +132,8 @@ namespace SELVAZO.Tests
             Assert.Contains(_w.Do("btnSavePassword_Click"), m => m.Contains("Save Sucessfully"));
             var db = new SelvazoDbContext();
             Assert.True(new CustomerServices(ref db).CheckLoginDetail(_w.Shop.Customer.Email, "ravi-1"));
+            Assert.False(new CustomerServices(ref db).CheckLoginDetail(_w.Shop.Customer.Email, "RAVI-1"));
+            Assert.DoesNotContain("ravi-1", new CustomerServices(ref db).GetCustomer(_w.Shop.Customer.Email, "KS").Password);
         }
 
         [Fact]

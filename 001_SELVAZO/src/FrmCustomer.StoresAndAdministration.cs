@@ -365,7 +365,7 @@ namespace SELVAZO
                 // The customer is read fresh, so only the password changes; a GUID with no
                 // matching customer ends in a null reference here.
                 Customer config = _customerServices.GetCustomerBasic(this.lblCustomerGUID.Text.ToString(),_Initial);
-                config.Password = this.txtConfermPassword.Text;
+                config.Password = CustomerServices.HashPassword(this.txtConfermPassword.Text);
                 if (_customerServices.Insert(config, false))
                 {
                     MessageBox.Show("Save Sucessfully");

@@ -107,7 +107,7 @@ namespace SELVAZO
             {
                 Name = txtName.Text.Trim(),
                 Email = email,
-                Password = txtPassword.Text,
+                Password = CustomerServices.HashPassword(txtPassword.Text),
                 StoreGuid = storeGuid,
                 IsAdministrator = true,
                 IsPowerAdministrator = true,

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Security.Cryptography;
 
 namespace SELVAZO.SERVICES
 {
@@ -638,11 +639,28 @@ namespace SELVAZO.SERVICES
                 .Select(p => new { p.Email, p.Password }).FirstOrDefault();
             if (login == null)
                 return false;
-            if (login.Password.ToLower().Trim() == pwd.ToLower().Trim())
+            string[] stored = login.Password.Split('$');
+            if (stored.Length == 3 && stored[0] == "PBKDF2")
+            {
+                using (var kdf = new Rfc2898DeriveBytes(pwd.Trim(), Convert.FromBase64String(stored[1]), 10000, HashAlgorithmName.SHA256))
+                    return Convert.ToBase64String(kdf.GetBytes(32)) == stored[2];
+            }
+            // A password saved before hashing is compared as it is stored, case and all.
+            if (login.Password.Trim() == pwd.Trim())
             {
                 return true;
             }
             return false;
+        }
+
+        /// <summary>The salted PBKDF2 hash that is stored in place of a password.</summary>
+        public static string HashPassword(string pwd)
+        {
+            byte[] salt = new byte[16];
+            using (var rng = RandomNumberGenerator.Create())
+                rng.GetBytes(salt);
+            using (var kdf = new Rfc2898DeriveBytes(pwd.Trim(), salt, 10000, HashAlgorithmName.SHA256))
+                return "PBKDF2$" + Convert.ToBase64String(salt) + "$" + Convert.ToBase64String(kdf.GetBytes(32));
         }
 
         public bool CustomerExist(string Id, string initial = "")
