@@ -165,10 +165,30 @@ namespace SELVAZO.Tests
             Assert.True(trn.PaymentPending);
             Assert.Equal(trn.Amount, new BalancesheetServices(ref db).GetBalancesheet(_shop.StoreGuid, false, year).Receivables);
             Assert.Contains(new QueuedEmailService(ref db).GetQueuedEmails(_shop.StoreGuid), m => m.To == _shop.Customer.Email);
-            var backup = new BalancesheetBackupServices(ref db).GetBalancesheet(_shop.StoreGuid, false, year, DateTime.Now.Day.ToString() + DateTime.Now.Month);
+            var backup = new BalancesheetBackupServices(ref db).GetBalancesheet(_shop.StoreGuid, false, year, DateTime.Now.ToString("ddMM"));
             Assert.Equal(500m, backup.TLS);
             Assert.Equal("70", backup.Var1);
             Assert.Equal(45000m, decimal.Parse(backup.Var3));
+        }
+
+        [Fact]
+        public void AFailedPassIsReportedAndTheTimerGoesOn()
+        {
+            var sheduler = new Sheduler(new System.Collections.Generic.List<HSNTax>(), Guid.NewGuid(), false);
+            sheduler.Dispose();
+            var errors = new StringWriter();
+            TextWriter console = Console.Error;
+            Console.SetError(errors);
+            try
+            {
+                var tick = System.Threading.Tasks.Task.Run(() => typeof(Sheduler).GetMethod("TimerHandler", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(sheduler, new object[] { null }));
+                Assert.True(tick.Wait(20000));
+            }
+            finally
+            {
+                Console.SetError(console);
+            }
+            Assert.NotEqual("", errors.ToString());
         }
 
         [Fact]

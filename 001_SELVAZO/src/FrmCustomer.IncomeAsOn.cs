@@ -68,10 +68,9 @@ namespace SELVAZO
             int FromYear = _From.Year;
             BalancesheetBackup BalancesheetFrom = null;
 
-            // Day and month are concatenated without padding or a separator, so 1 November gives
-            // "111" and 11 January also gives "111"; the lookup key must match how the snapshots
-            // were stored.
-            string FromMM_DD = _From.Day.ToString() + _From.Month.ToString();
+            // Two-digit day then month, e.g. "0111" for 1 November; the lookup key must match how
+            // the snapshots were stored.
+            string FromMM_DD = _From.ToString("ddMM");
             DateTime FromDate = DateTime.Now;
             DateTime ToDate = DateTime.Now;
 
@@ -141,7 +140,7 @@ namespace SELVAZO
                 }
             }
             int ToYear = _To.Year;
-            string ToMM_DD = _To.Day.ToString() + _To.Month.ToString();
+            string ToMM_DD = _To.ToString("ddMM");
 
             // The closing snapshot is fetched here so the condition below can fall back to the
             // current figures when no snapshot exists for the end date.

@@ -273,7 +273,7 @@ namespace SELVAZO
                     if (_bExecuteOnce || Math.Abs(sum) > 0)
                     {
                         //Get today balancesheet backup
-                        string DateMonth = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString();
+                        string DateMonth = DateTime.Now.ToString("ddMM");
 
                         BalancesheetBackup balancesheetBackup = _balancesheetServicesBack.GetBalancesheet(_StoreGuid, _Superceded, CurrentFinancialYear, DateMonth);
                         // At most one backup is kept per key, store, superseded flag and financial
@@ -563,13 +563,16 @@ namespace SELVAZO
                         // are handled.
                         TransactionHelper.SendMail(ref _QueuedEmailService, ref _globalSettingsServices, _StoreGuid);
 
-                        _bRunning = false;
                     }
                 }
             }
             catch (Exception ex)
             {
-
+                System.Console.Error.WriteLine(ex.Message);
+            }
+            finally
+            {
+                _bRunning = false;
             }
         }
 
@@ -636,9 +639,7 @@ namespace SELVAZO
                 // After the first pass, the daily backup is only written when cash, bank and
                 // cheque amounts do not sum to zero.
                 _bExecuteOnce = false;
-                // _bRunning is cleared only when ProcessTimerEvent reaches its end with a balance
-                // sheet and store found; after an exception or a missing balance sheet or store it
-                // stays true, so this thread keeps sleeping and the timer is not restarted.
+                // ProcessTimerEvent clears _bRunning when it ends, whether or not the pass failed.
                 while (_bRunning)
                 {
                     Thread.Sleep(1000000);
