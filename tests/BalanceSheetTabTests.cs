@@ -62,6 +62,10 @@ namespace SELVAZO.Tests
             Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Invoice Number"].Value == paid.InvoiceNo);
             Assert.Contains("500", _w.Get<Label>("lblDebit").Text);
             Assert.Contains("300", _w.Get<Label>("lbldebitoutsanding").Text);
+            DateTime before = DateTime.Now.AddSeconds(-1);
+            // Mono opens no PDF viewer here, so only the written file is looked at.
+            Record.Exception(() => _w.Do("BtnExportToPDF_Click"));
+            Assert.Contains(new DirectoryInfo(Path.GetTempPath()).GetFiles("GridTran_*.pdf"), f => f.LastWriteTime >= before);
         }
 
         [Fact]

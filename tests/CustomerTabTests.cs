@@ -231,6 +231,16 @@ namespace SELVAZO.Tests
             Assert.Equal("State Bank", Stored(_w.Shop.Customer.Email).BankDeatails.Single().BankName);
         }
 
+        /// <summary>Selects the shop's customer and the first variant of an offering of a department for a schedule.</summary>
+        private void ChooseForSchedule(Department department, string offering)
+        {
+            Select(_w.Shop.Customer.Email);
+            _w.Get<ComboBox>("cmbDeptSedulDebit").SelectedValue = department.DepartmentGuid;
+            _w.Set("cmbServicesDebitCreditCustomer", offering);
+            _w.Do("btnServicesearchCustomer_Click");
+            _w.Get<ComboBox>("cmbServicesVarientDebitCreditCustomer").SelectedIndex = 0;
+        }
+
         [Fact]
         public void ScheduledSaleIsSavedListedAndRemoved()
         {
@@ -239,11 +249,7 @@ namespace SELVAZO.Tests
             service.ServiceVarients.Add(new ServiceVarient { StoreGuid = _w.Shop.StoreGuid, ServiceVarientGuid = Guid.NewGuid(), Name = "Tuition Maths", SimpleName = "Tuition", MRP = 1200, BarCode = "T-1", eServiceId = eServiceType.Services, eServiceCategoryId = eServiceCategory.Income, DepartmentGuid = classes.DepartmentGuid, ProviderGuid = _w.Shop.Admin.CustomerGuid });
             new AdminServices(ref _w.Shop.Db).Insert(service);
 
-            Select(_w.Shop.Customer.Email);
-            _w.Get<ComboBox>("cmbDeptSedulDebit").SelectedValue = classes.DepartmentGuid;
-            _w.Set("cmbServicesDebitCreditCustomer", "Tuition");
-            _w.Do("btnServicesearchCustomer_Click");
-            _w.Get<ComboBox>("cmbServicesVarientDebitCreditCustomer").SelectedIndex = 0;
+            ChooseForSchedule(classes, "Tuition");
             _w.Set("cmbRecurring", "Monthly");
             _w.Set("txtDebitCreditAmount", "1500");
             _w.Do("button3_Click");
@@ -261,6 +267,14 @@ namespace SELVAZO.Tests
             _w.Do("button2_Click");
             _w.Do("btnCreateDatabase_Click");
             Assert.Empty(Stored(_w.Shop.Customer.Email).SheduledTransaction);
+
+            var drawing = new Service { StoreGuid = _w.Shop.StoreGuid, ServiceName = "Drawing", DepartmentGuid = classes.DepartmentGuid, eServiceId = eServiceType.Services, eServiceCategoryId = eServiceCategory.Income };
+            drawing.ServiceVarients.Add(new ServiceVarient { StoreGuid = _w.Shop.StoreGuid, ServiceVarientGuid = Guid.NewGuid(), Name = "Drawing Class", SimpleName = "Drawing", MRP = 800, BarCode = "D-1", eServiceId = eServiceType.Services, eServiceCategoryId = eServiceCategory.Income, DepartmentGuid = classes.DepartmentGuid });
+            new AdminServices(ref _w.Shop.Db).Insert(drawing);
+            ChooseForSchedule(classes, "Drawing");
+            _w.Do("button3_Click");
+            _w.Do("btnCreateDatabase_Click");
+            Assert.Equal("Drawing", Stored(_w.Shop.Customer.Email).SheduledTransaction.Single().Name);
         }
 
         [Fact]

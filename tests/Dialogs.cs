@@ -11,6 +11,9 @@ namespace SELVAZO.Tests
     /// </summary>
     public static class Dialogs
     {
+        /// <summary>How a box with OK and Cancel is answered; a test that declines one puts OK back.</summary>
+        public static DialogResult OkCancelAnswer = DialogResult.OK;
+
         public static List<string> Answer(Action action, Func<Form, bool> handle = null)
         {
             var seen = new List<string>();
@@ -23,7 +26,7 @@ namespace SELVAZO.Tests
                     {
                         seen.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + " " + f.Text + " " + MessageText(f));
                         bool yesNo = f.Controls.OfType<Button>().Any(b => b.Text.Replace("&", "") == "Yes");
-                        f.DialogResult = yesNo ? DialogResult.Yes : DialogResult.OK;
+                        f.DialogResult = yesNo ? DialogResult.Yes : OkCancelAnswer;
                         f.Close();
                     }
                     else if (f.Modal && handle != null && handle(f))

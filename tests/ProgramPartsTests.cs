@@ -54,6 +54,25 @@ namespace SELVAZO.Tests
             var cigar = Taxed(false, out trn, new ServiceVarient { SimpleName = "Cigar", MRP = 500, HSN = "24029020", QuantityDesc = "Pcs", eServiceId = eServiceType.Product }, true);
             Assert.True(cigar.Percent3 > 5m);
             Assert.InRange(cigar.TP, 990m, 1010m);
+
+            var bidi = Taxed(false, out trn, new ServiceVarient { SimpleName = "Bidi", MRP = 50, HSN = "24029020", QuantityDesc = "Pcs", eServiceId = eServiceType.Product });
+            Assert.Equal(8.01m, bidi.Percent3);
+            Assert.Equal(8.01m, bidi.GSTCess);
+        }
+
+        [Fact]
+        public void GstrRowsOfAnInvoiceCarryItsLateFeeOnce()
+        {
+            var rice = Shop.Item("Ponni Rice", 105, 1);
+            rice.Tax = 5;
+            var soap = Shop.Item("Neem Soap", 118, 1);
+            soap.Tax = 18;
+            var trn = _shop.Sale(rice, soap);
+            trn.InvoiceNo = GeneralHelper.InvoiceNo("KS");
+            var gstr = new Gstr1Services(ref _shop.Db);
+            var settings = _shop.Settings;
+            TransactionHelper.UpdateGstr(ref gstr, ref trn, ref settings, true, 50M);
+            Assert.Equal(105m + 118m + 50m, gstr.GetGSTRInvoice(trn.InvoiceNo).Sum(r => r.InvoiceValue));
         }
 
         [Fact]

@@ -186,6 +186,35 @@ namespace SELVAZO.Tests
             Assert.False(Saved().PaymentPending);
             Assert.Equal(0m, Sheet().Receivables);
             Assert.Equal(236m, Sheet().Cash);
+
+            var db = Db();
+            db.Remove(new TransactionServices(ref db).GetTransaction(sale.TransactionGuid.ToString()));
+            db.SaveChanges();
+            _w.Set("txtTxnAdditionalNote", "Delivered");
+            Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("failed to save"));
+        }
+
+        [Fact]
+        public void ADeclinedCancellationLeavesTheSaleAsItWas()
+        {
+            NewTransaction();
+            Scan("SOAP1");
+            _w.Do("btnSave_Click");
+            Transaction sale = Saved();
+            _w.Call("EditTransaction", new object[] { sale.InvoiceNo });
+            _w.Get<CheckBox>("chkcancel").Checked = true;
+            Dialogs.OkCancelAnswer = DialogResult.Cancel;
+            try
+            {
+                Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("Are you sure"));
+                Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("Are you sure"));
+            }
+            finally
+            {
+                Dialogs.OkCancelAnswer = DialogResult.OK;
+            }
+            Assert.False(Saved().Cancel);
+            Assert.Equal(118m, Sheet().Cash);
         }
 
         [Fact]
@@ -242,6 +271,13 @@ namespace SELVAZO.Tests
             Assert.Equal(eBusinessType.CDResidual, new Gstr1Services(ref db).GetGSTRInvoiceDC(note.DCInvoiceNo).Single().eBusinessType);
             Assert.Equal(18m, StockOf(_soap));
             Assert.Equal(354m - 118m, Sheet().Cash);
+
+            _w.Call("EditTransaction", new object[] { sale.InvoiceNo });
+            _w.Get<CheckBox>("chkPaymentpending").Checked = true;
+            Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("can't be updated"));
+            Assert.Contains(_w.Do("btnSave_Click"), m => m.Contains("can't be updated"));
+            db = Db();
+            Assert.False(new TransactionServices(ref db).GetTransaction(sale.TransactionGuid.ToString()).PaymentPending);
         }
 
         [Fact]

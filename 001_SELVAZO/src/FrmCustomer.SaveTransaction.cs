@@ -73,20 +73,18 @@ namespace SELVAZO
                             MessageBox.Show(" This order can't be cancelled as debit/credit note has already been issued");
                             return false;
                         }
+                        // The prompt comes before the cancel flag and date are set, so pressing
+                        // Cancel returns with _trasaction unchanged.
+                        if (MessageBox.Show("Are you sure? You can think adding debit or credit note instead. Press OK to cancel this item else Press Cancel to issue debit/credit note.", "Warning", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
+                        {
+                            return false;
+                        }
                         _trasaction.LastEditedby = _Operator.Name + " On " + System.DateTime.Now.Day + "/" + System.DateTime.Now.Month + "/" + System.DateTime.Now.Year;
                         _trasaction.Cancel = chkcancel.Checked;
 
                         if (_trasaction.Cancel)
                         {
                             _trasaction.DateCanceled = DateTime.Now.Date;
-                        }
-
-                        // The cancel flag and cancel date are already set on the object before
-                        // this prompt. Pressing Cancel returns without saving, but _trasaction
-                        // keeps those changes in memory.
-                        if (MessageBox.Show("Are you sure? You can think adding debit or credit note instead. Press OK to cancel this item else Press Cancel to issue debit/credit note.", "Warning", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
-                        {
-                            return false;
                         }
                         _trasaction.DateCreated = dtNewDate.Value;
                         bMasterCancelUpdate = false;
@@ -121,6 +119,15 @@ namespace SELVAZO
                     {
                         if (!_trasaction.Cancel)
                         {
+                            // The check runs before PendingAmount and PaymentPending change, so a
+                            // refused change leaves the in-memory object as it was.
+                            Transaction refTransaction = _TransactionServices.GetTransactionIncludingDebitCredit(_trasaction.InvoiceNo.ToString(), _StoreGUID, _Superceded);
+                            if (refTransaction != null && !string.IsNullOrEmpty(refTransaction.DCInvoiceNo) && chkPaymentpending.Checked)
+                            {
+                                MessageBox.Show("Payment status of this order can't be updated as debit/credit note has already been issued. You can cancel assiciated debit/credit note to change the payment status.");
+                                return false;
+                            }
+
                             if (chkPaymentpending.Checked)
                             {
                                 // If an amount was already pending, only this partial payment is
@@ -140,16 +147,6 @@ namespace SELVAZO
                    
                             _trasaction.LastEditedby = _Operator.Name + " On " + System.DateTime.Now.Day + "/" + System.DateTime.Now.Month + "/" + System.DateTime.Now.Year;
                             _trasaction.PaymentPending = chkPaymentpending.Checked;
-
-                            // This check runs after PendingAmount and PaymentPending have already
-                            // been changed. Returning false here leaves those edits on the
-                            // in-memory object.
-                            Transaction refTransaction = _TransactionServices.GetTransactionIncludingDebitCredit(_trasaction.InvoiceNo.ToString(), _StoreGUID, _Superceded);
-                            if (refTransaction != null && !string.IsNullOrEmpty(refTransaction.DCInvoiceNo) && _trasaction.PaymentPending)
-                            {
-                                MessageBox.Show("Payment status of this order can't be updated as debit/credit note has already been issued. You can cancel assiciated debit/credit note to change the payment status.");
-                                return false;
-                            }
 
                             if (!_trasaction.PaymentPending)
                             {
@@ -217,6 +214,11 @@ namespace SELVAZO
                         {
                             bool retVal = false;
                             bUpdateBalanceSheet = _TransactionServices.Insert(_trasaction, ref retVal);
+                            if (!bUpdateBalanceSheet)
+                            {
+                                MessageBox.Show("failed to save saved Transaction. Try to save again");
+                                return false;
+                            }
                         }
                     }
                     // On update, printing happens before the grid refresh. On a new entry it

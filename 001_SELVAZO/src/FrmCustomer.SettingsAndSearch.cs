@@ -274,7 +274,7 @@ namespace SELVAZO
                     transaction.IsSale = true;
                 }
 
-                transaction.ProviderName = selectedProvider.Name;
+                transaction.ProviderName = selectedProvider?.Name;
 
                 // Only new transactions are appended; a reused one is already in the list and was
                 // changed in place.

@@ -241,7 +241,7 @@ namespace SELVAZO
                 // into the wrong columns of the PDF table.
                 foreach (DataGridViewCell cell in row.Cells)
                 {
-                    pdfTable.AddCell(cell.Value.ToString());
+                    pdfTable.AddCell(Convert.ToString(cell.Value));
                 }
             }
 

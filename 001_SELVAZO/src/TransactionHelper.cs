@@ -124,6 +124,7 @@ namespace SELVAZO
                 else
                 {
                     Dictionary<string, GSTR1> groups = new Dictionary<string, GSTR1>();
+                    bool extrasApplied = false;
                     foreach (OrderItems items in Trn.OrderItems)
                     {
                         string eComSuffix = ((Trn.GSTN != null) && (Trn.GSTN != "")) ? ("-" + Trn.eComGSTN) : "";
@@ -138,10 +139,10 @@ namespace SELVAZO
                         else
                         {
                             GSTR1 summary = new GSTR1(items, Trn);
-                            // Only the first line of each group gets the extras share, based on
-                            // that line's own taxable/invoice ratio. Lines added later do not
-                            // change it.
-                            decimal extras = (PreviousPending + latefee) + settlement;
+                            // Only the first group gets the extras, split by its first line's
+                            // own taxable/invoice ratio. Lines added later do not change it.
+                            decimal extras = extrasApplied ? 0M : (PreviousPending + latefee) + settlement;
+                            extrasApplied = true;
                             decimal extraTaxable = 0M;
                             if (summary.InvoiceValue > 0M)
                             {
@@ -1428,6 +1429,17 @@ namespace SELVAZO
                     // The cess percent is taken from whatever net the search ended on: (gross −
                     // GST − net) × 100 / net. A net of 0 here throws a divide-by-zero.
                     cessPercent = GeneralHelper.Round(((((price * pricedQuantity) - ((net * taxRate) / 100M)) - net) * 100M) / net);
+                }
+                else if (_trasaction.IsSales)
+                {
+                    // A tax-exclusive price is the net itself, so the cess is worked out on it
+                    // directly, by the same rule as in the search above.
+                    net = (price * pricedQuantity) - ((price * pricedQuantity * oitem.Discount) / 100M);
+                    decimal cess = compareCess ? Math.Max((net * hsnCess) / 100, taxOnCess) : (taxOnCess + ((net * 5) / 100));
+                    cessPercent = (net > 0M) ? GeneralHelper.Round((cess * 100M) / net) : 0M;
+                }
+                if (_trasaction.bTaxInclusive || _trasaction.IsSales)
+                {
                     // A result above the total tax rate or below zero is replaced by the HSN table
                     // cess rate hsnCess.
                     if ((cessPercent > oitem.Tax) || (cessPercent < 0M))
@@ -1561,7 +1573,7 @@ namespace SELVAZO
                 oitem.TP = GeneralHelper.Round(((oitem.UP + oitem.UTA) * oitem.Quantity) - oitem.TD);
             }
             // GST cess is worked out on the taxed quantity with the final cess percent. It stays 0
-            // unless the tax-inclusive search ran.
+            // unless a per-unit cess was worked out above.
             oitem.GSTCess = GeneralHelper.Round(((oitem.UP * taxedQuantity) * cessPercent) / 100M);
             if (oitem.SaleCommisionIsIncome)
             {

@@ -240,8 +240,7 @@ namespace SELVAZO.SERVICES
         }
 
         /// <summary>
-        /// Returns the new Guid only after an insert. An update returns Guid.Empty, the same value
-        /// a failure returns, so callers cannot tell those two apart.
+        /// Returns the service's Guid after an insert or an update, and Guid.Empty on a failure.
         /// </summary>
         public Guid InsertAndGetGuid(Service sr, bool bSuperseded = false)
         {
@@ -270,7 +269,7 @@ namespace SELVAZO.SERVICES
             {
                 return Guid.Empty;
             }
-            return Guid.Empty;
+            return sr.ServiceGuid;
         }
 
         public IList<Service> GetServiceByName(string name, Guid StorGuid, bool bSuperseded)
