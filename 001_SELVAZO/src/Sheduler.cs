@@ -562,7 +562,6 @@ namespace SELVAZO
                         // Queued mails are sent once per pass, after all schedules for the store
                         // are handled.
                         TransactionHelper.SendMail(ref _QueuedEmailService, ref _globalSettingsServices, _StoreGuid);
-
                     }
                 }
             }

@@ -642,8 +642,7 @@ namespace SELVAZO.SERVICES
             string[] stored = login.Password.Split('$');
             if (stored.Length == 3 && stored[0] == "PBKDF2")
             {
-                using (var kdf = new Rfc2898DeriveBytes(pwd.Trim(), Convert.FromBase64String(stored[1]), 10000, HashAlgorithmName.SHA256))
-                    return Convert.ToBase64String(kdf.GetBytes(32)) == stored[2];
+                return DerivePassword(pwd, Convert.FromBase64String(stored[1])) == stored[2];
             }
             // A password saved before hashing is compared as it is stored, case and all.
             if (login.Password.Trim() == pwd.Trim())
@@ -659,8 +658,13 @@ namespace SELVAZO.SERVICES
             byte[] salt = new byte[16];
             using (var rng = RandomNumberGenerator.Create())
                 rng.GetBytes(salt);
+            return "PBKDF2$" + Convert.ToBase64String(salt) + "$" + DerivePassword(pwd, salt);
+        }
+
+        private static string DerivePassword(string pwd, byte[] salt)
+        {
             using (var kdf = new Rfc2898DeriveBytes(pwd.Trim(), salt, 10000, HashAlgorithmName.SHA256))
-                return "PBKDF2$" + Convert.ToBase64String(salt) + "$" + Convert.ToBase64String(kdf.GetBytes(32));
+                return Convert.ToBase64String(kdf.GetBytes(32));
         }
 
         public bool CustomerExist(string Id, string initial = "")
